@@ -1,0 +1,56 @@
+using System; 
+using System.IO.Ports;
+
+namespace ElteMex
+{
+
+    class ComPort
+    {
+        SerialPort Serial_Port = new SerialPort();
+
+        int PortNum;
+        int BaudRate;
+        byte ByteSize;
+        Parity parity;
+        StopBits stopBits;
+
+        /// <summary>
+        /// Only sets the port's parameters and does not open it. Handshake and both control lines
+        /// are fixed whatever the arguments are.
+        /// </summary>
+        public void CommPort(string PortNum, int BaudRate, byte ByteSize, Parity parity, StopBits stopBits)
+        {
+            Serial_Port.PortName = PortNum;
+            Serial_Port.BaudRate = BaudRate;
+            Serial_Port.Parity = (System.IO.Ports.Parity)parity;
+            Serial_Port.DataBits = ByteSize;
+            Serial_Port.StopBits = (System.IO.Ports.StopBits)stopBits;
+            Serial_Port.Handshake = System.IO.Ports.Handshake.RequestToSend;
+            Serial_Port.DtrEnable = false;
+            Serial_Port.RtsEnable = false;
+        }
+
+        /// <summary>
+        /// Читает заданное количество байт из порта
+        /// </summary>
+        public byte[] Read(int NumBytes)        
+        {
+            byte[] Read1 = new byte[NumBytes];
+            // Throws when nothing is buffered yet. SerialPort.Read can return fewer than NumBytes,
+            // and that count is dropped, so any unfilled tail of the array stays 0.
+            if (Serial_Port.BytesToRead > 0)
+            {
+                Serial_Port.Read(Read1, 0,NumBytes);
+            }
+            else throw new ApplicationException("Нет данных для чтения");
+            return Read1;
+        }
+        /// <summary>
+        /// Записывает в порт буфер данных WriteBytes
+        /// </summary>
+        public void Write(byte[] WriteBytes, int NumBytes)     
+        {
+            Serial_Port.Write(WriteBytes, 0, NumBytes);   
+        }
+    }
+}

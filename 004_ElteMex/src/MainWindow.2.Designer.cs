@@ -1,0 +1,7 @@
+namespace ElteMex
+{
+    partial class MainWindow
+    {
+        private System.ComponentModel.IContainer components = null;
+    }
+}
