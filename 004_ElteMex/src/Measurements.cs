@@ -34,25 +34,25 @@ namespace ElteMex
     /// </summary>
     public struct CursorCoords
     {
-        public Double XPositionA;
-        public Double XPositionB;
-        public Double YValueA;
-        public Double YValueB;
-        public string XLabelA;
-        public string XLabelB;
-        public string YLabelA;
-        public string YLabelB;    
+        public Double xA;
+        public Double xB;
+        public Double yA;
+        public Double yB;
+        public string Xa;
+        public string Xb;
+        public string Ya;
+        public string Yb;    
 
         public CursorCoords(Double _xA, Double _xB, Double _yA, Double _yB, string _Xa, string _Ya, string _Xb, string _Yb)
         {
-            this.XPositionA = _xA;
-            this.XPositionB = _xB;
-            this.YValueA = _yA;
-            this.YValueB = _yB;
-            this.XLabelA = _Xa;
-            this.XLabelB = _Xb;
-            this.YLabelA = _Ya;
-            this.YLabelB = _Yb;
+            this.xA = _xA;
+            this.xB = _xB;
+            this.yA = _yA;
+            this.yB = _yB;
+            this.Xa = _Xa;
+            this.Xb = _Xb;
+            this.Ya = _Ya;
+            this.Yb = _Yb;
         }
     }
     #endregion
@@ -254,10 +254,10 @@ namespace ElteMex
            nsPoint = (double) 1 / MaxSampleRate * Math.Pow(10, 9); // масштаб между точками в нс          
 
            //переводим координаты клика мыши в графические координаты осциллограммы
-           pntCoordCursor.XPositionA = X_Y.X * devX;            
+           pntCoordCursor.xA = X_Y.X * devX;            
            // Screen Y grows downward, so it is subtracted from ScreenH to make higher clicks give
            // larger values.
-           pntCoordCursor.YValueA = ScreenH - X_Y.Y * devY;  
+           pntCoordCursor.yA = ScreenH - X_Y.Y * devY;  
 
            // The X scalings are divisors below. Zero or negative values are forced to 1 before
            // use.
@@ -272,35 +272,35 @@ namespace ElteMex
                float tmpFFTlength = FFTlength;              //режим без интерлива 256 точки Интерлив х4 - 1024
                // In FFT mode the result is read as Hz by CursorsValues_FFT. Both channels take the
                // same click X and differ only by their own scaling.
-               coord_Cursor.XPositionA = pntCoordCursor.XPositionA * ( nsFFTPoint/ FFT_Scaling / Sweep_divisor/ ScalingAX);
-               coord_Cursor.XPositionB = pntCoordCursor.XPositionA * ( nsFFTPoint / FFT_Scaling / Sweep_divisor / ScalingBX);
+               coord_Cursor.xA = pntCoordCursor.xA * ( nsFFTPoint/ FFT_Scaling / Sweep_divisor/ ScalingAX);
+               coord_Cursor.xB = pntCoordCursor.xA * ( nsFFTPoint / FFT_Scaling / Sweep_divisor / ScalingBX);
            }
            else //для осциллограмм
            {
                float tmpBufLength = BufLength;              //режим без интерлива 512 точки Интерлив х4 - 2048
                // Sweep_divisor is an int, but the scalings are float, so this division does not
                // truncate. Example: X 100, all factors 1, nsPoint 20 gives 2000 ns.
-               coord_Cursor.XPositionA = pntCoordCursor.XPositionA * ( Sweep_divisor / (ScalingAX * Interlive_on_cooficient) * nsPoint);
-               coord_Cursor.XPositionB = pntCoordCursor.XPositionA * ( Sweep_divisor / (ScalingBX * Interlive_on_cooficient) * nsPoint );
+               coord_Cursor.xA = pntCoordCursor.xA * ( Sweep_divisor / (ScalingAX * Interlive_on_cooficient) * nsPoint);
+               coord_Cursor.xB = pntCoordCursor.xA * ( Sweep_divisor / (ScalingBX * Interlive_on_cooficient) * nsPoint );
            }
            // The clamp runs after the time conversion, so it limits only the buffer index, not the
            // time readout. The index is the clamped X divided by ScalingAX, so tmpBuf_A needs more
            // than 511 / ScalingAX elements.
-           if (pntCoordCursor.XPositionA < 1)									// если координата по оси Х меньше начала
-                 pntCoordCursor.XPositionA = 1;
-           else if (pntCoordCursor.XPositionA > 511)							// если координата по оси Х больше конца
-                 pntCoordCursor.XPositionA = 511;
+           if (pntCoordCursor.xA < 1)									// если координата по оси Х меньше начала
+                 pntCoordCursor.xA = 1;
+           else if (pntCoordCursor.xA > 511)							// если координата по оси Х больше конца
+                 pntCoordCursor.xA = 511;
            
-           double tmpPntY_A = tmpBuf_A[(int)(pntCoordCursor.XPositionA / ScalingAX)];   // задать координату АЦП по оси Х
-           double tmpPntY_B = tmpBuf_B[(int)(pntCoordCursor.XPositionB / ScalingBX)];   // задать координату АЦП по оси Х
+           double tmpPntY_A = tmpBuf_A[(int)(pntCoordCursor.xA / ScalingAX)];   // задать координату АЦП по оси Х
+           double tmpPntY_B = tmpBuf_B[(int)(pntCoordCursor.xA / ScalingBX)];   // задать координату АЦП по оси Х
 
            if (tmpPntY_A == 127) tmpPntY_A++;		//ок, если случайно совпадёт координата
            if (tmpPntY_B == 127) tmpPntY_B++;
 
            // Converts sample to uV: sample × V/div × 2 000 000 / 256. A sample of 64 at 1 V/div
            // gives 500 000 uV, or 0.5 V.
-           coord_Cursor.YValueA = ((tmpPntY_A * Volt_A_DIV) * 2000000 / 256);   //пересчитываем в мкВ
-           coord_Cursor.YValueB = ((tmpPntY_B * Volt_B_DIV) * 2000000 / 256);  //пересчитываем в мкВ
+           coord_Cursor.yA = ((tmpPntY_A * Volt_A_DIV) * 2000000 / 256);   //пересчитываем в мкВ
+           coord_Cursor.yB = ((tmpPntY_B * Volt_B_DIV) * 2000000 / 256);  //пересчитываем в мкВ
         }      
 
         //Функция вычисления значения между курсорами
@@ -308,12 +308,12 @@ namespace ElteMex
         {
             // Both time and voltage deltas end up as magnitudes, so it does not matter which
             // cursor is placed first.
-            double A1 = coord_Cursor2.XPositionA - coord_Cursor1.XPositionA;
-            double B1 = coord_Cursor2.XPositionB - coord_Cursor1.XPositionB;
+            double A1 = coord_Cursor2.xA - coord_Cursor1.xA;
+            double B1 = coord_Cursor2.xB - coord_Cursor1.xB;
 
-            double Ca1 = coord_Cursor2.YValueA - coord_Cursor1.YValueA;
+            double Ca1 = coord_Cursor2.yA - coord_Cursor1.yA;
             Ca1 = Ca1 * -1;
-            double Ca2 = coord_Cursor2.YValueB - coord_Cursor1.YValueB;
+            double Ca2 = coord_Cursor2.yB - coord_Cursor1.yB;
             Ca2 = Ca2 * -1;
 
             //если координаты вышли за диапазоны
@@ -401,37 +401,37 @@ namespace ElteMex
 
             //Вывод времени по ВО - 1
 
-            if (coord_Cursor.XPositionA > 1000000)
-                coord_Cursor.XLabelA = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionA / 1000000), 1) + " ms";
-            else if (coord_Cursor.XPositionA > 1000)
-                coord_Cursor.XLabelA = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionA / 1000), 1) + " us";
+            if (coord_Cursor.xA > 1000000)
+                coord_Cursor.Xa = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA / 1000000), 1) + " ms";
+            else if (coord_Cursor.xA > 1000)
+                coord_Cursor.Xa = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA / 1000), 1) + " us";
             else 
-                coord_Cursor.XLabelA = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionA), 1) + " ns";
+                coord_Cursor.Xa = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA), 1) + " ns";
 
             //Вывод времени по ВО - 2
-            if (coord_Cursor.XPositionB > 1000000)
-                coord_Cursor.XLabelB = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionB / 1000000), 1) + " ms";
-            else if (coord_Cursor.XPositionB >1000)
-                coord_Cursor.XLabelB = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionB / 1000), 1) + " us";
+            if (coord_Cursor.xB > 1000000)
+                coord_Cursor.Xb = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB / 1000000), 1) + " ms";
+            else if (coord_Cursor.xB >1000)
+                coord_Cursor.Xb = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB / 1000), 1) + " us";
             else
-                coord_Cursor.XLabelB = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionB), 1) + " ns";
+                coord_Cursor.Xb = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB), 1) + " ns";
 
 
             //Вывод амплитуд по ВО - 1
-            if (coord_Cursor.YValueA >= 1000000 || coord_Cursor.YValueA <= -1000000)
-                coord_Cursor.YLabelA = Decimal.Round(Convert.ToDecimal(coord_Cursor.YValueA / 1000000), 2) + "V";
-            else if (coord_Cursor.YValueA >= 1000 || coord_Cursor.YValueA <= -1000)
-                coord_Cursor.YLabelA = Decimal.Round(Convert.ToDecimal(coord_Cursor.YValueA / 1000), 2) + "mV";
+            if (coord_Cursor.yA >= 1000000 || coord_Cursor.yA <= -1000000)
+                coord_Cursor.Ya = Decimal.Round(Convert.ToDecimal(coord_Cursor.yA / 1000000), 2) + "V";
+            else if (coord_Cursor.yA >= 1000 || coord_Cursor.yA <= -1000)
+                coord_Cursor.Ya = Decimal.Round(Convert.ToDecimal(coord_Cursor.yA / 1000), 2) + "mV";
             else
-                coord_Cursor.YLabelA = Decimal.Round(Convert.ToDecimal(coord_Cursor.YValueA), 2) + "uV";
+                coord_Cursor.Ya = Decimal.Round(Convert.ToDecimal(coord_Cursor.yA), 2) + "uV";
 
             //Вывод амплитуд по ВО - 2
-            if (coord_Cursor.YValueB >= 1000000 || coord_Cursor.YValueB <= -1000000)
-                coord_Cursor.YLabelB = Decimal.Round(Convert.ToDecimal(coord_Cursor.YValueB / 1000000), 2) + "V";
-            else if (coord_Cursor.YValueB >= 1000 || coord_Cursor.YValueB <= -1000)
-                coord_Cursor.YLabelB = Decimal.Round(Convert.ToDecimal(coord_Cursor.YValueB / 1000), 2) + "mV";
+            if (coord_Cursor.yB >= 1000000 || coord_Cursor.yB <= -1000000)
+                coord_Cursor.Yb = Decimal.Round(Convert.ToDecimal(coord_Cursor.yB / 1000000), 2) + "V";
+            else if (coord_Cursor.yB >= 1000 || coord_Cursor.yB <= -1000)
+                coord_Cursor.Yb = Decimal.Round(Convert.ToDecimal(coord_Cursor.yB / 1000), 2) + "mV";
             else
-                coord_Cursor.YLabelB = Decimal.Round(Convert.ToDecimal(coord_Cursor.YValueB), 2) + "uV";
+                coord_Cursor.Yb = Decimal.Round(Convert.ToDecimal(coord_Cursor.yB), 2) + "uV";
 
             // Ca1 is in uV. Volts get three decimals; mV and uV get two.
             if (Ca1 > 1000000)
@@ -457,20 +457,20 @@ namespace ElteMex
             // cursor and fills the A readout; 1 fills the B readout.
             if (Cursor == 0 || Cursor == 2)
             {
-                if (coord_Cursor.XPositionA > 1000000)
+                if (coord_Cursor.xA > 1000000)
                 {
-                    // XPositionA already holds Hz here, as set in FFT mode.
-                    frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionA / 1000000), 2).ToString();
+                    // xA already holds Hz here, as set in FFT mode.
+                    frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA / 1000000), 2).ToString();
                     frencuery_time_A = "MHz";
                 }
-                else if (coord_Cursor.XPositionA > 1000)
+                else if (coord_Cursor.xA > 1000)
                 {
-                    frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionA / 1000), 2).ToString();
+                    frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA / 1000), 2).ToString();
                     frencuery_time_A = "kHz";
                 }
                 else
                 {
-                    frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionA), 2).ToString();
+                    frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA), 2).ToString();
                     frencuery_time_A = "Hz";
                 }
 
@@ -478,19 +478,19 @@ namespace ElteMex
             }
             else
             {
-                if (coord_Cursor.XPositionB > 1000000)
+                if (coord_Cursor.xB > 1000000)
                 {
-                    frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionB / 1000000), 2).ToString();
+                    frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB / 1000000), 2).ToString();
                     frencuery_time_B = "MHz";
                 }
-                else if (coord_Cursor.XPositionB > 1000)
+                else if (coord_Cursor.xB > 1000)
                 {
-                    frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionB / 1000), 2).ToString();
+                    frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB / 1000), 2).ToString();
                     frencuery_time_B = "kHz";
                 }
                 else
                 {
-                    frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.XPositionB), 2).ToString();
+                    frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB), 2).ToString();
                     frencuery_time_B = "Hz";
                 }
             }
