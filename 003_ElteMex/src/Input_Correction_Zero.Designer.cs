@@ -193,7 +193,6 @@ namespace ElteMex
             this.Controls.Add(this.CH_A_Z_label);
             this.Controls.Add(this.progressBar1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Input_Correction_Zero";

@@ -5,6 +5,9 @@ namespace ElteMex
 {
     public partial class Input_Correction_Zero : Form
     {
+        // Номера каналов ШИМ в байте 0 команды: A = 3, B = 2
+        public enum PWM { PWM_A = 3, PWM_B = 2 }
+
         private int Approximately_A = 0;
         private int Approximately_B = 0;
         private int Precisely_A = 0;
