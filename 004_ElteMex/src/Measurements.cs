@@ -356,7 +356,7 @@ namespace ElteMex
             }
             else if (B1 > 1000)
             {
-                TimeDeltaB = Decimal.Round(Convert.ToDecimal(B1 / 1000+0.1), 2) + " us";
+                TimeDeltaB = Decimal.Round(Convert.ToDecimal(B1 / 1000), 2) + " us";
                 frencuery_B = Decimal.Round(Convert.ToDecimal(1000 * Math.Pow(10, 3) / B1), 2).ToString();
             }
             else
@@ -571,10 +571,10 @@ namespace ElteMex
             {
                 int us = (int)Max_X * (i + 1);
                 // An index past the spectrum is set to 0. The check below then zeroes that entry
-                // instead of reading past Sp.
-                if (us > N / 2 - 1) us = 0;
+                // instead of reading past Sp. Bin us sits at Sp[us - 1].
+                if (us > N / 2) us = 0;
                 Harm[i].frencury = Harm[0].frencury * (i + 1);
-                Harm[i].value = ((Sp[us] / 34500) * 2000000);
+                if (us != 0) Harm[i].value = ((Sp[us - 1] / 34500) * 2000000);
                 if (us == 0)
                 {
                     Harm[i].frencury = 0;
@@ -715,10 +715,10 @@ namespace ElteMex
                     Counter_L++;
             }
 
-            // Returns 0 when either count is zero. Otherwise it returns H / L × 50, which is 50
-            // for equal counts and 150 for 300 against 100.
+            // Returns 0 when either count is zero. Otherwise it returns H / (H + L) × 100, which is
+            // 50 for equal counts and 75 for 300 against 100.
             if (Counter_H != 0 && Counter_L != 0)
-                Coeff_of_fill = (float)(Counter_H / Counter_L * 50);
+                Coeff_of_fill = (float)(Counter_H / (Counter_H + Counter_L) * 100);
 
             return Coeff_of_fill;
         }
@@ -768,7 +768,7 @@ namespace ElteMex
             for (int i = (int)start; i < stop; i++)
 
                 if (IOBuf[i] > Max_Min_Half[0])
-                    Max_Min_Half[0] = IOBuf[i] + 1;
+                    Max_Min_Half[0] = IOBuf[i];
             //Ищем минимум
             for (int i = (int)start; i < stop; i++)
                 if (IOBuf[i] < Max_Min_Half[1])
@@ -778,9 +778,8 @@ namespace ElteMex
             for (int i = (int)start; i <= (int)stop; i++)
                 Max_Min_Half[2] = Max_Min_Half[2] + (IOBuf[i] + 128 / Vdiv);
 
-            // The divisor is an int, but the sum is float. A zero span therefore gives infinity or
-            // NaN rather than throwing.
-            Max_Min_Half[2] = Max_Min_Half[2] / ((int)stop - (int)start) - 128 / Vdiv;
+            // The divisor is the number of samples summed, start..stop inclusive.
+            Max_Min_Half[2] = Max_Min_Half[2] / ((int)stop - (int)start + 1) - 128 / Vdiv;
 
 
             //Ищем точки пересечения нуля
