@@ -730,7 +730,7 @@ namespace ElteMex
                     {
                         Vrms = Vrms + (float)Math.Pow(IOBuf_A[j], 2);
                     }
-                    Vrms = Vrms / ((int)CursCoord_meaure_B - (int)CursCoord_meaure_A);
+                    Vrms = Vrms / ((int)CursCoord_meaure_B - (int)CursCoord_meaure_A + 1);
                     Vrms = (float)Math.Sqrt(Vrms);
                     string str_out_A = Measurements.razm_string_result(Vrms, 0);
                     Gl.glColor3d(A_COLOR_R + 0.7, A_COLOR_G + 0.7, A_COLOR_B + 0.7);
@@ -743,7 +743,7 @@ namespace ElteMex
                     {
                         Vrms = Vrms + (float)Math.Pow(IOBuf_B[j], 2);
                     }
-                    Vrms = Vrms / (CursCoord_meaure_B - CursCoord_meaure_A);
+                    Vrms = Vrms / ((int)CursCoord_meaure_B - (int)CursCoord_meaure_A + 1);
                     Vrms = (float)Math.Sqrt(Vrms);
                     string str_out_B = Measurements.razm_string_result(Vrms, 1);
                     Gl.glColor3d(B_COLOR_R + 0.7, B_COLOR_G + 0.7, B_COLOR_B + 0.7);
