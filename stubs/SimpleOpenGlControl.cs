@@ -61,6 +61,7 @@ namespace Tao.Platform.Windows
                 context = Glx.glXCreateNewContext(display, config, Glx.GLX_RGBA_TYPE, IntPtr.Zero, true);
                 if (context == IntPtr.Zero) { Fail("glXCreateNewContext failed"); return; }
                 MakeCurrent();
+                UseX11GlutFonts();
             }
             catch (Exception e)
             {
@@ -99,6 +100,21 @@ namespace Tao.Platform.Windows
         {
             int[] value = new int[1];
             return Glx.glXGetFBConfigAttrib(display, config, attribute, value) == 0 ? value[0] : 0;
+        }
+
+        // freeglut on X11 names its bitmap fonts by the address of a data symbol, where the Windows
+        // build that Tao.FreeGlut was made for takes small numbers (Helvetica 12 = 7). Tao's font
+        // fields are read-only statics: point the two the program draws with at the symbols.
+        private static void UseX11GlutFonts()
+        {
+            IntPtr glut = dlopen("libglut.so.3.12", 1);
+            if (glut == IntPtr.Zero) return;
+            foreach (string[] font in new[] { new[] { "GLUT_BITMAP_HELVETICA_12", "glutBitmapHelvetica12" },
+                                              new[] { "GLUT_BITMAP_HELVETICA_18", "glutBitmapHelvetica18" } })
+            {
+                IntPtr symbol = dlsym(glut, font[1]);
+                if (symbol != IntPtr.Zero) typeof(Tao.FreeGlut.Glut).GetField(font[0]).SetValue(null, symbol);
+            }
         }
 
         private static void Fail(string why)
@@ -183,5 +199,9 @@ namespace Tao.Platform.Windows
         private static extern int XScreenNumberOfScreen(IntPtr screen);
         [DllImport("libX11.so.6")]
         private static extern int XFree(IntPtr data);
+        [DllImport("libdl.so.2")]
+        private static extern IntPtr dlopen(string file, int mode);
+        [DllImport("libdl.so.2")]
+        private static extern IntPtr dlsym(IntPtr handle, string name);
     }
 }

@@ -640,8 +640,8 @@ namespace ElteMex
                 FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
                 this.Width=Form_W;
                 this.Height = Form_H;
-                Cursors_Region_pictureBox.Width = AnT.Width;
                 Cursors_Region_pictureBox.Dock = DockStyle.None;
+                Cursors_Region_pictureBox.Width = AnT.Width;
                 
             }
             // Both markers are re-placed at a quarter and three quarters of the strip width on

@@ -86,6 +86,24 @@ namespace ElteMex
             SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_SetTimeouts(100, 100);
         }
 
+        /// <summary>
+        /// Restarts the selected channels on the device, or drains its input when none is on, then
+        /// zeroes the sample buffers.
+        /// </summary>
+        private void cToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (pressed_A == 1 && pressed_B == 1) Start_Chanels(0, 1, 2, 0);
+            else if (pressed_A == 1) Start_Chanels(0, 1, 0, 0);
+            else if (pressed_B == 1) Start_Chanels(0, 1, 1, 0);
+            else Clear_Bufer();
+
+            for (int a = 0; a < 511; a++)
+            {
+                IOBuf_A[a] = 0;
+                IOBuf_B[a] = 0;
+            }
+        }
+
         private void Export_to_Gif_toolStripMenu_Click_1(object sender, EventArgs e)
         {
             // These must not exceed the size of scr_bmp, or SetPixel will throw.
@@ -104,7 +122,6 @@ namespace ElteMex
 
 
                 fs.Close();
-                scr_bmp.Dispose();
             }
 
         }
@@ -192,6 +209,9 @@ namespace ElteMex
                                                  (int)rectangleWidth,
                                                  (int)rectangleHeight);
 
+            // Печатается картинка осциллографа, та же, что уходит в GIF
+            ReadPixelsAnT(596, 360);
+            g.DrawImage(scr_bmp, reck);
           
         }
 
@@ -569,6 +589,12 @@ namespace ElteMex
 
         private void dS1085FrequencyCorrectionToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.Read_USB_Timer.Enabled = false;
+            this.pressed_A = 0; this.pressed_B = 0;
+            this.ChanelAbutton.ForeColor = Color.Gray;
+            this.ChanelBbutton.ForeColor = Color.Gray;
+            DS1085_Frequency_correction DS_correction = new DS1085_Frequency_correction();
+            DS_correction.ShowDialog();
         }
 
         private void correctionZeroToolStripMenuItem_Click(object sender, EventArgs e)

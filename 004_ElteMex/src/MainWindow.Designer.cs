@@ -39,6 +39,7 @@ namespace ElteMex
         private System.Windows.Forms.ToolStripMenuItem DefaultSettings;
         private System.Windows.Forms.ToolStripMenuItem enableDisableDisplayInfoToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        private System.Windows.Forms.ToolStripMenuItem cToolStripMenuItem;
         private System.Windows.Forms.ToolStripDropDownButton OpenGL_Smooth;
         private System.Windows.Forms.FontDialog fontDialog1;
         private System.Windows.Forms.ToolStripMenuItem FFT_Harmonics__ToolStripMenuItem;
@@ -234,6 +235,7 @@ namespace ElteMex
             this.pxToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pxToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
+            this.cToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.interpolationCHAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nonePointsToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.lineToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
@@ -477,7 +479,8 @@ namespace ElteMex
             this.toolStripSeparator9,
             this.fullScreenModeToolStripMenuItem,
             this.enableInfoViewToolStripMenuItem,
-            this.enableDisableDisplayInfoToolStripMenuItem});
+            this.enableDisableDisplayInfoToolStripMenuItem,
+            this.cToolStripMenuItem});
             this.toolStripDropDownButton3.Name = "toolStripDropDownButton3";
             this.toolStripDropDownButton3.ShowDropDownArrow = false;
             this.toolStripDropDownButton3.Size = new System.Drawing.Size(36, 22);
@@ -571,6 +574,13 @@ namespace ElteMex
             // 
             this.toolStripSeparator6.Name = "toolStripSeparator6";
             this.toolStripSeparator6.Size = new System.Drawing.Size(207, 6);
+            // 
+            // cToolStripMenuItem
+            // 
+            this.cToolStripMenuItem.Name = "cToolStripMenuItem";
+            this.cToolStripMenuItem.Size = new System.Drawing.Size(210, 22);
+            this.cToolStripMenuItem.Text = "Clear buffers";
+            this.cToolStripMenuItem.Click += new System.EventHandler(this.cToolStripMenuItem_Click);
             // 
             // interpolationCHAToolStripMenuItem
             // 
