@@ -14,6 +14,12 @@ namespace ElteMex.Properties {
         public Settings() {
         }
         
+        public override void Save() {
+            // Mono saves a setting still at its default value as an empty <value/> (read back as "" / Color.Empty): give each its value explicitly first
+            foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues) value.PropertyValue = value.PropertyValue;
+            base.Save();
+        }
+        
         private void SettingChangingEventHandler(object sender, global::System.Configuration.SettingChangingEventArgs e) {
 
         }
