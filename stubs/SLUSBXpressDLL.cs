@@ -10,8 +10,9 @@
 //
 // Commands are the program's 16-byte writes (notes/driver.md section 3). A start-acquisition
 // command (b0 = 1, or b0 = 0 with b3 = 1 for channel B in the A+B mode; b3 names the channel)
-// queues one capture of that channel: the next 512 samples from a running position per channel
-// that wraps at the end of the file, then 64 padding bytes, 576 in all. Each sample is shifted by
+// restarts the FIFO and queues one capture of that channel: the next 512 samples from a running
+// position per channel that wraps at the end of the file, then 64 padding bytes, 576 in all; a
+// capture not read before the next start is lost. Each sample is shifted by
 // the PWM duty last sent for its channel (b0 = 3 channel A, b0 = 2 channel B, b8 = duty) minus 128,
 // clamped to 0..255. SMB writes (b2 = 1), the interleave toggle, the V2.2 attenuator write and the
 // exit commands start no capture. The time base and the attenuators are not modelled.
@@ -161,7 +162,10 @@ namespace ElteMex
             if (command[3] > 1)
                 return;
             if (command[0] == 1 || (command[0] == 0 && command[3] == 1))
+            {
+                fifo.Clear();   // запуск сбрасывает FIFO: несчитанный прежний захват пропадает
                 Capture(command[3]);
+            }
         }
 
         // Ставит в очередь захват канала: 512 отсчётов с текущей позиции и 64 байта добивки

@@ -205,8 +205,8 @@ namespace ElteMex.Tests
             Start(2, 1, 0, 0);
             Start(2, 0, 1, 1);
 
-            // 2 x 576 bytes queued: 512, 512, then 128 ends the loop
-            Assert.Equal(3, Drain());
+            // a start restarts the FIFO: 576 bytes of B queued, 512 then 64 ends the loop
+            Assert.Equal(2, Drain());
             Assert.Equal(0, Read(0));
         }
     }

@@ -89,10 +89,12 @@ namespace ElteMex.Tests
             return result;
         }
 
-        public void Click(string item)
+        // Clicks a tool-strip item or button; the next dialog that opens is given to onDialog
+        // (Call and Click use Do themselves, so Do(() => Click(..), onDialog) would lose onDialog).
+        public void Click(string item, Action<Form> onDialog = null)
         {
             object c = Get<object>(item);
-            Do(() => { if (c is ToolStripItem) ((ToolStripItem)c).PerformClick(); else ((Button)c).PerformClick(); });
+            Do(() => { if (c is ToolStripItem) ((ToolStripItem)c).PerformClick(); else ((Button)c).PerformClick(); }, onDialog);
         }
 
         // One tick of the read timer, as the timer runs it.

@@ -361,10 +361,10 @@ namespace ElteMex
         {
             SAVE_DATA_A = ElteMex.Properties.Settings.Default.PWM_A;
             SAVE_DATA_B = ElteMex.Properties.Settings.Default.PWM_B;
-            // Assigning the trackbar Value doesn't raise Scroll, so the offsets are sent
-            // explicitly below.
-            Approximately_A_trackBar.Value = SAVE_DATA_A;
-            Approximately_B_trackBar.Value = SAVE_DATA_B;
+            // Assigning the trackbar Value doesn't raise Scroll, so the offsets the slider MouseUp
+            // sends are copied here and sent explicitly below.
+            Approximately_A_trackBar.Value = Approximately_A = SAVE_DATA_A;
+            Approximately_B_trackBar.Value = Approximately_B = SAVE_DATA_B;
 
             Change_PWM_DUTY(3, (byte)(SAVE_DATA_A));
             Change_PWM_DUTY(2, (byte)(SAVE_DATA_B));

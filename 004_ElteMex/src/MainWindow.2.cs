@@ -201,16 +201,14 @@ namespace ElteMex
             {
                 
                 // The raw mouse X is taken first and corrected by the separation and edge rules
-                // further down. Draw() therefore sees the uncorrected value on this move.
+                // further down, before Draw() sees it.
                 Displase_autoMeas_A_X = e.X;
-                Draw();
             }
             else 
                 if (Cursor_B_Region_Click)
                 {
                     
                     Displase_autoMeas_B_X= e.X;
-                    Draw();
                 }
           
             Cursors_Region_pictureBox.Cursor = System.Windows.Forms.Cursors.SizeWE;
@@ -250,10 +248,11 @@ namespace ElteMex
             {
                 Displase_autoMeas_B_X = Cursors_Region_pictureBox.Width - 5;
             }
-            // Repaints the strip only while a marker is held. Plain hovering changes only the
-            // mouse pointer shape.
+            // Redraws the scope and repaints the strip only while a marker is held. Plain hovering
+            // changes only the mouse pointer shape.
             if (Cursor_A_Region_Click || Cursor_B_Region_Click)
             {
+                Draw();
                 Cursors_Region_pictureBox.Refresh();
             }
         }
@@ -564,8 +563,9 @@ namespace ElteMex
             if (FS)
             {
                 fullScreenModeToolStripMenuItem.Checked = true;
-                // These three values are set only in this handler. Leaving full screen with Escape
-                // goes straight to ScreenMode and does not change them.
+                // These three values are set for full screen only in this handler. Leaving full
+                // screen with Escape or the tool-strip button goes straight to ScreenMode, which
+                // restores the normal values.
                 Text_scall_FS = 0.8f;   // decrise size in FulScreen
                 Text_scroll_FS = 45.0f;  // scroll text in FullScreen
                 Graf_scroll_FS = 1.8f;  // scroll grid in FullScreen
@@ -628,6 +628,9 @@ namespace ElteMex
                 Correct_Zero_groupBox.Visible = true;
                 toolStripButton1.Visible = false;
                 info_cursor_text_width = false;
+                Text_scall_FS = 1.0f;  // Normal scale
+                Text_scroll_FS = 0.0f; // Normal scroll
+                Graf_scroll_FS = 1.0f;// Normal scroll
 
                 fullScreenModeToolStripMenuItem.Checked = false;
                 HardwaretoolStripDropDownButton.Visible = true;

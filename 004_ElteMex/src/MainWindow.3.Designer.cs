@@ -652,7 +652,7 @@ namespace ElteMex
 
         private void Sourse_refresh()
         {
-            if (!RiseFall)
+            if (trigger_slope_comboBox.Text == "+")
             {
                 if (Sourse_A) Sync_A = 0;
                 else if (Sourse_B) Sync_B = 0;

@@ -356,13 +356,20 @@ namespace ElteMex
         // Reset Scaling
 
         private void ScallingAYtrackBar_MouseDown(object sender, MouseEventArgs e){
-            // A right click resets Y scaling to track value 10, which is 1.0.
+            // A right click resets Y scaling to track value 10, which is 1.0. Setting Value raises
+            // no Scroll, so the text box is reset too.
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
+            {
                 ScallingAYtrackBar.Value = 10;
+                scalingAYtextBox.Text = "1";
+            }
         }
         private void ScallingBYtrackBar_MouseDown(object sender, MouseEventArgs e){
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
+            {
                 ScallingBYtrackBar.Value = 10;
+                scalingBYtextBox.Text = "1";
+            }
         }
         // Изменение Scalling в текстовых полях
         private void text_ScallingChange(object sender, EventArgs e)

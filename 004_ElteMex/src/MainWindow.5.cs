@@ -30,8 +30,8 @@ namespace ElteMex
         }
 
         /// <summary>
-        /// Sends the two closing frames to the device only once, then always saves the PWM offsets
-        /// and ends the application.
+        /// Sends the two closing frames to the device, saves the PWM offsets and ends the
+        /// application, all only once.
         /// </summary>
         public void Exit()
         {
@@ -41,8 +41,8 @@ namespace ElteMex
             for (int i = 0; i < 16; i++)
                 Buffer1[i] = 0;
 
-            // The exit flag stops the closing frames from being sent again if Exit runs a second
-            // time.
+            // The exit flag makes a second run return at once: Application.Exit raises FormClosing,
+            // which runs Exit again (on Mono Application.Exit does not guard against that).
             if (exit == false)
             {
                 Buffer1[14] = 0x0A;
@@ -56,6 +56,7 @@ namespace ElteMex
 
                 exit = true;
             }
+            else return;
 
             Properties.Settings.Default.PWM_A_tmp = (int)PWM_A_numericUpDown.Value;
             Properties.Settings.Default.PWM_B_tmp = (int)PWM_B_numericUpDown.Value;
@@ -126,7 +127,8 @@ namespace ElteMex
 
         }
         /// <summary>
-        /// Copies the front buffer into scr_bmp one row at a time. GL rows count up from the
+        /// Copies the back buffer, which still holds the picture last shown, into scr_bmp one row
+        /// at a time; the front buffer of a window reads black on Mesa. GL rows count up from the
         /// bottom, so row y lands at Hight - 1 - y. Each channel arrives as 0..1 and is scaled to
         /// 0..255, so 0.5 becomes 127.
         /// </summary>
@@ -139,7 +141,7 @@ namespace ElteMex
             float[] R = new float[Widh];
             float[] G = new float[Widh];
             float[] B = new float[Widh];
-            Gl.glReadBuffer(Gl.GL_FRONT);
+            Gl.glReadBuffer(Gl.GL_BACK);
             for (int y = 0; y < Hight; y++)
             {
                 Gl.glReadPixels(0, y, Widh, 1, Gl.GL_RED, Gl.GL_FLOAT, R);
@@ -307,6 +309,7 @@ namespace ElteMex
 
                     // Applies the restored values to the display before they are saved.
                     preference();
+                    Colors();
                     Properties.Settings.Default.Save();
                     break;
                 case DialogResult.No:

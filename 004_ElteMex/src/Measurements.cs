@@ -198,9 +198,9 @@ namespace ElteMex
         #region Выбор точек на осциллограмме с помощью управляющих курсоров
 
         /// <summary>
-        /// The readouts run before the click is stored. CursorsValues therefore uses the pair
-        /// stored earlier and writes labels into coord_Cursor, and those labels travel with it into
-        /// coord_Cursor1 or coord_Cursor2.
+        /// The readouts run before the click is stored, so the labels written into coord_Cursor
+        /// travel with it into coord_Cursor1 or coord_Cursor2. In time mode CursorsValues runs
+        /// again after the store, so the differences use the pair that includes this click.
         /// </summary>
         public static void Cursors(Point2D X_Y, ref Int16[] tmpBuf_A, ref Int16[] tmpBuf_B)
         {            
@@ -238,6 +238,8 @@ namespace ElteMex
                     break;                    
             }
            
+            if (Mode != "FFT")
+                CursorsValues();    // разности по паре с этим кликом
         }
 
         /// <summary>

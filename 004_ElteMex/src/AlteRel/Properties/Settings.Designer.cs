@@ -359,7 +359,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("20 mV/Div")]
+        [global::System.Configuration.DefaultSettingValueAttribute("400 mV/Div")]
         public string DIV_C_A {
             get {
                 return ((string)(this["DIV_C_A"]));
@@ -370,7 +370,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("20 mV/Div")]
+        [global::System.Configuration.DefaultSettingValueAttribute("400 mV/Div")]
         public string DIV_C_B {
             get {
                 return ((string)(this["DIV_C_B"]));
@@ -381,7 +381,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("10")]
+        [global::System.Configuration.DefaultSettingValueAttribute("200")]
         public string DIV_C_0 {
             get {
                 return ((string)(this["DIV_C_0"]));
@@ -392,7 +392,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("20")]
+        [global::System.Configuration.DefaultSettingValueAttribute("400")]
         public string DIV_C_1 {
             get {
                 return ((string)(this["DIV_C_1"]));
@@ -403,7 +403,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("50")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1000")]
         public string DIV_C_2 {
             get {
                 return ((string)(this["DIV_C_2"]));
@@ -414,7 +414,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0.1")]
+        [global::System.Configuration.DefaultSettingValueAttribute("2.00")]
         public string DIV_C_3 {
             get {
                 return ((string)(this["DIV_C_3"]));
@@ -425,7 +425,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0.2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("4.00")]
         public string DIV_C_4 {
             get {
                 return ((string)(this["DIV_C_4"]));
@@ -436,7 +436,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0.5")]
+        [global::System.Configuration.DefaultSettingValueAttribute("10.00")]
         public string DIV_C_5 {
             get {
                 return ((string)(this["DIV_C_5"]));
@@ -447,7 +447,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        [global::System.Configuration.DefaultSettingValueAttribute("20.00")]
         public string DIV_C_6 {
             get {
                 return ((string)(this["DIV_C_6"]));
@@ -458,7 +458,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("2")]
+        [global::System.Configuration.DefaultSettingValueAttribute("40.00")]
         public string DIV_C_7 {
             get {
                 return ((string)(this["DIV_C_7"]));
@@ -469,7 +469,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("5")]
+        [global::System.Configuration.DefaultSettingValueAttribute("50.00")]
         public string DIV_C_8 {
             get {
                 return ((string)(this["DIV_C_8"]));
@@ -480,7 +480,7 @@ namespace ElteMex.Properties {
         }
         
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("10")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100.00")]
         public string DIV_C_9 {
             get {
                 return ((string)(this["DIV_C_9"]));
