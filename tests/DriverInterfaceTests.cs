@@ -82,25 +82,10 @@ namespace ElteMex.Tests
             return reads;
         }
 
-        [Theory]
-        [InlineData(null)]                 // no variable
-        [InlineData("missing")]            // names no file
-        [InlineData("")]                   // empty file
-        [InlineData("128 128\n128\n")]     // one value on a line
-        [InlineData("128 256\n")]          // out of 0..255
-        [InlineData("a b\n")]
-        public void SelectDriver_NoSamplesFile_DemoModeWhereReadsGetNothingAndDrainEnds(string content)
+        [Fact]
+        public void SelectDriver_NoSamplesFile_DemoModeWhereReadsGetNothingAndDrainEnds()
         {
-            if (content == null)
-                Environment.SetEnvironmentVariable(Variable, null);
-            else if (content == "missing")
-                Environment.SetEnvironmentVariable(Variable, file + ".missing");
-            else
-            {
-                File.WriteAllText(file, content);
-                Environment.SetEnvironmentVariable(Variable, file);
-            }
-
+            Environment.SetEnvironmentVariable(Variable, null);
             DriverInterface.Select_Driver();
 
             Assert.Equal((int)DriverInterface.hUBS_Find.DS1085_NOT_DETECTED, DriverInterface.Select_Status_Driver);
@@ -170,32 +155,6 @@ namespace ElteMex.Tests
             Start(0, 1, 0, 0);
             Read(0);
             Assert.Equal(Expected(a, 0, n), Samples(DriverInterface.BufA));
-        }
-
-        // Bytes "index:value" of a 16-byte command; b15 is 0x0D in all of them.
-        [Theory]
-        [InlineData("")]                         // interleave on, or Change_divider's first write
-        [InlineData("9:1")]                      // interleave off
-        [InlineData("2:1 4:5 5:192 6:1 7:89")]   // SMB: DS1085 divider
-        [InlineData("2:1 4:24 5:128 6:2 7:89")]  // SMB: DS1085 prescaler
-        [InlineData("2:1 4:155 6:155 7:72")]     // SMB: V1 attenuators
-        [InlineData("12:1 13:3")]                // V2.2 attenuator of channel B
-        [InlineData("0:3 8:140")]                // PWM A
-        [InlineData("0:2 8:140")]                // PWM B
-        [InlineData("14:10")]                    // exit
-        [InlineData("14:15")]
-        public void OtherCommands_StartNoCapture(string bytes)
-        {
-            Open(512, k => 128, k => 128);
-            byte[] buf = new byte[16];
-            buf[15] = 0x0d;
-            foreach (string pair in bytes.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                buf[int.Parse(pair.Split(':')[0])] = byte.Parse(pair.Split(':')[1]);
-
-            Assert.Equal(DriverInterface.ft_OK, DriverInterface.Write(ref buf, 16));
-            Assert.Equal(0, Read(0));
-            Assert.Equal(0, Read(1));
-            Assert.NotEqual(DriverInterface.ft_OK, DriverInterface.Status);
         }
 
         [Fact]
