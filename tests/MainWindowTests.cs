@@ -166,28 +166,49 @@ namespace ElteMex.Tests
             Assert.False(C<HScrollBar>("hScrollBar1").Enabled);
         }
 
-        // Single number; "int.frac"; a longer fraction divides by ten per extra digit; an empty
-        // piece or text without digits gives 0.
+        // A typed scale is the number typed, with comma, space or period: an empty piece is 0, a
+        // digit group may pass a short; text without digits gives 0, which is taken as 1.
         [Theory]
         [InlineData("3", 3f)]
-        [InlineData("1.5", 1.5f)]
+        [InlineData("1.25", 1.25f)]
+        [InlineData("12 5", 12.5f)]
         [InlineData("0,25", 0.25f)]
-        [InlineData("2.", 0f)]
-        [InlineData("x", 0f)]
+        [InlineData("2.", 2f)]
+        [InlineData(",5", 0.5f)]
+        [InlineData("40000", 40000f)]
+        [InlineData("x", 1f)]
         public void Scaling_text_parsing(string text, float scale)
         {
-            Assert.Equal(scale, (float)w.Call("ScallingTextBoxSplit", text), 5);
+            w.Do(() => C<TextBox>("scalingAXtextBox").Text = text);
+            Assert.Equal(scale, Measurements.ScalingAX, 5);
+        }
+
+        // "0" on the way to "0.5" is a Y scale of 1 for the scale labels; with an X scale below 1
+        // a click at the right of the scope reads the last sample.
+        [Fact]
+        public void Zero_Y_scale_and_X_scale_below_1_keep_the_labels_and_cursors_working()
+        {
+            w.Click("ChanelAbutton"); w.Tick();
+            w.Do(() => C<TextBox>("scalingAYtextBox").Text = "0");
+            Assert.Equal(1f, Measurements.ScalingAY);
+            w.Call("times");
+            Assert.EndsWith("V/div", w.Get<string>("Volt_A"));
+            w.Do(() => C<TextBox>("scalingAXtextBox").Text = "0.1");
+            Measurements.pntCoordCursor1.xA = Measurements.pntCoordCursor2.xA = 100;   // away from the click
+            Measurements.Cursor = 2;                                                    // the click is cursor 1
+            Mouse("AnT_MouseDown", MouseButtons.Left, (int)(420 / Measurements.devX), 100);
+            Assert.Equal(((double)C<short[]>("IOBuf_A")[511] * Measurements.Volt_A_DIV) * 2000000 / 256, Measurements.coord_Cursor1.yA, 3);
         }
 
         // Job 7
         [Fact]
-        public void Invert_boxes_flip_both_traces_on_the_next_tick()
+        public void Invert_boxes_mirror_both_traces_about_their_zero_line_on_the_next_tick()
         {
             w.Click("toolStripBothChanel");
             Check("InvertA_checkBox", true); Check("InvertB_checkBox", true);
             w.Tick();
-            Assert.Equal(Samples(446, k => 127 - A(k)), C<short[]>("IOBuf_A").Take(446));
-            Assert.Equal(Samples(446, k => 127 - B(k)), C<short[]>("IOBuf_B").Take(446));
+            Assert.Equal(Samples(446, k => 128 - A(k)), C<short[]>("IOBuf_A").Take(446));
+            Assert.Equal(Samples(446, k => 128 - B(k)), C<short[]>("IOBuf_B").Take(446));
         }
 
         // Job 8
@@ -202,9 +223,29 @@ namespace ElteMex.Tests
             Assert.Equal(2, Measurements.Interlive_on_cooficient);
             w.Tick();
             Assert.Equal(Samples(446, j => (j % 2 == 0 ? A(j / 2) : B(j / 2)) - 128), C<short[]>("IOBuf_AplusB").Take(446));
-            Check("Interlive_checkBox", false);
+            w.Click("ChanelBbutton");                           // one channel left: interleave off
+            Assert.False(C<CheckBox>("Interlive_checkBox").Checked || C<CheckBox>("Interlive_checkBox").Enabled || w.Get<bool>("Interlive_ON"));
             Assert.Equal(1, Measurements.Interlive_on_cooficient);
             Assert.True(C<ComboBox>("MATH_comboBox").Enabled);
+        }
+
+        // A and B are the even and odd samples of one sine; the trigger shifts the interleaved
+        // trace by 31 (falling through 0), so all 447 drawn samples come from this capture.
+        [Fact]
+        public void Interleave_with_the_trigger_shifts_the_whole_interleaved_capture()
+        {
+            Func<int, int> sine = j => (int)Math.Round(128 + 80 * Math.Sin(2 * Math.PI * j / 64));
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, Enumerable.Range(0, 512).Select(k => sine(2 * k) + " " + sine(2 * k + 1)));
+            MainWindowFixture.UseDevice(file);
+            File.Delete(file);
+            w.Click("toolStripBothChanel");
+            Check("Interlive_checkBox", true);
+            Pick("trigger_slope_comboBox", "-");
+            Pick("Trigger_sourse_comboBox", "CH A");
+            w.Tick();
+            Assert.Equal(1, w.Get<byte>("done_A"));
+            Assert.Equal(Samples(447, j => sine(j + 31) - 128), C<short[]>("IOBuf_AplusB").Take(447));
         }
 
         // Job 9
@@ -245,15 +286,19 @@ namespace ElteMex.Tests
         }
 
         // Job 11: A is the fixture sine, B the same sine upside down. The level is relative to the
-        // source channel's offset; shift is the first raw sample shown, -1 for no new trace.
+        // source channel's offset and drawn at the sample times the Y scale; shift is the first
+        // raw sample shown, -1 for no new trace.
         [Theory]
-        [InlineData("CH A", "+", 65, 7)]      // rising through 65 at sample 8
-        [InlineData("CH A", "-", 0, 29)]      // falling through 0 at 31, shown from 31 - 2
-        [InlineData("CH A", "+", 0, -1)]      // the first sample near 0 falls: no edge
-        [InlineData("CH A", "+", 100, -1)]    // above the signal: no sample near the level
-        [InlineData("CH B", "+", 0, 30)]      // B rises through 0 at 31
-        [InlineData("CH B", "-", -57, 7)]     // B falls through -57 at 8
-        public void Trigger_source_slope_and_level_align_the_trace(string source, string slope, int level, int shift)
+        [InlineData("CH A", "+", 65, 1, 7)]     // rising through 65 at sample 8
+        [InlineData("CH A", "+", 130, 2, 7)]    // Y scale 2: the sample drawn at 130 is 65
+        [InlineData("CH A", "-", 0, 1, 29)]     // falling through 0 at 31, shown from 31 - 2
+        [InlineData("CH A", "+", -65, 1, 51)]   // falls near -65 from 40 on, rises at 52
+        [InlineData("CH A", "+", 0, 1, -1)]     // no rising sample near 0 in 8..62
+        [InlineData("CH A", "+", 100, 1, -1)]   // above the signal: no sample near the level
+        [InlineData("CH B", "+", 0, 1, 30)]     // B rises through 0 at 31
+        [InlineData("CH B", "-", -57, 1, 7)]    // B falls through -57 at 8
+        [InlineData("CH B", "+", -57, 1, 22)]   // ... and rises through it at 23
+        public void Trigger_source_slope_and_level_align_the_trace(string source, string slope, int level, int yScale, int shift)
         {
             Func<int, int> inverted = k => 256 - A(k);
             string file = Path.GetTempFileName();
@@ -266,6 +311,7 @@ namespace ElteMex.Tests
             bool isA = source == "CH A";
             Assert.Equal(w.Get<float>(isA ? "Displase_A" : "Displase_B"), w.Get<float>("Trigger_Level"));
             w.Set("Trigger_Level", w.Get<float>("Trigger_Level") + level);
+            w.Do(() => C<TextBox>(isA ? "scalingAYtextBox" : "scalingBYtextBox").Text = yScale.ToString());
             w.Tick();
             Assert.Equal(shift >= 0 ? 1 : 0, w.Get<byte>(isA ? "done_A" : "done_B"));
             Assert.Equal(Samples(447, k => (isA ? A : inverted)(k + Math.Max(shift, 0)) - 128), C<short[]>(isA ? "IOBuf_A" : "IOBuf_B").Take(447));

@@ -223,6 +223,25 @@ namespace ElteMex.Tests
             Assert.Equal("NONE", Settings.Default.AM_sourse);
         }
 
+        // The band's ends are read at the samples drawn under them: sample (scroll + x / X scale),
+        // each channel with its own X scale.
+        [Fact]
+        public void Measurement_band_reads_the_samples_drawn_under_it_at_X_scale_2_and_scrolled()
+        {
+            ChannelAOn();
+            w.Click("cHAToolStripMenuItem");
+            w.Do(() => w.Get<TextBox>("scalingAXtextBox").Text = "2");
+            w.Do(() => w.Get<HScrollBar>("hScrollBar1").Value = 10);
+            w.Set("Displase_autoMeas_A_X", (int)Math.Round(64 / Measurements.devX));
+            w.Set("Displase_autoMeas_B_X", (int)Math.Round(128 / Measurements.devX));
+            w.Call("Draw");
+            float a = w.Get<float>("CursCoord_meaure_A"), b = w.Get<float>("CursCoord_meaure_B");
+            Assert.Equal(new[] { 10 + a / 2, 10 + b / 2, 10 + a, 10 + b },
+                new[] { "A_start", "A_stop", "B_start", "B_stop" }.Select(n => w.Get<float>(n)));
+            w.Click("oFFToolStripMenuItem");
+            w.Do(() => w.Get<TextBox>("scalingAXtextBox").Text = "1");
+        }
+
         [Fact] // job 17: zero offset boxes
         public void PWM_boxes_shift_each_channel_by_their_value()
         {
@@ -242,8 +261,8 @@ namespace ElteMex.Tests
         [Fact] // job 18: zero correction dialog
         public void Zero_correction_dialog_shows_the_mean_sends_the_slider_duty_and_saves_it()
         {
-            // channel A's label: the mean of captured bytes 192..319, each ~(sample - 128) as sbyte
-            Func<int, int> mean = shift => Enumerable.Range(192, 128).Sum(i => ~(Math.Max(0, Math.Min(255, MainWindowFixture.A(i) + shift)) - 128)) / 128;
+            // channel A's label: the mean of samples 192..319 read as the main window reads them,
+            // 128 for the fixture sine about zero input, 148 once shifted by a duty of 148
             ChannelAOn();
             List<int> shown = new List<int>();
             w.Click("correctionZeroToolStripMenuItem", f =>
@@ -262,9 +281,14 @@ namespace ElteMex.Tests
                 Press(f, "Save");
                 Press(f, "Exit");
             });
-            Assert.Equal(new[] { mean(0), 128, mean(0), mean(20) }, shown);
+            Assert.Equal(new[] { 128, 128, 128, 148 }, shown);
             Assert.Equal(148, Settings.Default.PWM_A);
             Stopped("Input_Correction_Zero");
+            // the main window's zero boxes take the saved duties less 128 and send them
+            Assert.Equal(new[] { 20m, 0m }, new[] { w.Get<NumericUpDown>("PWM_A_numericUpDown").Value, w.Get<NumericUpDown>("PWM_B_numericUpDown").Value });
+            ChannelAOn();
+            Trace("IOBuf_A", k => MainWindowFixture.A(k) + 20);
+            Pwm(0, 0);
             RestoreDefaults();
         }
 
@@ -363,14 +387,17 @@ namespace ElteMex.Tests
         public void About_shows_the_name_and_version()
         {
             string text = null;
+            bool whole = false;
             w.Click("aboutToolStripMenuItem", f =>
             {
                 text = string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text));
+                whole = f.Controls.OfType<Label>().All(l => l.Right <= f.ClientSize.Width);
                 Press(f, "OK");
             });
             Assert.Equal("About", w.Dialogs.Last());
             Assert.Contains("ElteMex", text);
             Assert.Contains("Version " + Application.ProductVersion, text);
+            Assert.True(whole, "a label runs past the dialog's edge");
         }
 
         [Fact] // job 25: Exit

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace ElteMex.Tests
@@ -28,6 +29,7 @@ namespace ElteMex.Tests
             Measurements.Volt_A_DIV = 1;
             Measurements.Volt_B_DIV = 2;
             Measurements.Cursor = 2;
+            Measurements.HorizontalScrollOffset = 0;
         }
 
         // A mouse click in control pixels, the way AnT_MouseDown builds it.
@@ -59,9 +61,10 @@ namespace ElteMex.Tests
         {
             TimeDomainScope();
             Measurements.ScalingBX = 2;                    // B zoomed x2: its sample sits at 150 / 2
+            Measurements.HorizontalScrollOffset = 10;      // scrolled: the trace starts at sample 10
             short[] a = new short[2048], b = new short[2048];
-            a[0] = -100; a[150] = 64;
-            b[0] = 100; b[150] = 50; b[75] = -32;
+            a[0] = -100; a[150] = -64; a[160] = 64;
+            b[0] = 100; b[150] = 50; b[75] = 32; b[85] = -32;
 
             Click(200, 100, a, b);                         // 150 scene units
 
@@ -167,6 +170,10 @@ namespace ElteMex.Tests
 
             Assert.Equal(50f, maxMinHalf[0]);
             Assert.Equal(-50f, maxMinHalf[1]);
+
+            // a window that stays above zero: its own smallest sample, not 0
+            Measurements.Null_Max_Min(0, 0f, 9f, 0, ref buf, ref nulls, ref maxMinHalf);
+            Assert.Equal(new[] { 50f, 50f }, maxMinHalf.Take(2));
         }
 
         [Theory]

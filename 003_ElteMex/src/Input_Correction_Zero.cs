@@ -96,9 +96,11 @@ namespace ElteMex
             // the dialog.
             DriverInterface.Status = DriverInterface.Read(timer_chanel, (Measurements.BufLength + Measurements.BufLength / 8), ref wBytesRead);
 
+            // Samples are complemented as the main window reads them, then taken from 128, the
+            // zero input, so a higher trace gives a higher number.
             for (k = 0; k < 512; k++)
             {
-                BufVer[k] = DriverInterface.BufA[k];
+                BufVer[k] = ~DriverInterface.BufA[k] + 128;
             }
 
             // Averages the 128 samples at indices 192..319 of the buffer; integer division
@@ -120,7 +122,7 @@ namespace ElteMex
 
             for (k = 0; k < 512; k++)
             {
-                BufVer[k] = DriverInterface.BufB[k];
+                BufVer[k] = ~DriverInterface.BufB[k] + 128;
             }
 
             for (i = 192; i < 320; i++)

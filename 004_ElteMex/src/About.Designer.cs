@@ -48,6 +48,8 @@ namespace ElteMex
             this.AcceptButton = this.OK_button;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoSize = true;
+            this.Padding = new System.Windows.Forms.Padding(0, 0, 20, 0);
             this.ClientSize = new System.Drawing.Size(300, 130);
             this.Controls.Add(this.Name_label);
             this.Controls.Add(this.Version_label);

@@ -432,7 +432,7 @@ namespace ElteMex
 
             // Millivolts per division is Volt_A_DIV*400/ScalingAY. The V branch divides that by
             // 1000, since 400/1000 = 2/5. For example, Volt_A_DIV = 5 and ScalingAY = 1 gives 2000
-            // mV, shown as "2 V/div". A zero ScalingAY makes this method throw.
+            // mV, shown as "2 V/div".
             if ((Measurements.Volt_A_DIV * 400.0f / Measurements.ScalingAY) >= 1000.0f)
                 Volt_A = Decimal.Round(Convert.ToDecimal(Measurements.Volt_A_DIV / Measurements.ScalingAY * 2.0f / 5.0f), 2).ToString() + " V/div"; //160 pixels/unit=400/(25/1000)
             else

@@ -563,6 +563,9 @@ namespace ElteMex
         #region Тригер
         private void btnChanel_Click(object sender, EventArgs e)
         {
+            // Interleave needs both channels: it is turned off before the box is disabled, and a
+            // second channel enables the box again.
+            Interlive_checkBox.Checked = false;
             Interlive_checkBox.Enabled = false;
             if (((System.Windows.Forms.Button)sender).Name == "ChanelAbutton")
             {

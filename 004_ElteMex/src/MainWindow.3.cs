@@ -79,9 +79,9 @@ namespace ElteMex
                 if (FFT_ON == false)
                 {
                     count = 0;
-                    // Only the first 447 interleaved samples are handed to the time-domain trace
-                    // before the trigger search.
-                    for (int j = 0; j < 447; j++)
+                    // The whole interleaved capture is handed to the time-domain trace, so the
+                    // trigger search can shift it by up to 62 samples.
+                    for (int j = 0; j < 1024; j++)
                         IOBuf_AplusB[j] = IOBuf_InterA[j];
                     // The interleaved trace is aligned only when channel A is the trigger source.
                     // Sourse_B has no effect in this mode.
@@ -96,19 +96,18 @@ namespace ElteMex
             {
                 if (FFT_ON == false)
                 {
-                    // Complementing a second time undoes the complement applied on copy, so an
-                    // inverted channel shows the raw device value. For example, -101 becomes 100
-                    // again. Inversion runs before the trigger search, so the trigger sees the
-                    // inverted trace.
+                    // An inverted channel is the mirror of its trace about the zero line, so -101
+                    // becomes 101. Inversion runs before the trigger search, so the trigger sees
+                    // the inverted trace.
                     if (Invert_B)
                     {
                         for (count = 0; count < Measurements.BufLength - 1; count++)
-                            IOBuf_B[count] = (short)(~IOBuf_B[count]);
+                            IOBuf_B[count] = (short)(-IOBuf_B[count]);
                     }
                     if (Invert_A)
                     {
                         for (count = 0; count < Measurements.BufLength - 1; count++)
-                            IOBuf_A[count] = (short)(~IOBuf_A[count]);
+                            IOBuf_A[count] = (short)(-IOBuf_A[count]);
                     }
 
                     // Channel B is shifted by temp_Null_A + 1 so it keeps its timing relative to
@@ -170,16 +169,16 @@ namespace ElteMex
         {
             // Trigger search for channel A. Sync_A 0 waits for a rising edge and 1 for a falling
             // edge; any other value returns true without shifting anything. Only indices 8 to 62
-            // are scanned. The first sample strictly within 10 counts of (Null - Displase_A)
-            // decides the result: if its slope is wrong, the method returns false instead of
-            // trying later samples.
+            // are scanned. The first sample strictly within 10 counts of (Null - Displase_A) /
+            // ScalingAY, the sample drawn at the level, whose slope is the wanted one decides the
+            // result; samples of the other slope are passed over.
             if (Sync_A == 0 || Sync_A == 1)
             {
                 // SpareByte and ChannelIndex are fields, not locals. After a return they still
                 // hold the hit position and 447.
                 for (SpareByte = 8; SpareByte < 63; SpareByte++)
                 {
-                    if ((IOBuf_A[SpareByte] > (Null - Displase_A - 10)) && (IOBuf_A[SpareByte] < (Null - Displase_A + 10)))
+                    if ((IOBuf_A[SpareByte] > ((Null - Displase_A) / Measurements.ScalingAY - 10)) && (IOBuf_A[SpareByte] < ((Null - Displase_A) / Measurements.ScalingAY + 10)))
                     {
                         if (Sync_A == 0)
                         {
@@ -195,8 +194,6 @@ namespace ElteMex
                                 temp_Null_A = SpareByte - 1;
                                 return true;
                             }
-                            else
-                                return false;
                         }
                         else if (Sync_A == 1)
                         {
@@ -209,8 +206,6 @@ namespace ElteMex
                                 temp_Null_A = SpareByte - 1;
                                 return true;
                             }
-                            else
-                                return false;
                         }
                     }
                 }
@@ -223,13 +218,13 @@ namespace ElteMex
         // Synch Channel B
         public bool SynchronizationB(int Null)
         {
-            // Same rules as SynchronizationA, using Sync_B and Displase_B. Here both edges shift
+            // Same rules as SynchronizationA, using Sync_B, Displase_B and ScalingBY. Here both edges shift
             // by SpareByte - 1.
             if (Sync_B == 0 || Sync_B == 1)
             {
                 for (SpareByte = 8; SpareByte < 63; SpareByte++)
                 {
-                    if ((IOBuf_B[SpareByte] > (Null - Displase_B - 10)) && (IOBuf_B[SpareByte] < (Null - Displase_B + 10)))
+                    if ((IOBuf_B[SpareByte] > ((Null - Displase_B) / Measurements.ScalingBY - 10)) && (IOBuf_B[SpareByte] < ((Null - Displase_B) / Measurements.ScalingBY + 10)))
                     {
                         if (Sync_B == 0)
                         {
@@ -240,8 +235,6 @@ namespace ElteMex
                                 temp_Null_B = SpareByte - 1;
                                 return true;
                             }
-                            else
-                                return false;
                         }
                         else if (Sync_B == 1)
                         {
@@ -252,8 +245,6 @@ namespace ElteMex
                                 temp_Null_B = SpareByte - 1;
                                 return true;
                             }
-                            else
-                                return false;
                         }
                     }
                 }
@@ -266,14 +257,14 @@ namespace ElteMex
         // Synch Channel A+B
         public bool SynchronizationA_plus_B(int Null)
         {
-            // Trigger on the interleaved trace. It uses channel A's edge mode (Sync_A) and offset
-            // (Displase_A). The hit sample lands at index 0 and temp_Null_A becomes SpareByte, not
+            // Trigger on the interleaved trace. It uses channel A's edge mode (Sync_A), offset
+            // (Displase_A) and Y scale. The hit sample lands at index 0 and temp_Null_A becomes SpareByte, not
             // SpareByte - 1.
             if (Sync_A == 0 || Sync_A == 1)
             {
                 for (SpareByte = 8; SpareByte < 63; SpareByte++)
                 {
-                    if ((IOBuf_AplusB[SpareByte] > (Null - Displase_A - 10)) && (IOBuf_AplusB[SpareByte] < (Null - Displase_A + 10)))
+                    if ((IOBuf_AplusB[SpareByte] > ((Null - Displase_A) / Measurements.ScalingAY - 10)) && (IOBuf_AplusB[SpareByte] < ((Null - Displase_A) / Measurements.ScalingAY + 10)))
                     {
                         if (Sync_A == 0)
                         {
@@ -284,8 +275,6 @@ namespace ElteMex
                                 temp_Null_A = SpareByte;
                                 return true;
                             }
-                            else
-                                return false;
                         }
                         else if (Sync_A == 1)
                         {
@@ -296,8 +285,6 @@ namespace ElteMex
                                 temp_Null_A = SpareByte;
                                 return true;
                             }
-                            else
-                                return false;
                         }
                     }
                 }
@@ -378,6 +365,10 @@ namespace ElteMex
             Measurements.ScalingBX = ScallingTextBoxSplit(scalingBXtextBox.Text);
             Measurements.ScalingAY = ScallingTextBoxSplit(scalingAYtextBox.Text);
             Measurements.ScalingBY = ScallingTextBoxSplit(scalingBYtextBox.Text);
+            // A zero or negative Y scale is taken as 1, as Measurements.CursorCoordinate does for
+            // the X scales.
+            if (Measurements.ScalingAY <= 0) Measurements.ScalingAY = 1;
+            if (Measurements.ScalingBY <= 0) Measurements.ScalingBY = 1;
 
             float ScallMax;
 
@@ -423,74 +414,39 @@ namespace ElteMex
         }
 
         /// <summary>
-        /// Parses a scale typed with comma, space or period as separator. Any empty piece returns
-        /// 0, so "2." and ",5" both give 0. Pieces rejected by IsAllDigits are skipped. A single
-        /// number is returned as is, for example "12" gives 12. For two pieces, "1.5" gives (1 * 10
-        /// + 5) / 10 = 1.5. A digit group above 32767 makes short.Parse throw.
+        /// Parses a scale typed with comma, space or period as separator: the first piece is the
+        /// whole part and the second the fraction, so "1.25" gives 1.25, "2." gives 2 and ",5"
+        /// gives 0.5. An empty piece counts as 0. Pieces rejected by IsAllDigits are skipped. A
+        /// single number is returned as is, for example "12" gives 12.
         /// </summary>
         private float ScallingTextBoxSplit(string scalingText)
         {
             char[] _separators ={',',' ','.'};
             string[] values = scalingText.Split(_separators);
-            float result_1 = 0;
-            float result_2 = 0;
+            double result_1 = 0;
+            double result_2 = 0;
             float check_1 = 0;
-            bool divide = false;
-            float divider = 1;
             foreach (string val in values)
             {
-                if (val.Length > 0)
+                if (val.Length == 0 || IsAllDigits(val))
                 {
-                    if (IsAllDigits(val))
+                    if (check_1 == 0)
                     {
-                        // divider follows the last piece of two or more digits, because a shorter
-                        // later piece still sets its own value.
-                        if (val.Length > 1)
-                        {
-                            divide = true;
-                            divider = 10;
-                        }
-                        if (val.Length > 2)
-                        {
-                            divide = true;
-                            divider = 100;
-                        }
-                        if (val.Length > 3)
-                        {
-                            divide = true;
-                            divider = 1000;
-                        }
-                        if (val.Length > 4)
-                        {
-                            divide = true;
-                            divider = 10000;
-                        }
-
-                        int tempVal = short.Parse(val);
-                        if (check_1 == 0)
-                        {
-                            check_1 = 1;
-                            result_1 = tempVal;
-                        }
-                        else
-                        {
-                            check_1 = 0;
-                            result_2 = tempVal;
-                        }
+                        check_1 = 1;
+                        result_1 = (val.Length > 0) ? double.Parse(val) : 0;
+                    }
+                    else
+                    {
+                        // The digits of the second piece follow the decimal point.
+                        check_1 = 0;
+                        result_2 = double.Parse("0." + val, System.Globalization.CultureInfo.InvariantCulture);
                     }
                 }
-                else
-                    return 0;
             }
             if (check_1 == 1)
                 return (float)result_1;
             else
-            {
-                if (divide)
-                    return (float)(((result_1 * 10 + result_2) / 10) / divider);
-                else
-                    return (float)(((result_1 * 10 + result_2) / 10));
-            }
+                return (float)(result_1 + result_2);
         }
         // InVert Chanel Control \/
         private void InvertA_checkBox_CheckedChanged(object sender, EventArgs e)
@@ -592,6 +548,8 @@ namespace ElteMex
             Info_Refresh();
             Read_USB_Timer.Enabled = RUT_state;
         }
+        // Концы полосы автоизмерений в отсчётах каналов A и B
+        float A_start, A_stop, B_start, B_stop;
         private void autoMeas_draw()
         {
             string[] degree_sgift_unicode = new string[20];
@@ -607,6 +565,12 @@ namespace ElteMex
             // Перевод из px в mV расстояния с начала первого конца отрезка до начала второго
             CursCoord_meaure_A = (float)(Measurements.devX * Displase_autoMeas_A_X);
             CursCoord_meaure_B = (float)(Measurements.devX * Displase_autoMeas_B_X);
+            // The band's ends become the samples drawn under them, each channel with its own X
+            // scale and the horizontal scroll, as DrawDiagram draws the traces.
+            A_start = Measurements.SampleUnder(CursCoord_meaure_A, Measurements.ScalingAX);
+            A_stop = Measurements.SampleUnder(CursCoord_meaure_B, Measurements.ScalingAX);
+            B_start = Measurements.SampleUnder(CursCoord_meaure_A, Measurements.ScalingBX);
+            B_stop = Measurements.SampleUnder(CursCoord_meaure_B, Measurements.ScalingBX);
 
             if (Measure_param[0] == true)
             {
@@ -664,14 +628,14 @@ namespace ElteMex
             {
                 if (Measurements.Sourse_Measurments == "CH A" || Measurements.Sourse_Measurments == "BOTH CH") //Если мы включили измерения и выбрали А
                 {
-                    float Duty_A = Measurements.Duty_Cycle(0, CursCoord_meaure_A, CursCoord_meaure_B, ref IOBuf_A);
+                    float Duty_A = Measurements.Duty_Cycle(0, A_start, A_stop, ref IOBuf_A);
                     decimal Duty_A_RND = decimal.Round((System.Convert.ToDecimal(Duty_A)), 2);
                     Gl.glColor3d(A_COLOR_R + 0.7, A_COLOR_G + 0.7, A_COLOR_B + 0.7);
                     PrintText2D((5 * Text_scall_FS) + Text_scroll_FS, 230, ("Duty " + Duty_A_RND.ToString() + "%"));//Выводим 
                 }
                 if (Measurements.Sourse_Measurments == "CH B" || Measurements.Sourse_Measurments == "BOTH CH") //Если мы включили измерения и выбрали B
                 {
-                    float Duty_B = Measurements.Duty_Cycle(1, CursCoord_meaure_A, CursCoord_meaure_B, ref IOBuf_B);
+                    float Duty_B = Measurements.Duty_Cycle(1, B_start, B_stop, ref IOBuf_B);
                     decimal Duty_B_RND = decimal.Round((System.Convert.ToDecimal(Duty_B)), 2);
                     Gl.glColor3d(B_COLOR_R + 0.7, B_COLOR_G + 0.7, B_COLOR_B + 0.7);
                     PrintText2D((5 * Text_scall_FS) + Text_scroll_FS, -240, ("Duty " + Duty_B_RND.ToString() + "%"));//Выводим 
@@ -682,13 +646,13 @@ namespace ElteMex
                 string str_out_A = "";
                 if (Measurements.Sourse_Measurments == "CH A" || Measurements.Sourse_Measurments == "BOTH CH")
                 {
-                    Measurements.MeasureAverage(0, CursCoord_meaure_A, CursCoord_meaure_B, ref IOBuf_A, ref str_out_A);
+                    Measurements.MeasureAverage(0, A_start, A_stop, ref IOBuf_A, ref str_out_A);
                     Gl.glColor3d(A_COLOR_R + 0.7, A_COLOR_G + 0.7, A_COLOR_B + 0.7);
                     PrintText2D((65 * Text_scall_FS) + Text_scroll_FS, 230, "Vavg  " + str_out_A);
                 }
                 if (Measurements.Sourse_Measurments == "CH B" || Measurements.Sourse_Measurments == "BOTH CH")
                 {
-                    Measurements.MeasureAverage(1, CursCoord_meaure_A, CursCoord_meaure_B, ref IOBuf_B, ref str_out_A);
+                    Measurements.MeasureAverage(1, B_start, B_stop, ref IOBuf_B, ref str_out_A);
                     Gl.glColor3d(B_COLOR_R + 0.7, B_COLOR_G + 0.7, B_COLOR_B + 0.7);
                     PrintText2D((65 * Text_scall_FS) + Text_scroll_FS, -240, "Vavg  " + str_out_A);
                 }
@@ -699,7 +663,7 @@ namespace ElteMex
                 int[] Max_Min_find = new int[10];
                 if (Measurements.Sourse_Measurments == "CH A" || Measurements.Sourse_Measurments == "BOTH CH")
                 {
-                    Measurements.Null_Max_Min(0, CursCoord_meaure_A, CursCoord_meaure_B, 0, ref IOBuf_A, ref Max_Min_find, ref Max_Min_str);
+                    Measurements.Null_Max_Min(0, A_start, A_stop, 0, ref IOBuf_A, ref Max_Min_find, ref Max_Min_str);
                     // Peak-to-peak is max minus min, from slots 0 and 1 of Max_Min_str.
                     float rez_vpp = ((Max_Min_str[0] + ((-1)) * Max_Min_str[1]));
 
@@ -714,7 +678,7 @@ namespace ElteMex
                 }
                 if (Measurements.Sourse_Measurments == "CH B" || Measurements.Sourse_Measurments == "BOTH CH")
                 {
-                    Measurements.Null_Max_Min(1, CursCoord_meaure_A, CursCoord_meaure_B, 0, ref IOBuf_B, ref Max_Min_find, ref Max_Min_str);
+                    Measurements.Null_Max_Min(1, B_start, B_stop, 0, ref IOBuf_B, ref Max_Min_find, ref Max_Min_str);
                     float rez_vpp = ((Max_Min_str[0] + ((-1)) * Max_Min_str[1]));
 
                     Vmin_B = Max_Min_str[1];
@@ -733,11 +697,11 @@ namespace ElteMex
                 {
                     Vrms = 0;
                     // The sum runs over both cursor positions inclusive.
-                    for (int j = (int)CursCoord_meaure_A; j <= ((int)CursCoord_meaure_B); j++)
+                    for (int j = (int)A_start; j <= ((int)A_stop); j++)
                     {
                         Vrms = Vrms + (float)Math.Pow(IOBuf_A[j], 2);
                     }
-                    Vrms = Vrms / ((int)CursCoord_meaure_B - (int)CursCoord_meaure_A + 1);
+                    Vrms = Vrms / ((int)A_stop - (int)A_start + 1);
                     Vrms = (float)Math.Sqrt(Vrms);
                     string str_out_A = Measurements.razm_string_result(Vrms, 0);
                     Gl.glColor3d(A_COLOR_R + 0.7, A_COLOR_G + 0.7, A_COLOR_B + 0.7);
@@ -746,11 +710,11 @@ namespace ElteMex
                 if (Measurements.Sourse_Measurments == "CH B" || Measurements.Sourse_Measurments == "BOTH CH")
                 {
                     Vrms = 0;
-                    for (int j = (int)CursCoord_meaure_A; j <= CursCoord_meaure_B; j++)
+                    for (int j = (int)B_start; j <= B_stop; j++)
                     {
                         Vrms = Vrms + (float)Math.Pow(IOBuf_B[j], 2);
                     }
-                    Vrms = Vrms / ((int)CursCoord_meaure_B - (int)CursCoord_meaure_A + 1);
+                    Vrms = Vrms / ((int)B_stop - (int)B_start + 1);
                     Vrms = (float)Math.Sqrt(Vrms);
                     string str_out_B = Measurements.razm_string_result(Vrms, 1);
                     Gl.glColor3d(B_COLOR_R + 0.7, B_COLOR_G + 0.7, B_COLOR_B + 0.7);
@@ -772,7 +736,7 @@ namespace ElteMex
                     {
                         float[] Max_Min_str = new float[3];
                         int[] Max_Min_find = new int[10];
-                        Measurements.Null_Max_Min(0, CursCoord_meaure_A, CursCoord_meaure_B, 0, ref IOBuf_A, ref Max_Min_find, ref Max_Min_str);
+                        Measurements.Null_Max_Min(0, A_start, A_stop, 0, ref IOBuf_A, ref Max_Min_find, ref Max_Min_str);
                         Vmin = Max_Min_str[1];
                         Vmax = Max_Min_str[0];
                         str_Vmin = Measurements.razm_string_result(Vmin, 0);
@@ -793,7 +757,7 @@ namespace ElteMex
                     {
                         float[] Max_Min_str = new float[3];
                         int[] Max_Min_find = new int[10];
-                        Measurements.Null_Max_Min(1, CursCoord_meaure_A, CursCoord_meaure_B, 0, ref IOBuf_B, ref Max_Min_find, ref Max_Min_str);
+                        Measurements.Null_Max_Min(1, B_start, B_stop, 0, ref IOBuf_B, ref Max_Min_find, ref Max_Min_str);
                         Vmin_B = Max_Min_str[1];
                         Vmax_B = Max_Min_str[0];
                         str_Vmin = Measurements.razm_string_result(Vmin_B, 1);

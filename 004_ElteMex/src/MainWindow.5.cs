@@ -614,6 +614,10 @@ namespace ElteMex
 
             Input_Correction_Zero _Input_Correction_Zero = new Input_Correction_Zero();
             _Input_Correction_Zero.ShowDialog();
+            // The zero boxes take the duties the dialog saved (duty - 128; the device takes 0 as
+            // 1), which sends them and keeps them at exit.
+            PWM_A_numericUpDown.Value = Math.Max(Properties.Settings.Default.PWM_A - 128, -127);
+            PWM_B_numericUpDown.Value = Math.Max(Properties.Settings.Default.PWM_B - 128, -127);
         }
 
         private void PWM_numericUpDown_ValueChanged(object sender, EventArgs e)

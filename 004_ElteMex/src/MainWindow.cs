@@ -710,6 +710,7 @@ namespace ElteMex
         {
             // The horizontal scroll sets the first sample index drawn.
             HorizontalScrollOffset = hScrollBar1.Value;
+            Measurements.HorizontalScrollOffset = HorizontalScrollOffset;
             Gl.glTranslated(0, 0, 0);
             Gl.glShadeModel(Gl.GL_SMOOTH);
             // The trace width is read from settings on every draw, so the width menu handlers only

@@ -185,6 +185,7 @@ namespace ElteMex
         public static string frencuery_B = " kHz";
 
         public static int Status;      // Опрос статуса ПЛИС
+        public static int HorizontalScrollOffset = 0;   // первый рисуемый отсчёт (горизонтальная прокрутка)
 
         /// <summary>
         /// Raw screen points of the last two clicks, before any scaling.
@@ -285,16 +286,10 @@ namespace ElteMex
                coord_Cursor.xA = pntCoordCursor.xA * ( Sweep_divisor / (ScalingAX * Interlive_on_cooficient) * nsPoint);
                coord_Cursor.xB = pntCoordCursor.xA * ( Sweep_divisor / (ScalingBX * Interlive_on_cooficient) * nsPoint );
            }
-           // The clamp runs after the time conversion, so it limits only the buffer index, not the
-           // time readout. The index is the clamped X divided by ScalingAX, so tmpBuf_A needs more
-           // than 511 / ScalingAX elements.
-           if (pntCoordCursor.xA < 1)									// если координата по оси Х меньше начала
-                 pntCoordCursor.xA = 1;
-           else if (pntCoordCursor.xA > 511)							// если координата по оси Х больше конца
-                 pntCoordCursor.xA = 511;
-           
-           double tmpPntY_A = tmpBuf_A[(int)(pntCoordCursor.xA / ScalingAX)];   // задать координату АЦП по оси Х
-           double tmpPntY_B = tmpBuf_B[(int)(pntCoordCursor.xA / ScalingBX)];   // задать координату АЦП по оси Х
+           // The level is read at the sample drawn under the click (SampleUnder limits that index
+           // to 1..511); the time readout above is not limited.
+           double tmpPntY_A = tmpBuf_A[(int)SampleUnder(pntCoordCursor.xA, ScalingAX)];   // задать координату АЦП по оси Х
+           double tmpPntY_B = tmpBuf_B[(int)SampleUnder(pntCoordCursor.xA, ScalingBX)];   // задать координату АЦП по оси Х
 
            if (tmpPntY_A == 127) tmpPntY_A++;		//ок, если случайно совпадёт координата
            if (tmpPntY_B == 127) tmpPntY_B++;
@@ -304,6 +299,20 @@ namespace ElteMex
            coord_Cursor.yA = ((tmpPntY_A * Volt_A_DIV) * 2000000 / 256);   //пересчитываем в мкВ
            coord_Cursor.yB = ((tmpPntY_B * Volt_B_DIV) * 2000000 / 256);  //пересчитываем в мкВ
         }      
+
+        /// <summary>
+        /// The sample drawn at scene X with a channel's X scale: DrawDiagram draws sample
+        /// (HorizontalScrollOffset + i) at i * scaling. The index is kept within 1..511.
+        /// </summary>
+        public static float SampleUnder(double x, float scaling)
+        {
+            double index = HorizontalScrollOffset + x / scaling;
+            if (index < 1)									// если координата по оси Х меньше начала
+                index = 1;
+            else if (index > 511)							// если координата по оси Х больше конца
+                index = 511;
+            return (float)index;
+        }
 
         //Функция вычисления значения между курсорами
         public static void CursorsValues()
@@ -762,10 +771,9 @@ namespace ElteMex
             else
                 Vdiv = Volt_B_DIV;
 
-            // Both extremes start at 0, so the maximum found is never below 0 and the minimum
-            // never above 0.
-            Max_Min_Half[0] = 0;
-            Max_Min_Half[1] = 0;
+            // Both extremes start from the window's first sample.
+            Max_Min_Half[0] = IOBuf[(int)start];
+            Max_Min_Half[1] = IOBuf[(int)start];
             //Ищем максимум
             for (int i = (int)start; i < stop; i++)
 
