@@ -218,8 +218,8 @@ namespace ElteMex
         // Synch Channel B
         public bool SynchronizationB(int Null)
         {
-            // Same rules as SynchronizationA, using Sync_B, Displase_B and ScalingBY. Here both edges shift
-            // by SpareByte - 1.
+            // Same rules as SynchronizationA, using Sync_B, Displase_B and ScalingBY. Here both
+            // edges shift by SpareByte - 1.
             if (Sync_B == 0 || Sync_B == 1)
             {
                 for (SpareByte = 8; SpareByte < 63; SpareByte++)
@@ -258,8 +258,8 @@ namespace ElteMex
         public bool SynchronizationA_plus_B(int Null)
         {
             // Trigger on the interleaved trace. It uses channel A's edge mode (Sync_A), offset
-            // (Displase_A) and Y scale. The hit sample lands at index 0 and temp_Null_A becomes SpareByte, not
-            // SpareByte - 1.
+            // (Displase_A) and Y scale. The hit sample lands at index 0 and temp_Null_A becomes
+            // SpareByte, not SpareByte - 1.
             if (Sync_A == 0 || Sync_A == 1)
             {
                 for (SpareByte = 8; SpareByte < 63; SpareByte++)
