@@ -10,9 +10,12 @@
 //
 // Commands are the program's 16-byte writes (notes/driver.md section 3). A start-acquisition
 // command (b0 = 1, or b0 = 0 with b3 = 1 for channel B in the A+B mode; b3 names the channel)
-// restarts the FIFO and queues one capture of that channel: the next 512 samples from a running
-// position per channel that wraps at the end of the file, then 64 padding bytes, 576 in all; a
-// capture not read before the next start is lost. Each sample is shifted by
+// restarts the FIFO and queues one capture of that channel: 512 samples, then 64 padding bytes, 576
+// in all; a capture not read before the next start is lost. A row of the file is one moment, taken
+// by both inputs at once: b0 = 1 starts a new acquisition, whose 512 rows begin at a position shared
+// by both channels that then moves on (wrapping at the end of the file), and the second read of the
+// A+B mode (b0 = 0, b3 = 1) takes channel B from the rows of the acquisition just before it. Only
+// this shared position is new; the rest of the stand-in is kept as it was. Each sample is shifted by
 // the PWM duty last sent for its channel (b0 = 3 channel A, b0 = 2 channel B, b8 = duty) minus 128,
 // clamped to 0..255. SMB writes (b2 = 1), the interleave toggle, the V2.2 attenuator write and the
 // exit commands start no capture. The time base and the attenuators are not modelled.
@@ -49,7 +52,8 @@ namespace ElteMex
 
         private static byte[][] samples;             // отсчёты файла: [0] канал A, [1] канал B
         private static bool opened = false;
-        private static int[] position = new int[2];  // текущая позиция в файле для каждого канала
+        private static int position = 0;             // позиция в файле, общая для обоих каналов
+        private static int acquisition = 0;          // первая строка последнего захвата
         private static byte[] pwm_duty = new byte[2];
         private static Queue<byte> fifo = new Queue<byte>();
 
@@ -70,8 +74,8 @@ namespace ElteMex
 
             // Открытие - как включение питания: позиции с начала файла, ШИМ в середине (128),
             // очередь пуста
-            position[0] = 0;
-            position[1] = 0;
+            position = 0;
+            acquisition = 0;
             pwm_duty[0] = 128;
             pwm_duty[1] = 128;
             fifo.Clear();
@@ -164,16 +168,23 @@ namespace ElteMex
             if (command[0] == 1 || (command[0] == 0 && command[3] == 1))
             {
                 fifo.Clear();   // запуск сбрасывает FIFO: несчитанный прежний захват пропадает
+                // b0 = 1 - новый захват: его строки начинаются с общей позиции, и она сдвигается;
+                // второе чтение режима A+B берёт канал B с тех же строк, что и канал A
+                if (command[0] == 1)
+                {
+                    acquisition = position % samples[0].Length;
+                    position = (acquisition + CAPTURE_SAMPLES) % samples[0].Length;
+                }
                 Capture(command[3]);
             }
         }
 
-        // Ставит в очередь захват канала: 512 отсчётов с текущей позиции и 64 байта добивки
+        // Ставит в очередь захват канала: 512 отсчётов со строк последнего захвата и 64 байта добивки
         private static void Capture(int chanel)
         {
             byte[] source = samples[chanel];
             int shift = pwm_duty[chanel] - 128;
-            int pos = position[chanel] % source.Length;   // файл мог смениться при новом поиске
+            int pos = acquisition % source.Length;   // файл мог смениться при новом поиске
 
             for (int i = 0; i < CAPTURE_SAMPLES; i++)
             {
@@ -184,7 +195,6 @@ namespace ElteMex
                 fifo.Enqueue(unchecked((byte)~(value - 128)));
                 pos = (pos + 1) % source.Length;
             }
-            position[chanel] = pos;
             for (int i = 0; i < CAPTURE_PADDING; i++)
                 fifo.Enqueue(0);
         }

@@ -118,18 +118,18 @@ namespace ElteMex.Tests
             Assert.Equal(DriverInterface.ft_OK, DriverInterface.Status);
             Assert.Equal(Expected(a, 0, n), Samples(DriverInterface.BufA));
 
-            // A and B: A goes on from 512 and wraps at 700, B starts from its own line 0
+            // A and B: one acquisition goes on from 512 and wraps at 700, B from the same rows as A
             Start(2, 1, 0, 0);
             Assert.Equal(ReadLength, Read(0));
             Start(2, 0, 1, 1);
             Assert.Equal(ReadLength, Read(1));
             Assert.Equal(Expected(a, 512, n), Samples(DriverInterface.BufA));
-            Assert.Equal(Expected(b, 0, n), Samples(DriverInterface.BufB));
+            Assert.Equal(Expected(b, 512, n), Samples(DriverInterface.BufB));
 
-            // B only
+            // B only: the next acquisition
             Start(0, 1, 1, 1);
             Assert.Equal(ReadLength, Read(1));
-            Assert.Equal(Expected(b, 512, n), Samples(DriverInterface.BufB));
+            Assert.Equal(Expected(b, 1024 % n, n), Samples(DriverInterface.BufB));
         }
 
         [Fact]

@@ -71,9 +71,13 @@ namespace ElteMex.Tests
             Window.Invoke(action);
         }
 
+        // Read on the UI thread, so a tick of the running read timer is never seen half done;
+        // arrays are copied there.
         public T Get<T>(string name)
         {
-            return (T)Find(name).GetValue(Window);
+            object value = null;
+            Window.Invoke((Action)(() => { value = Find(name).GetValue(Window); if (value is Array) value = ((Array)value).Clone(); }));
+            return (T)value;
         }
 
         public void Set(string name, object value)

@@ -229,6 +229,25 @@ namespace ElteMex.Tests
             Assert.True(C<ComboBox>("MATH_comboBox").Enabled);
         }
 
+        // The Channels menu treats the interleave box as the CH A / CH B buttons do
+        [Fact]
+        public void Channels_menu_unticks_and_disables_interleave_below_two_channels()
+        {
+            CheckBox box = C<CheckBox>("Interlive_checkBox");
+            w.Click("toolStripBothChanel");
+            Check("Interlive_checkBox", true);
+            w.Click("toolStripChanelB");
+            Assert.False(box.Checked || box.Enabled || w.Get<bool>("Interlive_ON"));
+            w.Click("toolStripChanelB");
+            Assert.True(box.Enabled);
+            w.Click("ChanelBbutton");
+            w.Click("toolStripBothChanel");
+            Assert.True(box.Enabled);
+            Check("Interlive_checkBox", true);
+            w.Click("toolStripMenuItem4");
+            Assert.False(box.Checked || box.Enabled || w.Get<bool>("Interlive_ON"));
+        }
+
         // A and B are the even and odd samples of one sine; the trigger shifts the interleaved
         // trace by 31 (falling through 0), so all 447 drawn samples come from this capture.
         [Fact]

@@ -597,6 +597,9 @@ namespace ElteMex
             pressed_A ^= 1;
             if (pressed_A == 1) ChanelAbutton.ForeColor = myPen_A.Color;
             else ChanelAbutton.ForeColor = System.Drawing.Color.Gray;
+            // Интерлив - как у кнопок: выключается, а флажок доступен только при двух каналах
+            Interlive_checkBox.Checked = false;
+            Interlive_checkBox.Enabled = (pressed_A + pressed_B == 2);
             Read_USB_Timer.Enabled = true;
         }
 
@@ -605,6 +608,9 @@ namespace ElteMex
             pressed_B ^= 1;
             if (pressed_B == 1) ChanelBbutton.ForeColor = myPen_B.Color;
             else ChanelBbutton.ForeColor = System.Drawing.Color.Gray;
+            // Интерлив - как у кнопок: выключается, а флажок доступен только при двух каналах
+            Interlive_checkBox.Checked = false;
+            Interlive_checkBox.Enabled = (pressed_A + pressed_B == 2);
             Read_USB_Timer.Enabled = true;
         }
 
@@ -614,6 +620,7 @@ namespace ElteMex
             pressed_B = 1;
             ChanelBbutton.ForeColor = myPen_B.Color;
             ChanelAbutton.ForeColor = myPen_A.Color;
+            Interlive_checkBox.Enabled = true;
             Read_USB_Timer.Enabled = true;
         }
 
@@ -623,6 +630,8 @@ namespace ElteMex
             pressed_B = 0;
             ChanelBbutton.ForeColor = System.Drawing.Color.Gray;
             ChanelAbutton.ForeColor = System.Drawing.Color.Gray;
+            Interlive_checkBox.Checked = false;
+            Interlive_checkBox.Enabled = false;
             Read_USB_Timer.Enabled = false;
         }
         private void trigger_rise_CheckedChanged(object sender, EventArgs e)

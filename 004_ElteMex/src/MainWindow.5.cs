@@ -127,10 +127,11 @@ namespace ElteMex
 
         }
         /// <summary>
-        /// Copies the back buffer, which still holds the picture last shown, into scr_bmp one row
-        /// at a time; the front buffer of a window reads black on Mesa. GL rows count up from the
-        /// bottom, so row y lands at Hight - 1 - y. Each channel arrives as 0..1 and is scaled to
-        /// 0..255, so 0.5 becomes 127.
+        /// Draws the frame on the screen again and copies it from the back buffer into scr_bmp one
+        /// row at a time: after a swap the back buffer is undefined (on Mesa it loses the frame when
+        /// the window has changed size), and the front buffer of a window reads black on Mesa. GL
+        /// rows count up from the bottom, so row y lands at Hight - 1 - y. Each channel arrives as
+        /// 0..1 and is scaled to 0..255, so 0.5 becomes 127.
         /// </summary>
         private void ReadPixelsAnT(int Widh, int Hight)
         {
@@ -141,6 +142,7 @@ namespace ElteMex
             float[] R = new float[Widh];
             float[] G = new float[Widh];
             float[] B = new float[Widh];
+            Draw();
             Gl.glReadBuffer(Gl.GL_BACK);
             for (int y = 0; y < Hight; y++)
             {
@@ -160,6 +162,8 @@ namespace ElteMex
         }
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // Картинка для печати снимается с экрана до остановки захвата и диалога
+            ReadPixelsAnT(596, 360);
             // Stops acquisition and greys out both channel buttons, so the traces stay frozen
             // while printing.
             if (pressed_A == 1 || pressed_B == 1)
@@ -211,8 +215,7 @@ namespace ElteMex
                                                  (int)rectangleWidth,
                                                  (int)rectangleHeight);
 
-            // Печатается картинка осциллографа, та же, что уходит в GIF
-            ReadPixelsAnT(596, 360);
+            // Печатается картинка осциллографа, снятая при выборе печати, как для GIF
             g.DrawImage(scr_bmp, reck);
           
         }
