@@ -310,7 +310,7 @@ namespace ElteMex.Tests
         [Theory]
         [InlineData("CH A", "+", 65, 1, 7)]     // rising through 65 at sample 8
         [InlineData("CH A", "+", 130, 2, 7)]    // Y scale 2: the sample drawn at 130 is 65
-        [InlineData("CH A", "-", 0, 1, 29)]     // falling through 0 at 31, shown from 31 - 2
+        [InlineData("CH A", "-", 0, 1, 30)]     // falling through 0 at 31, shown from 31 - 1
         [InlineData("CH A", "+", -65, 1, 51)]   // falls near -65 from 40 on, rises at 52
         [InlineData("CH A", "+", 0, 1, -1)]     // no rising sample near 0 in 8..62
         [InlineData("CH A", "+", 100, 1, -1)]   // above the signal: no sample near the level
@@ -334,6 +334,8 @@ namespace ElteMex.Tests
             w.Tick();
             Assert.Equal(shift >= 0 ? 1 : 0, w.Get<byte>(isA ? "done_A" : "done_B"));
             Assert.Equal(Samples(447, k => (isA ? A : inverted)(k + Math.Max(shift, 0)) - 128), C<short[]>(isA ? "IOBuf_A" : "IOBuf_B").Take(447));
+            if (shift >= 0)   // the other channel follows, one sample further on for either slope
+                Assert.Equal(Samples(447, k => (isA ? inverted : A)(k + shift + 1) - 128), C<short[]>(isA ? "IOBuf_B" : "IOBuf_A").Take(447));
         }
 
         [Fact]

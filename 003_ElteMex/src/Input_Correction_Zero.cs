@@ -147,9 +147,9 @@ namespace ElteMex
         //------------------------------------------
         private void Auto_Correction_timer_Tick(object sender, EventArgs e)
         {
-                // Each tick runs at most one step of the coarse search, then the fine search, and
-                // disables this timer; Read_timer is only re-enabled by the Pause_Timer after the
-                // fine search ends, so a reading between steps depends on that.
+                // Each tick runs at most one step of the coarse search, then the fine search,
+                // disables this timer and restarts Read_timer, whose next pair of readings
+                // re-enables this timer for the following step.
                 if (counter++ == 0 && !App_Step)
                 {
                     if (!App_Step_A)
@@ -245,6 +245,7 @@ namespace ElteMex
                     if (step > 100) step = 0;
                 }
             counter = 0;
+            Read_timer.Enabled = true;
         }
         //------------------------------------------
         private void Pause_Timer_Tick(object sender, EventArgs e)
@@ -292,6 +293,10 @@ namespace ElteMex
             Auto_Correction = true;
             Start_Auto_Correction = true;
             counter = 0;
+            // A new run starts both searches again from their first step.
+            App_Step_A = App_Step_B = App_Step = false;
+            ready_A = ready_B = Pre_Step = false;
+            step = 0;
             Auto_Correction_timer.Enabled = true;
         }
         //------------------------------------------------------------------------------------------

@@ -18,19 +18,22 @@ namespace ElteMex
             Serial_Port.Parity = (System.IO.Ports.Parity)parity;
             Serial_Port.DataBits = ( int )ByteSize;
             Serial_Port.StopBits = ( System.IO.Ports.StopBits )stopBits;
-            Serial_Port.Handshake = Handshake.RequestToSend;
             Serial_Port.DtrEnable = false;  // выключаем бит управления DTR
             Serial_Port.RtsEnable = false;  // выключаем бит управления RTS
+            // RTS задаётся до включения аппаратного квитирования, которое само управляет RTS
+            Serial_Port.Handshake = Handshake.RequestToSend;
+            Serial_Port.Open();
         }
         public byte[] Read( int NumBytes )
         {
-            // The returned buffer is always NumBytes long, and NumBytes must not be negative.
+            // The returned buffer holds only the bytes read, at most NumBytes, and NumBytes must
+            // not be negative.
             byte[] buf = new byte[NumBytes];
             // Throws instead of blocking when nothing has been received yet, so callers must poll
             // or catch. One waiting byte is enough to pass this check.
             if( Serial_Port.BytesToRead > 0 )
             {
-                Serial_Port.Read( buf, 0, NumBytes );
+                Array.Resize( ref buf, Serial_Port.Read( buf, 0, NumBytes ) );
             }
             else
             {

@@ -78,10 +78,9 @@ namespace ElteMex
                         {
                             Gl.glVertex2d(i, j);
                         }
-                    // Dot rows run up to, but not including, -ScreenH/10 and resume at
-                    // +ScreenH/10. The middle row is left to the solid horizontal axis drawn under
-                    // "Frame".
-                    for (double j = -Measurements.ScreenH / 2; j < -Measurements.ScreenH / 10; j += Measurements.ScreenH / 10)
+                    // Dot rows run up to -ScreenH/10 and resume at +ScreenH/10. The middle row is
+                    // left to the solid horizontal axis drawn under "Frame".
+                    for (double j = -Measurements.ScreenH / 2; j < -Measurements.ScreenH / 20; j += Measurements.ScreenH / 10)
                         for (double i = 0; i < 446; i += Measurements.ScreenW / 72)
                         {
                             Gl.glVertex2d(i, j);

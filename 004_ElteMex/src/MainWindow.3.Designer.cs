@@ -185,7 +185,7 @@ namespace ElteMex
             if (comboBox1.Text == OLD_comboBox1_Text) Control_Mouse_change = false;
             if (Y_PictureBox_Comtrol >= 29)
             {
-                if (X_PictureBox_Comtrol > 45)
+                if (X_PictureBox_Comtrol >= 45)
                 {
                     switch ((int)curent_ControlPicture_Cursor_Y)
                     {

@@ -199,10 +199,10 @@ namespace ElteMex
                         {
                             if (IOBuf_A[SpareByte] > IOBuf_A[SpareByte + 4])
                             {
-                                // A falling hit is shifted one sample further than a rising one,
-                                // yet temp_Null_A is stored as SpareByte - 1 in both cases.
+                                // A falling hit is shifted as a rising one, by the stored
+                                // temp_Null_A that also shifts channel B.
                                 for (ChannelIndex = 0; ChannelIndex < 447; ChannelIndex++)
-                                    IOBuf_A[ChannelIndex] = IOBuf_A[ChannelIndex + SpareByte - 2];
+                                    IOBuf_A[ChannelIndex] = IOBuf_A[ChannelIndex + SpareByte - 1];
                                 temp_Null_A = SpareByte - 1;
                                 return true;
                             }
