@@ -47,11 +47,11 @@ namespace ElteMex
         public static curs pntCoordCursor1 = new curs();
         public static curs coord_Cursor2 = new curs();
         public static curs pntCoordCursor2 = new curs();
+        public static int FFTlength = 256;
         private static double[] FFT_Int_Buf = new double[FFTlength];            //промежуточный буфер для расчета фурье
         public static double[] FFT_Buf = new double[FFTlength];                 //главный буфер фурье
         public static float[] Harmonic_Value = new float[20];                   //значения 10 гармоник
         public static int SyncBuffer = 0;                           //синхронизация буфера отрисовки и буфера получения данных 
-        public static int FFTlength = 256;
 
         public static int BufLength = 512;
 
@@ -109,8 +109,9 @@ namespace ElteMex
         /// <param name="tmpBuf_B">буфер ацп2</param>
         public static void Cursors(X_Y X_Y, ref short[] tmpBuf_A, ref short[] tmpBuf_B)
         {
-            // Order matters. The readouts are built from coord_Cursor1/2 before the switch below
-            // stores this click, so each difference uses the pair as it stood before this click.
+            // Order matters. The labels are built into coord_Cursor before the switch below
+            // copies it into a pair; in time mode the differences are built again after the store,
+            // so they use the pair that includes this click.
             CursorCoordinate(X_Y, ref tmpBuf_A, ref tmpBuf_B, Mode);
 
             if (Mode == "FFT") CursorsValues_FFT();
@@ -138,6 +139,7 @@ namespace ElteMex
                 case 1: coord_Cursor2 = coord_Cursor; pntCoordCursor2 = pntCoordCursor; Cursor = 2; break;
                 default: break;
             }
+            if (Mode != "FFT") CursorsValues();
         }
 
         /// <summary>
@@ -170,19 +172,18 @@ namespace ElteMex
                 coord_Cursor.xA = pntCoordCursor.xA * (Sweep_divisor / ScalingAX * nsPoint);
                 coord_Cursor.xB = pntCoordCursor.xA * (Sweep_divisor / ScalingBX * nsPoint);
             }
-            // The clamp comes after the time values, so only the buffer index is limited to
-            // 1..511. That index stays within 511 only while ScalingAX and ScalingBX are at least
-            // 1.
+            // The clamp comes after the time values, so only the buffer index is limited: X to
+            // 1..511, and the index read (X divided by the channel's scaling) to at most 511.
             if (pntCoordCursor.xA < 1)
                 pntCoordCursor.xA = 1;
             else
                 if (pntCoordCursor.xA > 511)
                 pntCoordCursor.xA = 511;
             
-            // Integer arithmetic, so the result truncates before it becomes a double. A sample of
-            // 100 gives 100 * 1000000 / 512 = 195312, shown as "195.31mV".
-            coord_Cursor.yA = tmpBuf_A[(int)(pntCoordCursor.xA / ScalingAX)] * 1000000 / 512;
-            coord_Cursor.yB = tmpBuf_B[(int)(pntCoordCursor.xA / ScalingBX)] * 1000000 / 512;
+            // Double arithmetic, so large samples cannot overflow. A sample of 100 gives
+            // 100 * 1000000 / 512 = 195312.5 uV, shown as "195.31mV".
+            coord_Cursor.yA = tmpBuf_A[Math.Min((int)(pntCoordCursor.xA / ScalingAX), 511)] * 1000000d / 512;
+            coord_Cursor.yB = tmpBuf_B[Math.Min((int)(pntCoordCursor.xA / ScalingBX), 511)] * 1000000d / 512;
         }
 
         public static void CursorsValues()
@@ -229,7 +230,7 @@ namespace ElteMex
             }
             else if (dB > 1000)
             {
-                BX = Decimal.Round(Convert.ToDecimal((dB) / (1E3) + 0.1), 2) + " us";
+                BX = Decimal.Round(Convert.ToDecimal((dB) / (1E3)), 2) + " us";
                 frencuery_B = Decimal.Round(Convert.ToDecimal((1E6) / (dB)), 2).ToString();
             }
             else
@@ -268,29 +269,29 @@ namespace ElteMex
             else if ((coord_Cursor.yB >= 1000 || coord_Cursor.yB <= -1000)) coord_Cursor.Yb = Decimal.Round(Convert.ToDecimal((coord_Cursor.yB) / (1E3)), 2) + "mV";
             else coord_Cursor.Yb = Decimal.Round(Convert.ToDecimal((coord_Cursor.yB)), 2) + "uV";
 
-            // Above 1000 the difference is divided by 1000 and shown in V. Otherwise it is shown
-            // as is in mV, rounded to one decimal.
+            // The differences are in uV. Above 1000 one is divided by 1000 and shown in mV.
+            // Otherwise it is shown as is in uV, rounded to one decimal.
             if (dV1 > 1000)
             {
-                A_Y2_Y1 = (Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((dV1) / 1000), 1))).ToString() + " V";
+                A_Y2_Y1 = (Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((dV1) / 1000), 1))).ToString() + " mV";
 
               
             }
             else
             {
-                A_Y2_Y1 = (Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((dV1)), 1))).ToString() + " mV";
+                A_Y2_Y1 = (Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((dV1)), 1))).ToString() + " uV";
                 
 
             }
             if (dV2 > 1000)
             {
-                B_Y2_Y1 = (Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((dV2) / 1000), 1))).ToString() + " V";
+                B_Y2_Y1 = (Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((dV2) / 1000), 1))).ToString() + " mV";
 
 
             }
             else
             {
-                B_Y2_Y1 = (Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((dV2)), 1))).ToString() + " mV";
+                B_Y2_Y1 = (Convert.ToDecimal(Decimal.Round(Convert.ToDecimal((dV2)), 1))).ToString() + " uV";
 
             }
         }
@@ -357,7 +358,7 @@ namespace ElteMex
                 if (Value[i] > max)
                 {
                     max = Value[i];
-                    indexMax = i;
+                    indexMax = i + 1;
                 }//определяем максимальное значение 
             }
             // indexMax 10 with FFT_DIV 1 gives 10 * 25000000 / 256 = 976562.5 Hz. If every
@@ -367,21 +368,24 @@ namespace ElteMex
 
             {
                 // Fills Harm[1..8] with multiples 2..9 of the main index, so Harm needs at least 9
-                // entries. A multiple at or past N/2 is reported as 0 Hz and 0 value.
+                // entries. A multiple past N/2 is reported as 0 Hz and 0 value. Bin need sits at
+                // Value[need - 1].
                 for (int i = 1; i < 9; i++)
                 {
                     int need = (int)indexMax * (i + 1);
-                    if (need >= N / 2) need = 0;
+                    if (need > N / 2) need = 0;
                     Harm[i].frencury = Harm[0].frencury * (i + 1);
-                    Harm[i].value = ((Value[need] / 65535) * 1000000);
+                    if (need != 0) Harm[i].value = ((Value[need - 1] / 65535) * 1000000);
                     if (need == 0) { Harm[i].frencury = 0; Harm[i].value = 0; }
                 }
             }
            
            
-            // Out_Buf must hold at least N/2 entries, and Buf at least N.
-            for (int i = 0; i < N / 2; i++)
-                Out_Buf[i] = (short)(Value[i] * 0.007812619211108568);
+            // Out_Buf must hold at least N/2 entries, and Buf at least N. Shifted by one so the
+            // Out_Buf index equals the bin number, with DC shown as 0.
+            Out_Buf[0] = 0;
+            for (int i = 0; i < N / 2 - 1; i++)
+                Out_Buf[i + 1] = (short)(Value[i] * 0.007812619211108568);
         }
     }
 }

@@ -180,7 +180,7 @@ namespace ElteMex
 								// must be lower.
 								if (IOBuf_A[SpareByte] > IOBuf_A[SpareByte + 4])
 								{
-									for (SpareInt = 0; SpareInt < 450 - 3; SpareInt++) IOBuf_A[SpareInt] = IOBuf_A[SpareInt + SpareByte - 2];
+									for (SpareInt = 0; SpareInt < 450 - 3; SpareInt++) IOBuf_A[SpareInt] = IOBuf_A[SpareInt + SpareByte - 1];
 									temp_Null_A = SpareByte - 1;
 									return true;
 								}
@@ -370,8 +370,8 @@ namespace ElteMex
 		}
 
 		/// <summary>
-		/// The first digit group is the integer part and the second the fraction. "1.5" gives (1 *
-		/// 10 + 5) / 10 = 1.5, and "3" returns 3.
+		/// The first digit group is the integer part and the second the fraction, divided by 10 per
+		/// digit: "1.5" gives 1.5, "1.25" gives 1 + 25 / 100 = 1.25, and "3" returns 3.
 		/// </summary>
 		private float ScallingTextBoxSplit(string scalingText)
 		{
@@ -389,6 +389,8 @@ namespace ElteMex
 				{
 					if (IsAllDigits(word))
 					{
+						// The divider follows this group's length only, so it fits the fraction.
+						divider = 1.0f;
 						if(word.Length > 1)
 						{
 							should_divide = true;
@@ -428,8 +430,8 @@ namespace ElteMex
 			}
 			if (should_int == 1) return Integer;
 			else 
-				if (should_divide == true) return ((Integer * 10 + Floot) / 10 / divider);
-				else return ((Integer*10+Floot)/10);
+				if (should_divide == true) return (Integer + Floot / 10 / divider);
+				else return (Integer + Floot / 10);
 		}
 		private void InvertA_checkBox_CheckedChanged(object sender, EventArgs e)
 		{
@@ -488,6 +490,7 @@ namespace ElteMex
 					// Shown modally while the timer is still paused.
 					Interlive_ON_warning IntWarn = new Interlive_ON_warning();
 					IntWarn.ShowDialog();
+					IntWarn.Dispose();
 				}
 			}
 			else

@@ -154,6 +154,9 @@ private void correctionZeroToolStripMenuItem_Click(object sender, EventArgs e)
     ChanelBbutton.ForeColor = Color.Gray;
     Input_Correction_Zero Correct_Zero = new Input_Correction_Zero();
     Correct_Zero.ShowDialog();
+    // The duties the dialog saved become the base, so later steps and Save preferences keep them.
+    PWM_DUTY_A = ElteMex.Properties.Settings.Default.PWM_A;
+    PWM_DUTY_B = ElteMex.Properties.Settings.Default.PWM_B;
 }
 #endregion Configurations init
 private void PWM_numericUpDown_ValueChanged(object sender, EventArgs e)
@@ -180,9 +183,10 @@ private void PWM_numericUpDown_ValueChanged(object sender, EventArgs e)
         PWM_DUTY_B++;
         PWM_B_numericUpDown_Value = PWM_B_numericUpDown.Value;
     }
-    // The duty sent is the step count plus the saved base value; the byte cast wraps modulo 256.
-    Input_Correction_Zero.Change_PWM_DUTY(3, (byte)(PWM_DUTY_A + ElteMex.Properties.Settings.Default.PWM_A));
-    Input_Correction_Zero.Change_PWM_DUTY(2, (byte)(PWM_DUTY_B + ElteMex.Properties.Settings.Default.PWM_B));
+    // The duty already holds the saved base value (set in preference) plus the steps, so it is
+    // sent as is.
+    Input_Correction_Zero.Change_PWM_DUTY(3, PWM_DUTY_A);
+    Input_Correction_Zero.Change_PWM_DUTY(2, PWM_DUTY_B);
 }
 
 private void Open_Close_A_checkBox_CheckedChanged(object sender, EventArgs e)

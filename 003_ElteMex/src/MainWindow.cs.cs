@@ -247,7 +247,7 @@ namespace ElteMex
 
                     // The dot rows likewise leave out the row at y = 0, where the horizontal axis
                     // is drawn.
-                    for (double j = -(Measurements.ScreenH / 2); j < -(Measurements.ScreenH / 10); j += Measurements.ScreenH / 10)
+                    for (double j = -(Measurements.ScreenH / 2); j < -(Measurements.ScreenH / 20); j += Measurements.ScreenH / 10)
                     {
                         for (double i = 0; i < 446; i += Measurements.ScreenW / (18 * 4))
                         {
@@ -284,9 +284,8 @@ namespace ElteMex
         /// <summary>
         /// The grid width is parsed from the combo text, split at commas, spaces and dots. Empty
         /// pieces and groups that fail IsAllDigits are skipped, and each accepted group alternately
-        /// fills val1 and val2. An odd count of groups gives val1 + val2 / 10, so a lone "3" gives
-        /// 3.0; an even count uses only val2 / 10. A group outside the short range makes
-        /// short.Parse throw.
+        /// fills val1 and val2. Either count of groups gives val1 + val2 / 10, so a lone "3" gives
+        /// 3.0 and "1.5" gives 1.5. A group outside the short range makes short.Parse throw.
         /// </summary>
         private void toolStripComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -310,7 +309,7 @@ namespace ElteMex
                         }
                     }
             if (no == 1) Grid_wdth = (float)val1 + val2 / 10.0f;
-            else Grid_wdth = val2 / 10.0f;
+            else Grid_wdth = (float)val1 + val2 / 10.0f;
             // The width is saved to the settings at once, then the scene is redrawn.
             Properties.Settings.Default.Grid_Defoult_width = Grid_wdth;
             Properties.Settings.Default.Save();

@@ -23,7 +23,7 @@ namespace ElteMex
             // table, keyed by cursor X.
             if (Y_PictureBox_Comtrol >= 29)
             {
-                if (X_PictureBox_Comtrol > 45)
+                if (X_PictureBox_Comtrol >= 45)
                 {
                     // The float cursor is truncated, so the clamped 60.55 is read as case 60.
                     // These cases and labels must stay identical to the ones set in

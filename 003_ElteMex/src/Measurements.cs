@@ -145,7 +145,7 @@ namespace ElteMex
 			// The clamp is applied after the time readout is computed, so only the buffer index is
 			// limited to 1..511, not the displayed time.
 			double num = (double)tmpBuf_A[(int)(Measurements.pntCoordCursor.TimeCursorA / (double)Measurements.ScalingAX)];
-			double num2 = (double)tmpBuf_B[(int)(Measurements.pntCoordCursor.TimeCursorB / (double)Measurements.ScalingBX)];
+			double num2 = (double)tmpBuf_B[(int)(Measurements.pntCoordCursor.TimeCursorA / (double)Measurements.ScalingBX)];
 			// A raw reading of exactly 127 is treated as 128 before scaling.
 			if (num == 127.0)
 			{
@@ -227,7 +227,7 @@ namespace ElteMex
 			{
 				if (num2 > 1000.0)
 				{
-					Measurements.BX = Decimal.Round(Convert.ToDecimal(num2 / 1000.0 + 0.1), 2).ToString() + " us";
+					Measurements.BX = Decimal.Round(Convert.ToDecimal(num2 / 1000.0), 2).ToString() + " us";
 					Measurements.frencuery_B = Decimal.Round(Convert.ToDecimal(1000000.0 / num2), 2).ToString();
 				}
 				else
@@ -454,13 +454,16 @@ namespace ElteMex
 			{
 				int j = (int)num2 * (i + 1);
 				// Harmonics beyond the last usable bin are reported as zero frequency and zero
-				// value.
-				if (j > N / 2 - 1)
+				// value. Bin j sits at array2[j - 1].
+				if (j > N / 2)
 				{
 					j = 0;
 				}
 				Harm[i].frencury = Harm[0].frencury * (double)(i + 1);
-				Harm[i].value = array2[j] / 34500.0 * 2000000.0;
+				if (j != 0)
+				{
+					Harm[i].value = array2[j - 1] / 34500.0 * 2000000.0;
+				}
 				if (j == 0)
 				{
 					Harm[i].frencury = 0.0;
@@ -586,16 +589,15 @@ namespace ElteMex
 			{
 				num = Measurements.Volt_B_DIV;
 			}
-			// Max and min both start at 0, so max is never below 0 and min never above 0. The
-			// first and last 10 samples are ignored.
-			Max_Min_Half[0] = 0f;
-			Max_Min_Half[1] = 0f;
+			// Max and min both start from the first sample scanned. The first and last 10 samples
+			// are ignored.
+			Max_Min_Half[0] = (float)IOBuf[10];
+			Max_Min_Half[1] = (float)IOBuf[10];
 			for (int i = 10; i < N - 10; i++)
 			{
 				if ((float)IOBuf[i] > Max_Min_Half[0])
 				{
-					// The stored maximum is one count above the largest sample.
-					Max_Min_Half[0] = (float)IOBuf[i] + 1f;
+					Max_Min_Half[0] = (float)IOBuf[i];
 				}
 			}
 			for (int i = 10; i < N - 10; i++)
@@ -610,7 +612,8 @@ namespace ElteMex
 				// Each sample is shifted by 128/num, and the shift is removed after averaging.
 				Max_Min_Half[2] = Max_Min_Half[2] + ((float)IOBuf[j] + 128f / num);
 			}
-			Max_Min_Half[2] = Max_Min_Half[2] / (float)(half_x2 - half_x1) - 128f / num;
+			// The divisor is the number of samples summed, half_x1..half_x2 inclusive.
+			Max_Min_Half[2] = Max_Min_Half[2] / (float)(half_x2 - half_x1 + 1) - 128f / num;
 			if (scan_step != 0)
 			{
 				for (int k = 0; k < scan_step; k++)

@@ -510,6 +510,7 @@ namespace ElteMex
                 {
                     Interlive_ON_warning IoW = new Interlive_ON_warning();
                     IoW.ShowDialog();
+                    IoW.Dispose();
                 }
             }
             else

@@ -15,7 +15,7 @@ namespace ElteMex
         StopBits stopBits;
 
         /// <summary>
-        /// Only sets the port's parameters and does not open it. Handshake and both control lines
+        /// Sets the port's parameters and opens it. Handshake and both control lines
         /// are fixed whatever the arguments are.
         /// </summary>
         public void CommPort(string PortNum, int BaudRate, byte ByteSize, Parity parity, StopBits stopBits)
@@ -25,9 +25,11 @@ namespace ElteMex
             Serial_Port.Parity = (System.IO.Ports.Parity)parity;
             Serial_Port.DataBits = ByteSize;
             Serial_Port.StopBits = (System.IO.Ports.StopBits)stopBits;
+            // RTS is set before the handshake: SerialPort refuses RtsEnable under RTS handshaking.
+            Serial_Port.RtsEnable = false;
             Serial_Port.Handshake = System.IO.Ports.Handshake.RequestToSend;
             Serial_Port.DtrEnable = false;
-            Serial_Port.RtsEnable = false;
+            Serial_Port.Open();
         }
 
         /// <summary>
@@ -37,10 +39,10 @@ namespace ElteMex
         {
             byte[] Read1 = new byte[NumBytes];
             // Throws when nothing is buffered yet. SerialPort.Read can return fewer than NumBytes,
-            // and that count is dropped, so any unfilled tail of the array stays 0.
+            // so the array is cut to the count actually read.
             if (Serial_Port.BytesToRead > 0)
             {
-                Serial_Port.Read(Read1, 0,NumBytes);
+                Array.Resize(ref Read1, Serial_Port.Read(Read1, 0,NumBytes));
             }
             else throw new ApplicationException("Нет данных для чтения");
             return Read1;

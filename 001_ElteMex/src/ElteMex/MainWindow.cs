@@ -520,9 +520,9 @@ namespace ElteMex
                 }
                 else
                 {
+                    Gl.glBegin(Gl.GL_LINES);
                     for (a = 0; a < 446 - offset; a++)
                     {
-                        Gl.glBegin(Gl.GL_LINES);
                         Gl.glVertex2d(a * Measurements.ScalingAX * FFT_Scaling, IOBuf_AplusB[a + offset] * Measurements.ScalingAY + Displase_A);
                         Gl.glVertex2d((a + 1) * Measurements.ScalingAX * FFT_Scaling, IOBuf_AplusB[a + offset + 1] * Measurements.ScalingAY + Displase_A);
                     }
@@ -559,11 +559,9 @@ namespace ElteMex
                     }
                     else
                     {
+                        Gl.glBegin(Gl.GL_LINE_STRIP);
                         for (a = 0; a < 446 - offset; a++)
-                        {
-                            Gl.glBegin(Gl.GL_LINE_STRIP);
                             Gl.glVertex2d(a * Measurements.ScalingBX * FFT_Scaling, IOBuf_B[a + offset] * Measurements.ScalingBY + Displase_B);
-                        }
                     }
                     Gl.glEnd();
                 }
@@ -1112,8 +1110,8 @@ namespace ElteMex
         }
 
         /// <summary>
-        /// Works like SynchronizationA, but the band is centred on Null itself without subtracting
-        /// Displase_B, and the shift goes to temp_Null_B.
+        /// Works like SynchronizationA, with the band centred on Null - Displase_B, and the shift
+        /// goes to temp_Null_B.
         /// </summary>
         public Boolean SynchronizationB(int Null)
         {
@@ -1121,7 +1119,7 @@ namespace ElteMex
             {
                 for (this.b = 8; this.b < 63; this.b++)
                 {
-                    if (IOBuf_B[b] > Null - 10 && IOBuf_B[b] < Null + 10)
+                    if (IOBuf_B[b] > Null - Displase_B - 10 && IOBuf_B[b] < Null - Displase_B + 10)
                     {
                         if (this.Sync_B == 0)
                         {
@@ -1193,14 +1191,20 @@ namespace ElteMex
             Measurements.ScalingBX = ScallingTextBoxSplit(scalingBXtextBox.Text);
             Measurements.ScalingAY = ScallingTextBoxSplit(scalingAYtextBox.Text);
             Measurements.ScalingBY = ScallingTextBoxSplit(scalingBYtextBox.Text);
+            // A zero scale, as from an emptied box, is taken as 1: Measurements.Cursors divides by
+            // each scale and Convert.ToInt32 throws on the result.
+            if (Measurements.ScalingAX <= 0) Measurements.ScalingAX = 1;
+            if (Measurements.ScalingBX <= 0) Measurements.ScalingBX = 1;
+            if (Measurements.ScalingAY <= 0) Measurements.ScalingAY = 1;
+            if (Measurements.ScalingBY <= 0) Measurements.ScalingBY = 1;
             Info_Refresh();
         }
 
         /// <summary>
         /// Parses text such as "2.5" into a scaling. The first digit group is the whole part and
-        /// the second counts as tenths, so "2.5" gives (2 * 10 + 5) / 10 = 2.5 and "3" gives 3.
+        /// the digits of the second follow the decimal point, so "1.25" gives 1.25 and "3" gives 3.
         /// Groups that are not all digits are skipped. An empty group, as in empty text or after a
-        /// trailing separator, returns 0. Int16.Parse throws OverflowException above 32767.
+        /// trailing separator, returns 0.
         /// </summary>
         private float ScallingTextBoxSplit(string scalingText)
         {
@@ -1213,7 +1217,7 @@ namespace ElteMex
                 {
                     if (IsAllDigits(s))
                     {
-                        int num2 = Int16.Parse(s);
+                        float num2 = (float)double.Parse(s);
                         if (numbef == 0)
                         {
                             numbef = 1;
@@ -1222,14 +1226,14 @@ namespace ElteMex
                         else
                         {
                             numbef = 0;
-                            num1 = num2;
+                            num1 = (float)double.Parse("0." + s, System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                 }
                 else return 0;
             }
             if (numbef == 1) return num;
-            else return (num * 10 + num1) / 10;
+            else return num + num1;
         }
 
         /// <summary>
@@ -1835,6 +1839,7 @@ namespace ElteMex
             float NewVoltage_mv = 0;
             float mdh = 0;
 
+            bool flag = Read_USB_Timer.Enabled;
             Read_USB_Timer.Enabled = false;
             foreach (string s in words)
             {
@@ -1865,6 +1870,7 @@ namespace ElteMex
             }
             Volt_A_DIV = NewVoltage;
             InfoPictureBox.Refresh();
+            Read_USB_Timer.Enabled = flag;
         }
 
         /// <summary>
@@ -1879,6 +1885,7 @@ namespace ElteMex
             float NewVoltage_mv = 0;
             float mdh = 0;
 
+            bool flag = Read_USB_Timer.Enabled;
             Read_USB_Timer.Enabled = false;
             foreach (string s in words)
             {
@@ -1909,6 +1916,7 @@ namespace ElteMex
             }
             Volt_B_DIV = NewVoltage;
             InfoPictureBox.Refresh();
+            Read_USB_Timer.Enabled = flag;
         }
 
         public static Boolean IsAllDigits(string sRaw)
@@ -2382,7 +2390,12 @@ namespace ElteMex
             DriverInterface.Select_Driver();
 
             if (DriverInterface.Select_Status_Driver == 4) MessageBox.Show("Драйвера устройства или устройство не обнаружены, программа запустится в демо режиме.");
-            else if (DriverInterface.Status != 0) MessageBox.Show("Error opening device: Application is aborting.");
+            else if (DriverInterface.Status != 0)
+            {
+                MessageBox.Show("Error opening device: Application is aborting.");
+                Application.Exit();
+                return;
+            }
 
             Glut_Init();
             preference();
@@ -2589,27 +2602,27 @@ namespace ElteMex
 
         private void Correction_A_UP_button_Click(object sender, EventArgs e)
         {
-            // Byte arithmetic is unchecked here, so 255 + 1 wraps to 0 before Change_PWM_DUTY
-            // clamps it.
-            PWM_DUTY_A += 1;
+            // The stored duty stops at 254 and 1, the range Change_PWM_DUTY sends, so byte
+            // arithmetic does not wrap.
+            if (PWM_DUTY_A < 254) PWM_DUTY_A += 1;
             Change_PWM_DUTY(3, PWM_DUTY_A);
         }
 
         private void Correction_A_DOWN_button_Click(object sender, EventArgs e)
         {
-            PWM_DUTY_A -= 1;
+            if (PWM_DUTY_A > 1) PWM_DUTY_A -= 1;
             Change_PWM_DUTY(3, PWM_DUTY_A);
         }
 
         private void Correction_B_UP_button_Click(object sender, EventArgs e)
         {
-            PWM_DUTY_B += 1;
+            if (PWM_DUTY_B < 254) PWM_DUTY_B += 1;
             Change_PWM_DUTY(2, PWM_DUTY_B);
         }
 
         private void Correction_B_DOWN_button_Click(object sender, EventArgs e)
         {
-            PWM_DUTY_B -= 1;
+            if (PWM_DUTY_B > 1) PWM_DUTY_B -= 1;
             Change_PWM_DUTY(2, PWM_DUTY_B);
         }
 

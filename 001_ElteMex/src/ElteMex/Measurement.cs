@@ -95,13 +95,13 @@ namespace ElteMex
         public static curs coord_Cursor2 = new curs(0, 0, 0, 0, null, null, null, null); //Структура 
         public static curs pntCoordCursor2 = new curs(0, 0, 0, 0, null, null, null, null); //Структура
 
+        static public int FFTlength = 256;  //256 точек - длина буфера в БПФ
         static double[] FFT_Int_Buf = new double[ FFTlength];//Инттегральные значения после Фурье преобразования
 
         public static double[] FFT_Buf = new double[FFTlength]; //Значение из буфера после Фурье преобразования
 
         public static double devX, devY;
 
-        static public int FFTlength = 256;  //256 точек - длина буфера в БПФ
         static public int BufLength = 512; //Длина буфера (эквивалентное количеству точек при 50 омах)
         static public int Sweep_divisor = 1;
 
@@ -266,8 +266,8 @@ namespace ElteMex
 
             // Integer arithmetic in µV with the fraction truncated: sample 256 gives 256 × 1000000
             // / 512 = 500000, shown as "500mV".
-            coord_Cursor.yA = tmpBuf_A[(int)(pntCoordCursor.xA / ScalingAX)] * 1000000 / 512;
-            coord_Cursor.yB = tmpBuf_B[((int)(pntCoordCursor.xA / ScalingBX))] * 1000000 / 512;
+            coord_Cursor.yA = tmpBuf_A[(int)Math.Min(pntCoordCursor.xA / ScalingAX, 511)] * 1000000 / 512;
+            coord_Cursor.yB = tmpBuf_B[((int)Math.Min(pntCoordCursor.xA / ScalingBX, 511))] * 1000000 / 512;
 
 
             }
@@ -321,7 +321,7 @@ namespace ElteMex
             }
             else if (X1B > 1000)
             {
-                BX = (decimal.Round(Convert.ToDecimal((X1B / 1000) + 0.1), 2)).ToString() + " us";
+                BX = (decimal.Round(Convert.ToDecimal(X1B / 1000), 2)).ToString() + " us";
                 frencuery_B = (decimal.Round(Convert.ToDecimal(1000000 / X1B), 2)).ToString();
             }
             else
@@ -366,22 +366,22 @@ namespace ElteMex
             else coord_Cursor.Yb = (decimal.Round(Convert.ToDecimal(coord_Cursor.yB), 2)).ToString() + "uV";
 
             //Delta Y1 and Y2
-            if (Y1A > 1000)
+            if (Y1A > 1000000)
             {
-                A_Y2_Y1 = (decimal.Round(Convert.ToDecimal(Y1A / 1000), 1)).ToString() + " V";
+                A_Y2_Y1 = (decimal.Round(Convert.ToDecimal(Y1A / 1000000), 1)).ToString() + " V";
             }
             else
             {
-                A_Y2_Y1 = (decimal.Round(Convert.ToDecimal(Y1A), 1)).ToString() + " mV";
+                A_Y2_Y1 = (decimal.Round(Convert.ToDecimal(Y1A / 1000), 1)).ToString() + " mV";
             }
 
-            if (Y1B > 1000)
+            if (Y1B > 1000000)
             {
-                B_Y2_Y1 = (decimal.Round(Convert.ToDecimal(Y1B / 1000), 1)).ToString() + " V";
+                B_Y2_Y1 = (decimal.Round(Convert.ToDecimal(Y1B / 1000000), 1)).ToString() + " V";
             }
             else
             {
-                B_Y2_Y1 = (decimal.Round(Convert.ToDecimal(Y1B), 1)).ToString() + " mV";
+                B_Y2_Y1 = (decimal.Round(Convert.ToDecimal(Y1B / 1000), 1)).ToString() + " mV";
             }
         }
 

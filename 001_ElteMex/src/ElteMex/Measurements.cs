@@ -59,7 +59,7 @@ namespace ElteMex
             NullBuf[511] = 64;
             int Null_Count = 0,
                 Null_Level = 128;
-            for (int Null_ZeroBuf = 0, a = 2; Null_ZeroBuf < 511 && a < 511; ++Null_ZeroBuf, ++a)
+            for (int Null_ZeroBuf = 0, a = 2; Null_ZeroBuf + 7 < 512 && a < 511; ++Null_ZeroBuf, ++a)
             {
                 // Touching the level counts as a crossing, so a run of samples equal to 128 counts
                 // at every step.
@@ -79,9 +79,9 @@ namespace ElteMex
                     else if (Null_Count == 4)
                     {
                         // On the fourth crossing the index steps left until |A[i-2]| + |A[i+2]|
-                        // equals |A[i-4]| + |A[i]|. These reads need the index to stay at 4 or
-                        // more.
-                        while ((Math.Abs(Null_A[Null_ZeroBuf - 2]) + Math.Abs(Null_A[Null_ZeroBuf + 2])) != (Math.Abs(Null_A[Null_ZeroBuf - 4])
+                        // equals |A[i-4]| + |A[i]|, and stops at 4, the least index these reads
+                        // allow.
+                        while (Null_ZeroBuf > 4 && (Math.Abs(Null_A[Null_ZeroBuf - 2]) + Math.Abs(Null_A[Null_ZeroBuf + 2])) != (Math.Abs(Null_A[Null_ZeroBuf - 4])
                             + Math.Abs(Null_A[Null_ZeroBuf]))) Null_ZeroBuf--;
                         Null_Count = 0;
                         // Copies up to 265 samples from the found index into NullBuf, three slots
@@ -98,7 +98,7 @@ namespace ElteMex
             int iSpectrumPoints = 256;
             double[] dZeroBuf = new double[iSpectrumPoints];
             int i0 = 1, ZeroCount = 0;
-            while (i0 < iSpectrumPoints + 1)
+            while (i0 < iSpectrumPoints)
             {
                 // Bin k is the pair NullBuf[2k], NullBuf[2k+1]. Dividing by 16384 rescales the
                 // fixed-point values, so the pair 8192, 0 gives magnitude 0.5.
@@ -109,7 +109,7 @@ namespace ElteMex
             string[] NameArray = new string[20];
             double[] valueArray = new double[20];
             double freq = 0.0d;
-            int i = 0, k = 0;
+            int i = 0, k = 0, bin = 0;
             // Picks the strongest bin. The > test keeps the first of equal peaks, and an all-zero
             // spectrum leaves i at 0.
             while (k < iSpectrumPoints) { if (dZeroBuf[k] > freq) { freq = dZeroBuf[k]; i = k; } ++k; }
@@ -132,6 +132,7 @@ namespace ElteMex
                             l >= 20 && dZeroBuf[l] > valueArray[j])
                         {
                             valueArray[j] = dZeroBuf[l];
+                            bin = l + 1;
                             NameArray[j] = k.ToString() + ".";
                         }
                     }
@@ -144,9 +145,9 @@ namespace ElteMex
                     // k advances only on non-zero results, so Harm fills from index 0 without
                     // gaps. Harm needs a slot for each harmonic found, up to 11.
                     Harm[k].value = Convert.ToInt32(valueArray[j] * 5);
-                    // Neither factor depends on j, so every entry written in one call gets the
-                    // same frequency.
-                    Harm[k].frencury = (1.0d * main_frequency) * (NullBuf[NullBuf.Length - 1] * 1.48461038461538d);
+                    // The frequency is that of the bin where this harmonic was found (dZeroBuf[l]
+                    // holds bin l + 1).
+                    Harm[k].frencury = (1.0d * main_frequency) * (bin * 1.48461038461538d);
                     k++;
                 }
             }
@@ -244,12 +245,12 @@ namespace ElteMex
                         else if (o * Math.Abs(Cursor2.X - Cursor1.X) >= 1000 && o * Math.Abs(Cursor2.X - Cursor1.X) < 1000000)
                         {
                             frencuery_B = decimal.Round(Convert.ToDecimal((o * Math.Abs(Cursor2.X - Cursor1.X)) / 1000d), 1).ToString();
-                            frencuery_time_B = " kHz";
+                            frencuery_time_B = " us";
                         }
                         else if (o * Math.Abs(Cursor2.X - Cursor1.X) >= 1000000)
                         {
                             frencuery_B = decimal.Round(Convert.ToDecimal((o * Math.Abs(Cursor2.X - Cursor1.X)) / 1000000d), 1).ToString();
-                            frencuery_time_B = " MHz";
+                            frencuery_time_B = " ms";
                         }
                     }
                     break;
