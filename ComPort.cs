@@ -15,9 +15,9 @@ namespace ElteMex
         {
             Serial_Port.PortName = PortNum;
             Serial_Port.BaudRate = BaudRate;
-            Serial_Port.Parity = (System.IO.Ports.Parity)parity;
-            Serial_Port.DataBits = ( int )ByteSize;
-            Serial_Port.StopBits = ( System.IO.Ports.StopBits )stopBits;
+            Serial_Port.Parity = parity;
+            Serial_Port.DataBits = ByteSize;
+            Serial_Port.StopBits = stopBits;
             Serial_Port.DtrEnable = false;  // выключаем бит управления DTR
             Serial_Port.RtsEnable = false;  // выключаем бит управления RTS
             // RTS задаётся до включения аппаратного квитирования, которое само управляет RTS

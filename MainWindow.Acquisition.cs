@@ -174,7 +174,7 @@ namespace ElteMex
             // result; samples of the other slope are passed over.
             if (Sync_A == 0 || Sync_A == 1)
             {
-                // SpareByte and ChannelIndex are fields, not locals. After a return they still
+                // SpareByte and SpareInt are fields, not locals. After a return they still
                 // hold the hit position and 447.
                 for (SpareByte = 8; SpareByte < 63; SpareByte++)
                 {
@@ -189,8 +189,8 @@ namespace ElteMex
                                 // A rising hit is moved to index 1. For example, a hit at 20
                                 // copies samples 19 to 465 down to 0 to 446. The highest source
                                 // index is 446 + 61 = 507, inside the 511 samples filled per tick.
-                                for (ChannelIndex = 0; ChannelIndex < 447; ChannelIndex++)
-                                    IOBuf_A[ChannelIndex] = IOBuf_A[ChannelIndex + SpareByte - 1];
+                                for (SpareInt = 0; SpareInt < 447; SpareInt++)
+                                    IOBuf_A[SpareInt] = IOBuf_A[SpareInt + SpareByte - 1];
                                 temp_Null_A = SpareByte - 1;
                                 return true;
                             }
@@ -201,8 +201,8 @@ namespace ElteMex
                             {
                                 // A falling hit is shifted as a rising one, by the stored
                                 // temp_Null_A that also shifts channel B.
-                                for (ChannelIndex = 0; ChannelIndex < 447; ChannelIndex++)
-                                    IOBuf_A[ChannelIndex] = IOBuf_A[ChannelIndex + SpareByte - 1];
+                                for (SpareInt = 0; SpareInt < 447; SpareInt++)
+                                    IOBuf_A[SpareInt] = IOBuf_A[SpareInt + SpareByte - 1];
                                 temp_Null_A = SpareByte - 1;
                                 return true;
                             }
@@ -230,8 +230,8 @@ namespace ElteMex
                         {
                             if (IOBuf_B[SpareByte] < IOBuf_B[SpareByte + 4])
                             {
-                                for (ChannelIndex = 0; ChannelIndex < 447; ChannelIndex++)
-                                    IOBuf_B[ChannelIndex] = IOBuf_B[ChannelIndex + SpareByte - 1];
+                                for (SpareInt = 0; SpareInt < 447; SpareInt++)
+                                    IOBuf_B[SpareInt] = IOBuf_B[SpareInt + SpareByte - 1];
                                 temp_Null_B = SpareByte - 1;
                                 return true;
                             }
@@ -240,8 +240,8 @@ namespace ElteMex
                         {
                             if (IOBuf_B[SpareByte] > IOBuf_B[SpareByte + 4])
                             {
-                                for (ChannelIndex = 0; ChannelIndex < 447; ChannelIndex++)
-                                    IOBuf_B[ChannelIndex] = IOBuf_B[ChannelIndex + SpareByte - 1];
+                                for (SpareInt = 0; SpareInt < 447; SpareInt++)
+                                    IOBuf_B[SpareInt] = IOBuf_B[SpareInt + SpareByte - 1];
                                 temp_Null_B = SpareByte - 1;
                                 return true;
                             }
@@ -270,8 +270,8 @@ namespace ElteMex
                         {
                             if (IOBuf_AplusB[SpareByte] < IOBuf_AplusB[SpareByte + 4])
                             {
-                                for (ChannelIndex = 0; ChannelIndex < 447; ChannelIndex++)
-                                    IOBuf_AplusB[ChannelIndex] = IOBuf_AplusB[ChannelIndex + SpareByte];
+                                for (SpareInt = 0; SpareInt < 447; SpareInt++)
+                                    IOBuf_AplusB[SpareInt] = IOBuf_AplusB[SpareInt + SpareByte];
                                 temp_Null_A = SpareByte;
                                 return true;
                             }
@@ -280,8 +280,8 @@ namespace ElteMex
                         {
                             if (IOBuf_AplusB[SpareByte] > IOBuf_AplusB[SpareByte + 4])
                             {
-                                for (ChannelIndex = 0; ChannelIndex < 447; ChannelIndex++)
-                                    IOBuf_AplusB[ChannelIndex] = IOBuf_AplusB[ChannelIndex + SpareByte];
+                                for (SpareInt = 0; SpareInt < 447; SpareInt++)
+                                    IOBuf_AplusB[SpareInt] = IOBuf_AplusB[SpareInt + SpareByte];
                                 temp_Null_A = SpareByte;
                                 return true;
                             }
@@ -582,18 +582,18 @@ namespace ElteMex
                     Measurements.FFT(ref IOBuf_A, Measurements.BufLength, FFT_DIV, ref buf, ref Harm_A);
                     Measurements.FFT(ref IOBuf_B, Measurements.BufLength, FFT_DIV, ref buf, ref Harm_B);
                 }
-                byte temp_cur = 0;
+                byte channel = 0;
                 for (int j = 0; j < 9; j++)
-                    degree_sgift_unicode[j] = Measurements.harm_raz("frequency", j, temp_cur, ref Harm_A, ref Harm_A1, ref Harm_B, ref Harm_B1);
+                    degree_sgift_unicode[j] = Measurements.harm_raz("frequency", j, channel, ref Harm_A, ref Harm_A1, ref Harm_B, ref Harm_B1);
                 for (int j = 0; j < 9; j++)
-                    degree_sgift[j] = Measurements.harm_raz("Volts", j, temp_cur, ref Harm_A, ref Harm_A1, ref Harm_B, ref Harm_B1);
+                    degree_sgift[j] = Measurements.harm_raz("Volts", j, channel, ref Harm_A, ref Harm_A1, ref Harm_B, ref Harm_B1);
 
                 // Channel B units are stored from index 10 on, after channel A's nine entries.
-                temp_cur = 1;
+                channel = 1;
                 for (int j = 0; j < 9; j++)
-                    degree_sgift_unicode[j + 10] = Measurements.harm_raz("frequency", j, temp_cur, ref Harm_A, ref Harm_A1, ref Harm_B, ref Harm_B1);
+                    degree_sgift_unicode[j + 10] = Measurements.harm_raz("frequency", j, channel, ref Harm_A, ref Harm_A1, ref Harm_B, ref Harm_B1);
                 for (int j = 0; j < 9; j++)
-                    degree_sgift[j + 10] = Measurements.harm_raz("Volts", j, temp_cur, ref Harm_A, ref Harm_A1, ref Harm_B, ref Harm_B1);
+                    degree_sgift[j + 10] = Measurements.harm_raz("Volts", j, channel, ref Harm_A, ref Harm_A1, ref Harm_B, ref Harm_B1);
 
                 // вывод для A 
                 if (Measurements.Sourse_Measurments == "CH A" || Measurements.Sourse_Measurments == "BOTH CH") //Если мы включили измерения и выбрали А
@@ -666,7 +666,7 @@ namespace ElteMex
                 {
                     Measurements.Null_Max_Min(0, A_start, A_stop, 0, ref IOBuf_A, ref Max_Min_find, ref Max_Min_str);
                     // Peak-to-peak is max minus min, from slots 0 and 1 of Max_Min_str.
-                    float rez_vpp = ((Max_Min_str[0] + ((-1)) * Max_Min_str[1]));
+                    float rez_vpp = Max_Min_str[0] - Max_Min_str[1];
 
                     // Minimum and maximum are kept so the Vmin/Vmax block below can reuse them
                     // without a second search. That block must stay after this one.
@@ -680,7 +680,7 @@ namespace ElteMex
                 if (Measurements.Sourse_Measurments == "CH B" || Measurements.Sourse_Measurments == "BOTH CH")
                 {
                     Measurements.Null_Max_Min(1, B_start, B_stop, 0, ref IOBuf_B, ref Max_Min_find, ref Max_Min_str);
-                    float rez_vpp = ((Max_Min_str[0] + ((-1)) * Max_Min_str[1]));
+                    float rez_vpp = Max_Min_str[0] - Max_Min_str[1];
 
                     Vmin_B = Max_Min_str[1];
                     Vmax_B = Max_Min_str[0];

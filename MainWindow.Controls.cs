@@ -245,7 +245,7 @@ namespace ElteMex
             char[] delimiters = new char[] { ',', ' ', '.' };
             string[] parsedText = comboBox1.Text.Split(delimiters);
             byte select = 0; int msval = 0; int usval = 0; int mixerV = 0;
-            bool t = Read_USB_Timer.Enabled;
+            bool timerEnabled = Read_USB_Timer.Enabled;
 
             foreach (string s in parsedText)
             {
@@ -321,17 +321,17 @@ namespace ElteMex
 
                 Info_Refresh();
             }
-            Read_USB_Timer.Enabled = t;
+            Read_USB_Timer.Enabled = timerEnabled;
         }
         private void V_DIV_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
 
             int select = 0x0;
-            bool t = Read_USB_Timer.Enabled;
+            bool timerEnabled = Read_USB_Timer.Enabled;
             Read_USB_Timer.Enabled = false;
             Measurements.Volt_A_DIV = V_DIV_comboBox_Changed(V_DIV_A_comboBox.Text);
             Measurements.Volt_B_DIV = V_DIV_comboBox_Changed(V_DIV_B_comboBox.Text);
-            if (DriverInterface.Select_Status_Driver == 2)
+            if (DriverInterface.Select_Status_Driver == (int)DriverInterface.hUBS_Find.DS1085_OPENED)
             {
                 int divCHA = 0x7;
                 int divCHB = 0x7;
@@ -345,7 +345,7 @@ namespace ElteMex
                             case 1: divCHA = 0x8; break;
                             case 2: divCHA = 0x9; break;
                             case 5: divCHA = 0xA; break;
-                            case 0xA: divCHA = 0xB; break;
+                            case 10: divCHA = 0xB; break;
                             case 20: divCHA = 0xD; break;
                             case 50: divCHA = 0xE; break;
                             case 100: divCHA = 0xF; break;
@@ -358,7 +358,7 @@ namespace ElteMex
                             case 1: divCHB = 0x8; break;
                             case 2: divCHB = 0x9; break;
                             case 5: divCHB = 0xA; break;
-                            case 0xA: divCHB = 0xB; break;
+                            case 10: divCHB = 0xB; break;
                             case 20: divCHB = 0xD; break;
                             case 50: divCHB = 0xE; break;
                             case 100: divCHB = 0xF; break;
@@ -402,7 +402,7 @@ namespace ElteMex
 
             }
             Info_Refresh();
-            Read_USB_Timer.Enabled = t;
+            Read_USB_Timer.Enabled = timerEnabled;
         }
 
         private float V_DIV_comboBox_Changed(string number_Div)
@@ -450,7 +450,6 @@ namespace ElteMex
         public void Change_divider(int DIV, int DIV_chanel)
         {
             int bufsize = 0x10;
-            byte[] buf1 = new byte[0x200];
             byte[] buf = new byte[0x10];
             byte reg_divider = 2;
             byte reg_div_freq = 1;

@@ -159,7 +159,7 @@ namespace ElteMex
         private byte OFFSET;
         private byte auto_meas_counter;
         private int FFT_DIV;
-        private int ChannelIndex;
+        private int SpareInt;
         private int SAVE_DATA_A;
         private int SAVE_DATA_B;
         private int performance_count;

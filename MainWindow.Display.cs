@@ -281,7 +281,7 @@ namespace ElteMex
                                    new Point( Displase_autoMeas_B_X + 1, 12),
                                    new Point( Displase_autoMeas_B_X + 1, 0)
                               };
-            e.Graphics.FillPolygon(BrushB_Cursors_Region, (Point[])CursorB);
+            e.Graphics.FillPolygon(BrushB_Cursors_Region, CursorB);
             ////////////////</AUTO_MEASUREMENTS>///////////////////
         }
 

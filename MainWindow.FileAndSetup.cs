@@ -116,8 +116,7 @@ namespace ElteMex
             saveFileDialog1.Filter = "gif files (*.gif)|*.gif|All files (*.*)|*.*";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string s = saveFileDialog1.FileName;
-                FileStream fs = new FileStream(s, FileMode.Create, FileAccess.ReadWrite);
+                FileStream fs = new FileStream(saveFileDialog1.FileName, FileMode.Create, FileAccess.ReadWrite);
 
                 scr_bmp.Save(fs, ImageFormat.Gif);
 
@@ -202,13 +201,12 @@ namespace ElteMex
 
 
             float rectangleWidth, rectangleHeight;
-            float topBottomMargin = 3.0F;
+            float widthToHeightRatio = 3.0F;
             // The height is the printable width divided by 3. A 650-wide margin area gives a
             // 216-high rectangle after truncation to int.
-            float rectangleHeightWidthRatio = printableAreaWidth / topBottomMargin;
 
             rectangleWidth = printableAreaWidth;
-            rectangleHeight = rectangleHeightWidthRatio;
+            rectangleHeight = printableAreaWidth / widthToHeightRatio;
 
 
             Rectangle reck = new Rectangle((int)LeftMargin, (int)TopMargin,
@@ -462,8 +460,8 @@ namespace ElteMex
             Gl.glLoadIdentity();
             // Fixed logical drawing area of 447 x 518 units, independent of the control's pixel
             // size.
-            Measurements.ScreenW = (double)447.0;
-            Measurements.ScreenH = (double)518.0;
+            Measurements.ScreenW = 447.0;
+            Measurements.ScreenH = 518.0;
 
             Glu.gluOrtho2D(0.0, Measurements.ScreenW, 0.0, Measurements.ScreenH);
 
@@ -508,11 +506,11 @@ namespace ElteMex
             int count_write = 16;
             int count_wrote = 0;
             byte[] write_temp = new byte[16];
-            write_temp[0] = (byte)3; write_temp[1] = (byte)0; write_temp[2] = (byte)0; write_temp[8] = PWM_A;
+            write_temp[0] = 3; write_temp[1] = 0; write_temp[2] = 0; write_temp[8] = PWM_A;
             write_temp[15] = 0x0D;
             count_wrote = 0;
             DriverInterface.Status = DriverInterface.Write(ref write_temp, count_write);
-            write_temp[0] = (byte)2; write_temp[1] = (byte)0; write_temp[2] = (byte)0; write_temp[8] = PWM_B;
+            write_temp[0] = 2; write_temp[1] = 0; write_temp[2] = 0; write_temp[8] = PWM_B;
             write_temp[15] = 0x0D;
             count_wrote = 0;
             DriverInterface.Status = DriverInterface.Write(ref write_temp, count_write);

@@ -185,21 +185,21 @@ namespace ElteMex
             // This is the vertical scroll offset centred on zero (integer half of Maximum). It is
             // the same amount Draw translates by, so mouse positions and trace coordinates stay in
             // one frame.
-            double MLS = vScrollBar1.Value - vScrollBar1.Maximum / 2;
+            double scrollOffset = vScrollBar1.Value - vScrollBar1.Maximum / 2;
 
             // Converts the mouse pixel Y into scene units, then adds the scroll offset.
-            double y11_pos = Measurements.devY * e.Y + MLS;
+            double mouseY = Measurements.devY * e.Y + scrollOffset;
 
             double half_MAX_POS = Measurements.ScreenH / 2.0;
 
             if (Displase__A_Down)
             {
                 /*  Dragging ScrPrn A diagramm Bottom Right  */
-                double BufValD = half_MAX_POS - y11_pos;
+                double BufValD = half_MAX_POS - mouseY;
                 // Clamps the offset to 5 units inside the visible band at the current scroll. For
-                // example, with half_MAX_POS 256 and MLS 0 it stays within -251..251.
-                if (BufValD > half_MAX_POS - MLS - 5) BufValD = half_MAX_POS - MLS - 5;
-                if (BufValD < (-1.0 * half_MAX_POS - MLS + 5)) BufValD = -1.0 * half_MAX_POS - MLS + 5;
+                // example, with half_MAX_POS 256 and scrollOffset 0 it stays within -251..251.
+                if (BufValD > half_MAX_POS - scrollOffset - 5) BufValD = half_MAX_POS - scrollOffset - 5;
+                if (BufValD < (-1.0 * half_MAX_POS - scrollOffset + 5)) BufValD = -1.0 * half_MAX_POS - scrollOffset + 5;
                 Displase_A = (float)BufValD;
                 // When channel A is the trigger source, the trigger level follows A's offset, so
                 // the trigger mark moves with the trace.
@@ -208,18 +208,18 @@ namespace ElteMex
             else if (Displase__B_Down)
             {
                 /*  Dragging ScrPrn B diagramm Bottom Right  */
-                double BufValD = half_MAX_POS - y11_pos;
-                if (BufValD > half_MAX_POS - MLS - 5) BufValD = half_MAX_POS - MLS - 5;
-                if (BufValD < (-1.0 * half_MAX_POS - MLS + 5)) BufValD = -1.0 * half_MAX_POS -MLS + 5;
+                double BufValD = half_MAX_POS - mouseY;
+                if (BufValD > half_MAX_POS - scrollOffset - 5) BufValD = half_MAX_POS - scrollOffset - 5;
+                if (BufValD < (-1.0 * half_MAX_POS - scrollOffset + 5)) BufValD = -1.0 * half_MAX_POS -scrollOffset + 5;
                 Displase_B = (float)BufValD;
                 if (Sourse_B) Trigger_Level = Displase_B;
             }
             else if (Displase_Trigger_Level)
             {
                 /*  Dragging Trigger Level diagramm Top Left  */
-                double BufValD = (float)(half_MAX_POS - y11_pos);
-                if (BufValD > half_MAX_POS - MLS - 5) BufValD = half_MAX_POS - MLS - 5;
-                if (BufValD < (-1.0 * half_MAX_POS - MLS + 5)) BufValD = -1.0 * half_MAX_POS - MLS + 5;
+                double BufValD = (float)(half_MAX_POS - mouseY);
+                if (BufValD > half_MAX_POS - scrollOffset - 5) BufValD = half_MAX_POS - scrollOffset - 5;
+                if (BufValD < (-1.0 * half_MAX_POS - scrollOffset + 5)) BufValD = -1.0 * half_MAX_POS - scrollOffset + 5;
                 // Trigger_Level and Vis_Val both receive the value truncated to an int.
                 Trigger_Level = Vis_Val = (int)BufValD;
             }
@@ -258,7 +258,7 @@ namespace ElteMex
             // tested before B, so A wins where they overlap.
             if (e.X * Measurements.devX <= 10)
             {
-                if (half_MAX_POS - y11_pos >= (Trigger_Level - 4) && half_MAX_POS - (y11_pos) <= (Trigger_Level + 10))
+                if (half_MAX_POS - mouseY >= (Trigger_Level - 4) && half_MAX_POS - mouseY <= (Trigger_Level + 10))
                 {
                     AnT.Cursor = System.Windows.Forms.Cursors.SizeNS;
                 }
@@ -270,11 +270,11 @@ namespace ElteMex
             }
             else if (e.X * Measurements.devX >= 430)
             {
-                if ((half_MAX_POS - y11_pos >= (Displase_A - 4)) && (half_MAX_POS - (y11_pos) <= (Displase_A + 10)))
+                if ((half_MAX_POS - mouseY >= (Displase_A - 4)) && (half_MAX_POS - mouseY <= (Displase_A + 10)))
                 {
                     AnT.Cursor = System.Windows.Forms.Cursors.SizeNS;
                 }
-                else if ((half_MAX_POS - y11_pos >= (Displase_B - 4)) && (half_MAX_POS - (y11_pos) <= (Displase_B + 10)))
+                else if ((half_MAX_POS - mouseY >= (Displase_B - 4)) && (half_MAX_POS - mouseY <= (Displase_B + 10)))
                 {
                     AnT.Cursor = System.Windows.Forms.Cursors.SizeNS;
                 }
@@ -310,19 +310,19 @@ namespace ElteMex
 
         private void AnT_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            // Unlike in the move handler, MLS here is the mouse Y in scene units, already
-            // including the scroll offset.
-            double MLS = Measurements.devY * e.Y + (vScrollBar1.Value - vScrollBar1.Maximum / 2);
+            // As in the move handler, mouseY is the mouse Y in scene units, already including
+            // the scroll offset.
+            double mouseY = Measurements.devY * e.Y + (vScrollBar1.Value - vScrollBar1.Maximum / 2);
 
             // Offset markers are grabbed from 434 units rightward, but the move handler shows the
             // resize cursor from 430.
             if (Measurements.devX * e.X >= 434)
             {
-                if (Measurements.ScreenH / 2.0 - MLS >= (Displase_A - 4) && (Measurements.ScreenH / 2.0) - (MLS) <= (Displase_A + 10))
+                if (Measurements.ScreenH / 2.0 - mouseY >= (Displase_A - 4) && (Measurements.ScreenH / 2.0) - mouseY <= (Displase_A + 10))
                 {
                     Displase__A_Down = true;
                 }
-                else if (Measurements.ScreenH / 2.0 - MLS >= (Displase_B - 4) && (Measurements.ScreenH / 2.0) - (MLS) <= (Displase_B + 10))
+                else if (Measurements.ScreenH / 2.0 - mouseY >= (Displase_B - 4) && (Measurements.ScreenH / 2.0) - mouseY <= (Displase_B + 10))
                 {
                     Displase__B_Down = true;
                 }
@@ -331,7 +331,7 @@ namespace ElteMex
             {
                 // The trigger grab band reaches 12 units above the level, a little wider than the
                 // 10 used for the hover cursor.
-                if ((Measurements.ScreenH / 2.0) - MLS >= (Trigger_Level - 4) && (Measurements.ScreenH / 2.0) - (MLS) <= (Trigger_Level + 12))
+                if ((Measurements.ScreenH / 2.0) - mouseY >= (Trigger_Level - 4) && (Measurements.ScreenH / 2.0) - mouseY <= (Trigger_Level + 12))
                 {
                     Displase_Trigger_Level = true;
                     TriggerLeveltrackBar_down = true;
@@ -520,9 +520,9 @@ namespace ElteMex
             if (colorDialog1.ShowDialog() == DialogResult.OK)
             {
                 Back_Color.Color = colorDialog1.Color;
-                BACKGROUND_COLOR_R = (double)(colorDialog1.Color.R / 255.0);
-                BACKGROUND_COLOR_G = (double)(colorDialog1.Color.G / 255.0);
-                BACKGROUND_COLOR_B = (double)(colorDialog1.Color.B / 255.0);
+                BACKGROUND_COLOR_R = colorDialog1.Color.R / 255.0;
+                BACKGROUND_COLOR_G = colorDialog1.Color.G / 255.0;
+                BACKGROUND_COLOR_B = colorDialog1.Color.B / 255.0;
                 // The clear colour is set at once. Draw also rebuilds it from Back_Color every
                 // frame.
                 Gl.glClearColor((float)BACKGROUND_COLOR_R, (float)BACKGROUND_COLOR_G, (float)BACKGROUND_COLOR_B, 1.0f);
@@ -782,8 +782,8 @@ namespace ElteMex
                 // Draws 446 - HorizontalScrollOffset samples starting at the offset, so the last
                 // index read is always 445. For example, with offset 100 it plots samples 100..445
                 // from x = 0. Any buffer passed in needs at least 446 elements.
-                for (ChannelIndex = 0; ChannelIndex < 446 - HorizontalScrollOffset; ChannelIndex++) 
-                    Gl.glVertex2d( ChannelIndex * Scall_x * Measurements.FFT_Scaling, Draw_Buffer[ChannelIndex + HorizontalScrollOffset] * Scall_y + Displ);
+                for (SpareInt = 0; SpareInt < 446 - HorizontalScrollOffset; SpareInt++) 
+                    Gl.glVertex2d( SpareInt * Scall_x * Measurements.FFT_Scaling, Draw_Buffer[SpareInt + HorizontalScrollOffset] * Scall_y + Displ);
             Gl.glEnd();
         }
 
@@ -792,17 +792,17 @@ namespace ElteMex
 
             Gl.glBegin(Gl.GL_LINE_STRIP);
                 // Same sample range as the points variant, joined into a single polyline.
-                for (ChannelIndex = 0; ChannelIndex < 446 - HorizontalScrollOffset; ChannelIndex++) 
-                    Gl.glVertex2d( ChannelIndex * Scall_x * Measurements.FFT_Scaling, Draw_Buffer[ChannelIndex + HorizontalScrollOffset] * Scall_y + Displ);
+                for (SpareInt = 0; SpareInt < 446 - HorizontalScrollOffset; SpareInt++) 
+                    Gl.glVertex2d( SpareInt * Scall_x * Measurements.FFT_Scaling, Draw_Buffer[SpareInt + HorizontalScrollOffset] * Scall_y + Displ);
             Gl.glEnd();
         }
 
         private void Draw()
         {
             // The background is recomputed from the pen every frame.
-            double backRed = (double)(Back_Color.Color.R / 255.0);
-            double backGreen = (double)(Back_Color.Color.G / 255.0);
-            double backBlue = (double)(Back_Color.Color.B / 255.0);
+            double backRed = Back_Color.Color.R / 255.0;
+            double backGreen = Back_Color.Color.G / 255.0;
+            double backBlue = Back_Color.Color.B / 255.0;
 
             Gl.glClearColor((float)backRed, (float)backGreen, (float)backBlue, 1.0f);
             Gl.glClear(Gl.GL_COLOR_BUFFER_BIT | Gl.GL_DEPTH_BUFFER_BIT);
@@ -817,7 +817,7 @@ namespace ElteMex
             Grid_Draw();
 
             // The vertical scroll is applied after the grid, so the grid stays fixed while the
-            // traces, offset markers and trigger mark move. The translation is undone at 797,
+            // traces, offset markers and trigger mark move. The translation is undone after them,
             // before the auto-measurement and cursor drawing.
             Gl.glTranslated(0, (vScrollBar1.Value - vScrollBar1.Maximum / 2), 0);
             DrawDiagram();

@@ -580,13 +580,13 @@ namespace ElteMex
             // Fills Harm[1..8] with multiples 2 to 9 of the peak frequency.
             for (int i = 1; i < 9; i++)
             {
-                int us = (int)Max_X * (i + 1);
+                int bin = (int)Max_X * (i + 1);
                 // An index past the spectrum is set to 0. The check below then zeroes that entry
-                // instead of reading past Sp. Bin us sits at Sp[us - 1].
-                if (us > N / 2) us = 0;
+                // instead of reading past Sp. That bin sits at Sp[bin - 1].
+                if (bin > N / 2) bin = 0;
                 Harm[i].frencury = Harm[0].frencury * (i + 1);
-                if (us != 0) Harm[i].value = ((Sp[us - 1] / 34500) * 2000000);
-                if (us == 0)
+                if (bin != 0) Harm[i].value = ((Sp[bin - 1] / 34500) * 2000000);
+                if (bin == 0)
                 {
                     Harm[i].frencury = 0;
                     Harm[i].value = 0;
@@ -749,9 +749,7 @@ namespace ElteMex
 
                 // Index 2 holds the mean in raw sample units. razm_string_result turns it into
                 // volts.
-                float temp = Max_Min_Half[2];
-
-                vavg_razm = razm_string_result(temp, channel);
+                vavg_razm = razm_string_result(Max_Min_Half[2], channel);
             }
         }
 
