@@ -84,7 +84,7 @@ namespace ElteMex
 
         private void Read_timer_Tick(object sender, EventArgs e)
         {
-            int[] BufVer= new int[512];
+            int[] BufVer= new int[Measurements.BufLength];
             int lsb_data_a = 0;
             int lsb_data_b = 0;
             int i = 0;
@@ -98,7 +98,7 @@ namespace ElteMex
 
             // Samples are complemented as the main window reads them, then taken from 128, the
             // zero input, so a higher trace gives a higher number.
-            for (k = 0; k < 512; k++)
+            for (k = 0; k < Measurements.BufLength; k++)
             {
                 BufVer[k] = ~DriverInterface.BufA[k] + 128;
             }
@@ -120,7 +120,7 @@ namespace ElteMex
             Start_Chanels(1);
             DriverInterface.Status = DriverInterface.Read(1, (Measurements.BufLength + Measurements.BufLength / 8), ref wBytesRead);
 
-            for (k = 0; k < 512; k++)
+            for (k = 0; k < Measurements.BufLength; k++)
             {
                 BufVer[k] = ~DriverInterface.BufB[k] + 128;
             }

@@ -27,18 +27,18 @@ namespace ElteMex
 			int k = 1;
 			int Null;
 
-			int inter;
+			int interliveMode;
 			if(pressed_A == 1 && pressed_B == 1)
 			{
-				inter = 2;
-				if(Interlive_ON){inter = 1;}
+				interliveMode = 2;
+				if(Interlive_ON){interliveMode = 1;}
 				// A command goes out before each read. The interleave argument is 1 when
 				// interleave is on and 2 when it is off.
-				Start_Chanels(Convert.ToByte(inter),1,0,0);
+				Start_Chanels(Convert.ToByte(interliveMode),1,0,0);
 				// Asks for one buffer plus an eighth, e.g. 576 bytes when BufLength is 512.
 				DriverInterface.Status = DriverInterface.Read(0, Measurements.BufLength + Measurements.BufLength / 8, ref bytes_get);
 
-				Start_Chanels(Convert.ToByte(inter), 0, 1, 1);
+				Start_Chanels(Convert.ToByte(interliveMode), 0, 1, 1);
 				DriverInterface.Status = DriverInterface.Read(1, Measurements.BufLength + Measurements.BufLength / 8, ref bytes_get);
 			}
 			else if(pressed_A == 0 && pressed_B == 1)
@@ -56,8 +56,8 @@ namespace ElteMex
 
 			// Driver samples are complemented on copy. Only indexes 0 to 510 are refreshed, so
 			// index 511 keeps its earlier value.
-			for (k = 0; k < 512 - 1; k++) IOBuf_A[k] = (short)(~DriverInterface.BufA[k]);
-			for (k = 0; k < 512 - 1; k++) IOBuf_B[k] = (short)(~DriverInterface.BufB[k]);
+			for (k = 0; k < Measurements.BufLength - 1; k++) IOBuf_A[k] = (short)(~DriverInterface.BufA[k]);
+			for (k = 0; k < Measurements.BufLength - 1; k++) IOBuf_B[k] = (short)(~DriverInterface.BufB[k]);
 			Null = (int)(Trigger_Level);
 
 			Int16[] Inter = new Int16[1024];
@@ -291,13 +291,13 @@ namespace ElteMex
 			// Builds a 16-byte command frame. Bytes not set stay zero, and byte 15 is always 0x0D.
 			int length = 16;
 			byte[] BUFFEROUT = new byte[16];
-			BUFFEROUT[0] = Convert.ToByte(read_fifo);
+			BUFFEROUT[0] = read_fifo;
 			BUFFEROUT[1] = 0;
 			BUFFEROUT[2] = 0;
-			BUFFEROUT[3] = Convert.ToByte(start_chanel);
+			BUFFEROUT[3] = start_chanel;
 			BUFFEROUT[8] = 0;
-			BUFFEROUT[9] = Convert.ToByte(interlive);
-			BUFFEROUT[10] = Convert.ToByte(read_packed);
+			BUFFEROUT[9] = interlive;
+			BUFFEROUT[10] = read_packed;
 			BUFFEROUT[15] = 0x0D;
 
 			DriverInterface.Status = DriverInterface.Write(ref BUFFEROUT,length);
@@ -308,8 +308,8 @@ namespace ElteMex
 			Measurements.ScalingAX = Convert.ToSingle(ScallingAXtrackBar.Value);
 			Measurements.ScalingBX = Convert.ToSingle(ScallingBXtrackBar.Value);
 			// Y bars work in tenths, so a value of 15 gives a scale of 1.5.
-			Measurements.ScalingAY = Convert.ToSingle(ScallingAYtrackBar.Value/10f);
-			Measurements.ScalingBY = Convert.ToSingle(ScallingBYtrackBar.Value/10f);
+			Measurements.ScalingAY = ScallingAYtrackBar.Value/10f;
+			Measurements.ScalingBY = ScallingBYtrackBar.Value/10f;
 			scalingAXtextBox.Text = Measurements.ScalingAX.ToString();
 			scalingBXtextBox.Text = Measurements.ScalingBX.ToString();
 			scalingAYtextBox.Text = Measurements.ScalingAY.ToString();
@@ -336,8 +336,8 @@ namespace ElteMex
 			float max_cooficient;
 			if ((Measurements.ScalingAX > 1) || (Measurements.ScalingBX > 1))
 			{
-				if (Measurements.ScalingAX >= Measurements.ScalingBX) max_cooficient = Convert.ToSingle(Measurements.ScalingAX);
-				else max_cooficient = Convert.ToSingle(Measurements.ScalingBX);
+				if (Measurements.ScalingAX >= Measurements.ScalingBX) max_cooficient = Measurements.ScalingAX;
+				else max_cooficient = Measurements.ScalingBX;
 				hScrollBar1.Enabled = true;
 				// The panning range grows with zoom: with a larger X scale of 2 the maximum is 456
 				// - 223 = 233.
@@ -351,8 +351,8 @@ namespace ElteMex
 
 			if ((Measurements.ScalingAY > 1) || (Measurements.ScalingBY > 1))
 			{
-				if (Measurements.ScalingAY >= Measurements.ScalingBY) max_cooficient =Convert.ToSingle(Measurements.ScalingAY);
-				else max_cooficient = Convert.ToSingle(Measurements.ScalingBY);
+				if (Measurements.ScalingAY >= Measurements.ScalingBY) max_cooficient =Measurements.ScalingAY;
+				else max_cooficient = Measurements.ScalingBY;
 				vScrollBar1.Enabled = true;
 				// With a larger Y scale of 1.5 the maximum is 768, and the bar starts centred at
 				// 384.
@@ -537,7 +537,7 @@ namespace ElteMex
 			const double dim_color = 0.7;
 			string[] resultPostfix = new string[20];
 			string[] volts = new string[20];
-			short[] sdf = new short[1024];
+			short[] fftOut = new short[1024];
 
 			float Max_A=0, Min_A=0, Max_B=0, Min_B=0;
 
@@ -546,13 +546,13 @@ namespace ElteMex
 
 			if (Measure_param[0] == true)																// Show Harmonics Info
 			{
-				// Outside FFT mode the spectrum goes into the scratch array sdf, so the sample
+				// Outside FFT mode the spectrum goes into the scratch array fftOut, so the sample
 				// buffers are left intact. In FFT mode Harm_A and Harm_B from the last tick are
 				// reused.
 				if (FFT_ON == false)
 				{
-					Measurements.FFT(ref IOBuf_A, Measurements.BufLength, FFT_DIV, ref sdf, ref Harm_A);
-					Measurements.FFT(ref IOBuf_B, Measurements.BufLength, FFT_DIV, ref sdf, ref Harm_B);
+					Measurements.FFT(ref IOBuf_A, Measurements.BufLength, FFT_DIV, ref fftOut, ref Harm_A);
+					Measurements.FFT(ref IOBuf_B, Measurements.BufLength, FFT_DIV, ref fftOut, ref Harm_B);
 				}
 
 				FFT_AUTO_MEAS = 0;
@@ -648,10 +648,10 @@ namespace ElteMex
 					Measurements.Null_Max_Min(0, Measurements.BufLength, 0, ref IOBuf_A, ref position, ref value, 0, Measurements.BufLength - 1);
 				// Vp-p is value[0] - value[1], so value[0] is the upper extreme. It is stored in
 				// Min_A, which is why the Vmax label below prints Min.
-				float final_duty = value[0] - value[1];
+				float vpp = value[0] - value[1];
 				Max_A = value[1];
 				Min_A = value[0];
-				Minus_A = Measurements.razm_string_result(final_duty, 0);
+				Minus_A = Measurements.razm_string_result(vpp, 0);
 				Tao.OpenGl.Gl.glColor3d(A_COLOR_R + dim_color, A_COLOR_G + dim_color, A_COLOR_B + dim_color);
 				PrintText2D(150, 230, "Vp-p  " + Minus_A);
 				}
@@ -659,10 +659,10 @@ namespace ElteMex
 				if (Measurements.Sourse_Measurments == "CH B" || Measurements.Sourse_Measurments == "BOTH CH")
 				{
 					Measurements.Null_Max_Min(1, Measurements.BufLength, 0, ref IOBuf_B, ref position, ref value, 0, Measurements.BufLength - 1);
-					float final_duty = value[0] - value[1];
+					float vpp = value[0] - value[1];
 					Max_B = value[1];
 					Min_B = value[0];
-					Minus_B = Measurements.razm_string_result(final_duty, 1);
+					Minus_B = Measurements.razm_string_result(vpp, 1);
 					Tao.OpenGl.Gl.glColor3d(B_COLOR_R + dim_color, B_COLOR_G + dim_color, B_COLOR_B + dim_color);
 					PrintText2D(150, -240, "Vp-p  " + Minus_B);
 				}

@@ -411,7 +411,7 @@ namespace ElteMex
             else
             {
                 first *= 1000; twice *= 10;
-                Volt_DIV = (float)((first + twice) / 200);
+                Volt_DIV = (first + twice) / 200;
             }
             return Volt_DIV;
         }
@@ -804,9 +804,9 @@ namespace ElteMex
             float ratio = 3;
             // The print area is the margin width wide and a third of it high.
             float Height = pageWidth / ratio;
-            ScreenHeight = pageWidth;
-            ScreenWidth = Height;
-            Rectangle r1 = new Rectangle((int)margeLeft, (int)margeTop, (int)ScreenHeight, (int)ScreenWidth);
+            ScreenWidth = pageWidth;
+            ScreenHeight = Height;
+            Rectangle r1 = new Rectangle((int)margeLeft, (int)margeTop, (int)ScreenWidth, (int)ScreenHeight);
                         
         }
         private void MainWindow_Load(object sender, EventArgs e)
@@ -838,8 +838,8 @@ namespace ElteMex
             // Pen widths are stored as bytes, so fractions are dropped and widths above 255 wrap.
             Properties.Settings.Default.My_Thickness_A = (byte)myPen_A.Width;
             Properties.Settings.Default.My_Thickness_B = (byte)myPen_B.Width;
-            Properties.Settings.Default.My_Sync_A = (byte)Sync_A;
-            Properties.Settings.Default.My_Sync_B = (byte)Sync_B;
+            Properties.Settings.Default.My_Sync_A = Sync_A;
+            Properties.Settings.Default.My_Sync_B = Sync_B;
             Properties.Settings.Default.My_ScalingAX = Measurements.ScalingAX;
             Properties.Settings.Default.My_ScalingBX = Measurements.ScalingBX;
             Properties.Settings.Default.My_ScalingAY = Measurements.ScalingAY;

@@ -116,19 +116,19 @@ private void ResizeGlScene()
 #endregion OpenGL Initisialise
 public void Load_PWM(byte PWM_A, byte PWM_B) //Приведение к нулю на входах
 {
-    int P = 16;
+    int length = 16;
     // Bytes 0, 1, 2, 8 and 15 are rewritten for the second packet; the rest stay zero from the
     // first. Status keeps only the result of the second write.
     byte[] ADC = new byte[16] { 0x3, 0x0 ,0x0,0,0,0,0,0,PWM_A ,0,0,0,0,0,0 ,0xD};
 
-    DriverInterface.Status= DriverInterface.Write(ref ADC, P);
+    DriverInterface.Status= DriverInterface.Write(ref ADC, length);
 
     ADC[0] = 0x2;
     ADC[1] = 0x0;
     ADC[2] = 0x0;
     ADC[8] = PWM_B;
     ADC[15] = 0xD;
-    DriverInterface.Status= DriverInterface.Write(ref ADC, P);
+    DriverInterface.Status= DriverInterface.Write(ref ADC, length);
 }
 #region Driver select
 //---------------------------- HARDWARE VERSION SELECT --------------------

@@ -371,30 +371,30 @@ namespace ElteMex
         private void AnT_MouseMove_1(object sender, System.Windows.Forms.MouseEventArgs e) //обработка курсоров
         {
             double scrollOffset;
-            double i;
+            double pointerY;
             // Maximum / 2 is integer division, so a centred scroll bar gives an offset of zero.
             // For example, Maximum 100 and Value 70 give an offset of 20.
             scrollOffset = vScrollBar1.Value - vScrollBar1.Maximum / 2;
 
             // Turns the pointer's pixel Y into scope units (devY per pixel) and adds the scroll
             // offset. It still counts downward from the top of the canvas.
-            i = Measurements.devY * e.Y + scrollOffset;
+            pointerY = Measurements.devY * e.Y + scrollOffset;
 
 
             if (Displase__A_Down == true)
             {
                 // Flips the value to upward-positive with zero at mid-screen. With ScreenH 512,
-                // devY 1, offset 0 and e.Y 100, n is 156.
-                double n = Measurements.ScreenH / 2d - i;
+                // devY 1, offset 0 and e.Y 100, position is 156.
+                double position = Measurements.ScreenH / 2d - pointerY;
 
                 // Keeps the marker 5 units inside the visible band, which moves with the scroll
-                // offset. With ScreenH 512 and offset 0, n stays within -251..251.
-                if (n > (Measurements.ScreenH / 2d - scrollOffset - 5))
-                    n = (Measurements.ScreenH / 2d - scrollOffset - 5);
-                if (n < (-Measurements.ScreenH / 2d - scrollOffset + 5))
-                    n = -Measurements.ScreenH / 2d - scrollOffset + 5;
+                // offset. With ScreenH 512 and offset 0, position stays within -251..251.
+                if (position > (Measurements.ScreenH / 2d - scrollOffset - 5))
+                    position = (Measurements.ScreenH / 2d - scrollOffset - 5);
+                if (position < (-Measurements.ScreenH / 2d - scrollOffset + 5))
+                    position = -Measurements.ScreenH / 2d - scrollOffset + 5;
 
-                Displase_A = (float)n;
+                Displase_A = (float)position;
 
                 // While channel A is the trigger source, the trigger level moves with A's offset
                 // so both markers stay together.
@@ -402,14 +402,14 @@ namespace ElteMex
             }
             else if (Displase__B_Down == true)
             {
-                double m = Measurements.ScreenH / 2d - i;
+                double position = Measurements.ScreenH / 2d - pointerY;
 
-                if (m > (Measurements.ScreenH / 2d - scrollOffset - 5))
-                    m = (Measurements.ScreenH / 2d - scrollOffset - 5);
-                if (m < (-Measurements.ScreenH / 2d - scrollOffset + 5))
-                    m = -Measurements.ScreenH / 2d - scrollOffset + 5;
+                if (position > (Measurements.ScreenH / 2d - scrollOffset - 5))
+                    position = (Measurements.ScreenH / 2d - scrollOffset - 5);
+                if (position < (-Measurements.ScreenH / 2d - scrollOffset + 5))
+                    position = -Measurements.ScreenH / 2d - scrollOffset + 5;
 
-                Displase_B = (float)m;
+                Displase_B = (float)position;
 
                 if (Sourse_B) Trigger_Level = Displase_B;
             }
@@ -417,16 +417,16 @@ namespace ElteMex
             {
                 // The value goes through float before being stored as double, so it carries float
                 // precision only.
-                double p = (float)(Measurements.ScreenH / 2d - i);
+                double level = (float)(Measurements.ScreenH / 2d - pointerY);
 
-                if (p > (Measurements.ScreenH / 2d - scrollOffset - 5))
-                    p = (Measurements.ScreenH / 2d - scrollOffset - 5);
-                if (p < (-Measurements.ScreenH / 2d - scrollOffset + 5))
-                    p = -Measurements.ScreenH / 2d - scrollOffset + 5;
+                if (level > (Measurements.ScreenH / 2d - scrollOffset - 5))
+                    level = (Measurements.ScreenH / 2d - scrollOffset - 5);
+                if (level < (-Measurements.ScreenH / 2d - scrollOffset + 5))
+                    level = -Measurements.ScreenH / 2d - scrollOffset + 5;
 
                 // The (int) cast truncates toward zero, so Trigger_Level and Vis_Val always hold
                 // the same whole number.
-                Trigger_Level = Vis_Val = (int)p;
+                Trigger_Level = Vis_Val = (int)level;
             }
 
      
@@ -465,36 +465,36 @@ namespace ElteMex
             {
 //        ********* логика переноса маркеров на курсорах *********
 
-                if (Measurements.ScreenH / 2d - i >= (Trigger_Level - 4) && Measurements.ScreenH / 2d - i <= (Trigger_Level + 10))
+                if (Measurements.ScreenH / 2d - pointerY >= (Trigger_Level - 4) && Measurements.ScreenH / 2d - pointerY <= (Trigger_Level + 10))
                 {
-                    ((System.Windows.Forms.Control)this.ScopeCanvas).Cursor = System.Windows.Forms.Cursors.SizeNS;
+                    ScopeCanvas.Cursor = System.Windows.Forms.Cursors.SizeNS;
                 }
 
                 else if (Cursors)
                 {
-                    ((System.Windows.Forms.Control)this.ScopeCanvas).Cursor = System.Windows.Forms.Cursors.IBeam;
+                    ScopeCanvas.Cursor = System.Windows.Forms.Cursors.IBeam;
                 }
 
-                else ((System.Windows.Forms.Control)this.ScopeCanvas).Cursor = System.Windows.Forms.Cursors.Default;
+                else ScopeCanvas.Cursor = System.Windows.Forms.Cursors.Default;
             }
 
             else if (Measurements.devX * e.X >= 430)
             {
                 // If the A and B offset markers overlap, A is checked first and wins.
-                if (Measurements.ScreenH / 2d - i >= (Displase_A - 4) && Measurements.ScreenH / 2d - i <= (Displase_A + 10))
+                if (Measurements.ScreenH / 2d - pointerY >= (Displase_A - 4) && Measurements.ScreenH / 2d - pointerY <= (Displase_A + 10))
                 {
-                    ((System.Windows.Forms.Control)this.ScopeCanvas).Cursor = System.Windows.Forms.Cursors.SizeNS;
+                    ScopeCanvas.Cursor = System.Windows.Forms.Cursors.SizeNS;
                 }
 
-                else if (Measurements.ScreenH / 2d - i >= (Displase_B - 4) && Measurements.ScreenH / 2d - i <= (Displase_B + 10))
+                else if (Measurements.ScreenH / 2d - pointerY >= (Displase_B - 4) && Measurements.ScreenH / 2d - pointerY <= (Displase_B + 10))
                 {
-                    ((System.Windows.Forms.Control)this.ScopeCanvas).Cursor = System.Windows.Forms.Cursors.SizeNS;
+                    ScopeCanvas.Cursor = System.Windows.Forms.Cursors.SizeNS;
                 }
 
 
 
-                else if (Cursors == true) ((System.Windows.Forms.Control)this.ScopeCanvas).Cursor = System.Windows.Forms.Cursors.IBeam;
-                else ((System.Windows.Forms.Control)this.ScopeCanvas).Cursor = System.Windows.Forms.Cursors.Default;
+                else if (Cursors == true) ScopeCanvas.Cursor = System.Windows.Forms.Cursors.IBeam;
+                else ScopeCanvas.Cursor = System.Windows.Forms.Cursors.Default;
             }
 
             else
@@ -506,18 +506,18 @@ namespace ElteMex
                     if (Measurements.devX * e.X >= (Measurements.pntCoordCursor1.xA - 10) && Measurements.devX * e.X <= (Measurements.pntCoordCursor1.xA + 10))
                     {
                         if (CursorDown == true)
-                            ((System.Windows.Forms.Control)this.ScopeCanvas).Cursor = System.Windows.Forms.Cursors.SizeWE;
+                            ScopeCanvas.Cursor = System.Windows.Forms.Cursors.SizeWE;
                     }
                     else if (Measurements.devX * e.X >= (Measurements.pntCoordCursor2.xA - 10) && Measurements.devX * e.X <= (Measurements.pntCoordCursor2.xA + 10))
                     {
                         if (CursorDown == true)
-                            ((System.Windows.Forms.Control)this.ScopeCanvas).Cursor = System.Windows.Forms.Cursors.SizeWE;
+                            ScopeCanvas.Cursor = System.Windows.Forms.Cursors.SizeWE;
                     }
 
-                    else ((System.Windows.Forms.Control)this.ScopeCanvas).Cursor = System.Windows.Forms.Cursors.IBeam;
+                    else ScopeCanvas.Cursor = System.Windows.Forms.Cursors.IBeam;
                 }
 
-                else ((System.Windows.Forms.Control)this.ScopeCanvas).Cursor = System.Windows.Forms.Cursors.Default;
+                else ScopeCanvas.Cursor = System.Windows.Forms.Cursors.Default;
             }
 
             // While Read_USB_Timer runs, this handler does not redraw. When the timer is stopped,
@@ -541,23 +541,23 @@ namespace ElteMex
 
             double scrollOffset = vScrollBar1.Value - vScrollBar1.Maximum / 2;
 
-            double i = Measurements.devY * e.Y + scrollOffset;
+            double pointerY = Measurements.devY * e.Y + scrollOffset;
 
 
             // Right strip: the offset markers, grabbed by any mouse button. If both bands contain
             // the point, A wins.
             if (Measurements.devX * e.X >= 434)
             {
-                if ((Measurements.ScreenH / 2d - i >= (Displase_A - 4))
-                    && (Measurements.ScreenH / 2d - i <= (Displase_A + 10)))
+                if ((Measurements.ScreenH / 2d - pointerY >= (Displase_A - 4))
+                    && (Measurements.ScreenH / 2d - pointerY <= (Displase_A + 10)))
                 {
-                    this.Displase__A_Down = true;
+                    Displase__A_Down = true;
                 }
 
-                else if ((Measurements.ScreenH / 2d - i >= (Displase_B - 4))
-                    && (Measurements.ScreenH / 2d - i <= (Displase_B + 10)))
+                else if ((Measurements.ScreenH / 2d - pointerY >= (Displase_B - 4))
+                    && (Measurements.ScreenH / 2d - pointerY <= (Displase_B + 10)))
                 {
-                    this.Displase__B_Down = true;
+                    Displase__B_Down = true;
                 }
             }
 
@@ -565,11 +565,11 @@ namespace ElteMex
             {
                 // The trigger marker takes only the left button. Its hit band reaches 12 units
                 // above the level, where MouseMove uses 10.
-                if ((Measurements.ScreenH / 2d - i >= (Trigger_Level - 4))
-                    && (Measurements.ScreenH / 2d - i <= (Trigger_Level + 12)))
+                if ((Measurements.ScreenH / 2d - pointerY >= (Trigger_Level - 4))
+                    && (Measurements.ScreenH / 2d - pointerY <= (Trigger_Level + 12)))
                 {
                     Displase_Trigger_Level = true;
-                    this.TriggerLeveltrackBar_down = true;
+                    TriggerLeveltrackBar_down = true;
                 }
             }
 
@@ -581,16 +581,16 @@ namespace ElteMex
                         // cursors are that close. A press away from both cursors moves a cursor
                         // straight to the click, using whatever Measurements.Cursor holds now.
                         if (Measurements.devX * e.X >= (Measurements.pntCoordCursor1.xA - 10) && Measurements.devX * e.X <= (Measurements.pntCoordCursor1.xA + 10))
-                            this.crsDisplaseA = true;
+                            crsDisplaseA = true;
                         else if (Measurements.devX * e.X >= (Measurements.pntCoordCursor2.xA - 10) && Measurements.devX * e.X <= (Measurements.pntCoordCursor2.xA + 10))
-                               this.crsDisplaseB = true;
+                               crsDisplaseB = true;
                             else 
                             {
                                 Point2D r = new Point2D();
                                 r.X = e.X;
                                 r.Y = e.Y;
                                 Measurements.Cursors(r, ref IOBuf_A, ref IOBuf_B);
-                                this.InfoPictureBox.Refresh();
+                                InfoPictureBox.Refresh();
                             }
                 }
 

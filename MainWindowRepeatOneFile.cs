@@ -938,15 +938,15 @@ namespace ElteMex
         /// </summary>
         private void Info_Refresh()
         {
-            X_Y cresh;
-            cresh.X = 0; cresh.Y = 0; 
+            X_Y coordinates;
+            coordinates.X = 0; coordinates.Y = 0; 
             Measurements.Cursor = 2;
-            cresh.X = Measurements.pntCoordCursor1.xA / Measurements.devX;
-            cresh.Y = (ScreenH - Measurements.pntCoordCursor1.yA) / Measurements.devY;
-            Measurements.Cursors(cresh, ref IOBuf_A, ref IOBuf_B);
-            cresh.X = Measurements.pntCoordCursor2.xA / Measurements.devX;
-            cresh.Y = (ScreenH - Measurements.pntCoordCursor2.yA) / Measurements.devY;
-            Measurements.Cursors(cresh, ref IOBuf_A, ref IOBuf_B);
+            coordinates.X = Measurements.pntCoordCursor1.xA / Measurements.devX;
+            coordinates.Y = (ScreenH - Measurements.pntCoordCursor1.yA) / Measurements.devY;
+            Measurements.Cursors(coordinates, ref IOBuf_A, ref IOBuf_B);
+            coordinates.X = Measurements.pntCoordCursor2.xA / Measurements.devX;
+            coordinates.Y = (ScreenH - Measurements.pntCoordCursor2.yA) / Measurements.devY;
+            Measurements.Cursors(coordinates, ref IOBuf_A, ref IOBuf_B);
             InfoPictureBox.Refresh();
         }
         
@@ -957,8 +957,8 @@ namespace ElteMex
         /// </summary>
         private void Read_USB_Timer_Tick_1(object sender, EventArgs e)
         {
-            byte Sourse_AAA = 0;
-            byte trBuf_B = 0;
+            byte done_A = 0;
+            byte done_B = 0;
             int BytesRead = 0;
             int i;
             int x, Ay = 0;
@@ -997,7 +997,7 @@ namespace ElteMex
             {
                 if (Sourse_A)
                 {
-                    if (SynchronizationA(x)) Sourse_AAA = 1; else Sourse_AAA = 0;
+                    if (SynchronizationA(x)) done_A = 1; else done_A = 0;
                     // B is shifted by the amount A was shifted, so the channels stay aligned in
                     // time. temp_Null_A keeps the last successful shift, so without an edge B
                     // moves by the previous amount. The shift stays below 63, which keeps i +
@@ -1006,13 +1006,13 @@ namespace ElteMex
                 }
                 else if (Sourse_B)
                 {
-                    if (SynchronizationB(x)) trBuf_B = 1; else trBuf_B = 0;
+                    if (SynchronizationB(x)) done_B = 1; else done_B = 0;
                     for (i = 0; i < 447; i++) IOBuf_A[i] = IOBuf_A[i + temp_Null_B];
                 }
                 else
                 {
-                    Sourse_AAA = 1;
-                    trBuf_B = 1;
+                    done_A = 1;
+                    done_B = 1;
                 }
                 // Bitwise NOT gives -x - 1, so 100 becomes -101. Only the 447 drawn samples are
                 // inverted.
@@ -1033,15 +1033,15 @@ namespace ElteMex
                 // drawing, and no trigger alignment runs.
                 Measurements.FFT(ref IOBuf_A, Measurements.BufLength, FFT_DIV, ref IOBuf_A, ref Harm_A);
                 Measurements.FFT(ref IOBuf_B, Measurements.BufLength, FFT_DIV, ref IOBuf_B, ref Harm_B);
-                Sourse_AAA = 1;
-                trBuf_B = 1;
+                done_A = 1;
+                done_B = 1;
             }
 
             // With a trigger source set and no edge found, this frame is skipped and the last
             // picture stays on screen.
-            if (Sourse_AAA == 1 || trBuf_B == 1)
+            if (done_A == 1 || done_B == 1)
             {
-                if (Sourse_B) Sourse_AAA = 0; else Sourse_AAA = 1; trBuf_B = 0;
+                if (Sourse_B) done_A = 0; else done_A = 1; done_B = 0;
                 Draw();
             }
 
@@ -1210,30 +1210,30 @@ namespace ElteMex
         {
             char[] delimiterChars = { ',', ' ', '.' };
             string[] words = scalingText.Split(delimiterChars);
-            float num = 0, num1 = 0, numbef = 0;
+            float wholePart = 0, fractionPart = 0, numbef = 0;
             foreach (string s in words)
             {
                 if (s.Length > 0)
                 {
                     if (IsAllDigits(s))
                     {
-                        float num2 = (float)double.Parse(s);
+                        float groupValue = (float)double.Parse(s);
                         if (numbef == 0)
                         {
                             numbef = 1;
-                            num = num2;
+                            wholePart = groupValue;
                         }
                         else
                         {
                             numbef = 0;
-                            num1 = (float)double.Parse("0." + s, System.Globalization.CultureInfo.InvariantCulture);
+                            fractionPart = (float)double.Parse("0." + s, System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                 }
                 else return 0;
             }
-            if (numbef == 1) return num;
-            else return num + num1;
+            if (numbef == 1) return wholePart;
+            else return wholePart + fractionPart;
         }
 
         /// <summary>
@@ -1288,13 +1288,13 @@ namespace ElteMex
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            bool flag;
+            bool timerWasEnabled;
             if (!Interlive_ON)
             {
-                flag = false;
+                timerWasEnabled = false;
                 if (Read_USB_Timer.Enabled)
                 {
-                    flag = true;
+                    timerWasEnabled = true;
                     Read_USB_Timer.Enabled = false;
                 }
                 Interlive_ON = true;
@@ -1315,18 +1315,18 @@ namespace ElteMex
                     System.Windows.Forms.MessageBox.Show("Error writing to USB. Wrote " + BytesWritten + " of " + BytesToWrite + " bytes. Application is aborting. Reset hardware and try again.");
                     Application.Exit();
                 }
-                if (flag)
+                if (timerWasEnabled)
                 {
                     Read_USB_Timer.Enabled = true;
                 }
             }
             else
             {
-                flag = false;
+                timerWasEnabled = false;
                 if (Read_USB_Timer.Enabled)
                 {
                     Read_USB_Timer.Enabled = false;
-                    flag = true;
+                    timerWasEnabled = true;
                 }
                 Interlive_ON = false;
                 button1.BackColor = SystemColors.ButtonHighlight;
@@ -1346,7 +1346,7 @@ namespace ElteMex
                     System.Windows.Forms.MessageBox.Show("Error writing to USB. Wrote " + BytesWritten + " of " + BytesToWrite + " bytes. Application is aborting. Reset hardware and try again.");
                     Application.Exit();
                 }
-                Read_USB_Timer.Enabled = flag;
+                Read_USB_Timer.Enabled = timerWasEnabled;
             }
         }
 
@@ -1766,7 +1766,7 @@ namespace ElteMex
         private void Combobox1_Change(object sender, EventArgs e)
         {
             char[] delimiterChars = { ',', ' ', '.' };
-            string[] words = ((string)comboBox1.Text).Split(delimiterChars);
+            string[] words = comboBox1.Text.Split(delimiterChars);
             int NewTime = 0;
             int ovf = 0;
             int mv = 0;
@@ -1833,13 +1833,13 @@ namespace ElteMex
         private void V_DIV_A_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             char[] delimiterChars = { ',', ' ', '.' };
-            string[] words = ((string)V_DIV_A_comboBox.Text).Split(delimiterChars);
+            string[] words = V_DIV_A_comboBox.Text.Split(delimiterChars);
             float NewVoltage;
             float NewVoltage_v = 0;
             float NewVoltage_mv = 0;
             float mdh = 0;
 
-            bool flag = Read_USB_Timer.Enabled;
+            bool timerWasEnabled = Read_USB_Timer.Enabled;
             Read_USB_Timer.Enabled = false;
             foreach (string s in words)
             {
@@ -1870,7 +1870,7 @@ namespace ElteMex
             }
             Volt_A_DIV = NewVoltage;
             InfoPictureBox.Refresh();
-            Read_USB_Timer.Enabled = flag;
+            Read_USB_Timer.Enabled = timerWasEnabled;
         }
 
         /// <summary>
@@ -1879,13 +1879,13 @@ namespace ElteMex
         private void V_DIV_B_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             char[] delimiterChars = { ',', ' ', '.' };
-            string[] words = ((string)V_DIV_B_comboBox.Text).Split(delimiterChars);
+            string[] words = V_DIV_B_comboBox.Text.Split(delimiterChars);
             float NewVoltage;
             float NewVoltage_v = 0;
             float NewVoltage_mv = 0;
             float mdh = 0;
 
-            bool flag = Read_USB_Timer.Enabled;
+            bool timerWasEnabled = Read_USB_Timer.Enabled;
             Read_USB_Timer.Enabled = false;
             foreach (string s in words)
             {
@@ -1916,7 +1916,7 @@ namespace ElteMex
             }
             Volt_B_DIV = NewVoltage;
             InfoPictureBox.Refresh();
-            Read_USB_Timer.Enabled = flag;
+            Read_USB_Timer.Enabled = timerWasEnabled;
         }
 
         public static Boolean IsAllDigits(string sRaw)
@@ -2030,8 +2030,8 @@ namespace ElteMex
             const byte reg_Divider = 2;
 
             byte[] cmd = new byte[16];
-            byte i = 0;
-            byte z = 0;
+            byte pr0_pr2 = 0;
+            byte comp = 0;
 
             ADRESS = ElteMex.Properties.Settings.Default.DS_ADRESS;
             REGISTER = reg_Divider;
@@ -2039,21 +2039,21 @@ namespace ElteMex
             switch (Prescaler)
             {
                 case 0:
-                    i = 0; z = 0;
+                    pr0_pr2 = 0; comp = 0;
                     break;
                 case 2:
-                    i = 0; z = 0x80;
+                    pr0_pr2 = 0; comp = 0x80;
                     break;
                 case 4:
-                    i = 1; z = 0;
+                    pr0_pr2 = 1; comp = 0;
                     break;
                 case 8:
-                    i = 1; z = 0x80;
+                    pr0_pr2 = 1; comp = 0x80;
                     break;
             }
 
-            SMB_LSB = (byte)(i + 0x18);
-            SMB_MSB = (byte)z;
+            SMB_LSB = (byte)(pr0_pr2 + 0x18);
+            SMB_MSB = comp;
             cmd[0] = 0x00;
             cmd[1] = 0;
             cmd[2] = 1;

@@ -10,8 +10,8 @@ namespace ElteMex
 		public static CursorSet pntCoordCursor1 = default(CursorSet);
 		public static CursorSet coord_Cursor2 = default(CursorSet);
 		public static CursorSet pntCoordCursor2 = default(CursorSet);
-		private static double[] FFT_Int_Buf = new double[Measurements.FFTlength];
-		public static double[] FFT_Buf = new double[Measurements.FFTlength];
+		private static double[] FFT_Int_Buf = new double[FFTlength];
+		public static double[] FFT_Buf = new double[FFTlength];
 		public static float[] Harmonic_Value = new float[20];
 		public static int SyncBuffer = 0;
 		public static int FFTlength = 256;
@@ -64,352 +64,352 @@ namespace ElteMex
 		}
 		public static void Cursors(Point2D X_Y, ref short[] tmpBuf_A, ref short[] tmpBuf_B)
 		{
-			Measurements.CursorCoordinate(X_Y, ref tmpBuf_A, ref tmpBuf_B, Measurements.Mode);
-			if (Measurements.Mode == "FFT")
+			CursorCoordinate(X_Y, ref tmpBuf_A, ref tmpBuf_B, Mode);
+			if (Mode == "FFT")
 			{
-				Measurements.CursorsValues_FFT();
+				CursorsValues_FFT();
 			}
 			else
 			{
-				Measurements.CursorsValues();
+				CursorsValues();
 			}
 			// A click made while Cursor is 2 starts a new pair. It is stored as cursor 1, and its
 			// screen point goes to tempCursCoord2.
-			if (Measurements.Cursor == 2)
+			if (Cursor == 2)
 			{
-				Measurements.Cursor = 0;
-				Measurements.tempCursCoord2.X = X_Y.X;
-				Measurements.tempCursCoord2.Y = X_Y.Y;
+				Cursor = 0;
+				tempCursCoord2.X = X_Y.X;
+				tempCursCoord2.Y = X_Y.Y;
 			}
 			else
 			{
-				Measurements.tempCursCoord1.X = X_Y.X;
-				Measurements.tempCursCoord1.Y = X_Y.Y;
+				tempCursCoord1.X = X_Y.X;
+				tempCursCoord1.Y = X_Y.Y;
 			}
 			// The difference readouts above were computed before this store, so they use the pair
 			// as it stood before this click. The switch makes clicks alternate between cursor 1
 			// and cursor 2.
-			switch (Measurements.Cursor)
+			switch (Cursor)
 			{
 			case 0:
-				Measurements.coord_Cursor1 = Measurements.coord_Cursor;
-				Measurements.pntCoordCursor1 = Measurements.pntCoordCursor;
-				Measurements.Cursor = 1;
+				coord_Cursor1 = coord_Cursor;
+				pntCoordCursor1 = pntCoordCursor;
+				Cursor = 1;
 				break;
 			case 1:
-				Measurements.coord_Cursor2 = Measurements.coord_Cursor;
-				Measurements.pntCoordCursor2 = Measurements.pntCoordCursor;
-				Measurements.Cursor = 2;
+				coord_Cursor2 = coord_Cursor;
+				pntCoordCursor2 = pntCoordCursor;
+				Cursor = 2;
 				break;
 			}
 		}
 		public static void CursorCoordinate(Point2D X_Y, ref short[] tmpBuf_A, ref short[] tmpBuf_B, string Mode)
 		{
 			// Sample period in ns: 1e9 / 50,000,000 = 20 ns per sample.
-			Measurements.nsPoint = 1.0 / (double)Measurements.MaxSampleRate * Math.Pow(10.0, 9.0);
-			Measurements.pntCoordCursor.TimeCursorA = Measurements.devX * (double)X_Y.X;
-			Measurements.pntCoordCursor.VoltCursorA = Measurements.ScreenH - Measurements.devY * (double)X_Y.Y;
-			if ((double)Measurements.ScalingAX <= 0.0)
+			nsPoint = 1.0 / (double)MaxSampleRate * Math.Pow(10.0, 9.0);
+			pntCoordCursor.TimeCursorA = devX * (double)X_Y.X;
+			pntCoordCursor.VoltCursorA = ScreenH - devY * (double)X_Y.Y;
+			if ((double)ScalingAX <= 0.0)
 			{
-				Measurements.ScalingAX = 1f;
+				ScalingAX = 1f;
 			}
-			if ((double)Measurements.ScalingBX <= 0.0)
+			if ((double)ScalingBX <= 0.0)
 			{
-				Measurements.ScalingBX = 1f;
+				ScalingBX = 1f;
 			}
 			if (Mode == "FFT")
 			{
 				// In FFT mode, nsFFTPoint equals 2.5e7 / 256, the Hz-per-bin step used in FFT(),
 				// so TimeCursorA/B hold a frequency in Hz here.
-				Measurements.coord_Cursor.TimeCursorA = Measurements.pntCoordCursor.TimeCursorA * ((double)(Measurements.nsFFTPoint / Measurements.FFT_Scaling) / (double)Measurements.Sweep_divisor / (double)Measurements.ScalingAX);
-				Measurements.coord_Cursor.TimeCursorB = Measurements.pntCoordCursor.TimeCursorA * ((double)(Measurements.nsFFTPoint / Measurements.FFT_Scaling) / (double)Measurements.Sweep_divisor / (double)Measurements.ScalingBX);
+				coord_Cursor.TimeCursorA = pntCoordCursor.TimeCursorA * ((double)(nsFFTPoint / FFT_Scaling) / (double)Sweep_divisor / (double)ScalingAX);
+				coord_Cursor.TimeCursorB = pntCoordCursor.TimeCursorA * ((double)(nsFFTPoint / FFT_Scaling) / (double)Sweep_divisor / (double)ScalingBX);
 			}
 			else
 			{
 				// Screen sample position times ns per sample. For example, position 100 with
 				// divisor 1, scaling 1 and coefficient 1 gives 100 * 20 = 2000 ns.
-				Measurements.coord_Cursor.TimeCursorA = Measurements.pntCoordCursor.TimeCursorA * ((double)((float)Measurements.Sweep_divisor / (Measurements.ScalingAX * Measurements.Interlive_on_cooficient)) * Measurements.nsPoint);
-				Measurements.coord_Cursor.TimeCursorB = Measurements.pntCoordCursor.TimeCursorA * ((double)((float)Measurements.Sweep_divisor / (Measurements.ScalingBX * Measurements.Interlive_on_cooficient)) * Measurements.nsPoint);
+				coord_Cursor.TimeCursorA = pntCoordCursor.TimeCursorA * ((double)((float)Sweep_divisor / (ScalingAX * Interlive_on_cooficient)) * nsPoint);
+				coord_Cursor.TimeCursorB = pntCoordCursor.TimeCursorA * ((double)((float)Sweep_divisor / (ScalingBX * Interlive_on_cooficient)) * nsPoint);
 			}
-			if (Measurements.pntCoordCursor.TimeCursorA < 1.0)
+			if (pntCoordCursor.TimeCursorA < 1.0)
 			{
-				Measurements.pntCoordCursor.TimeCursorA = 1.0;
+				pntCoordCursor.TimeCursorA = 1.0;
 			}
 			else
 			{
-				if (Measurements.pntCoordCursor.TimeCursorA > 511.0)
+				if (pntCoordCursor.TimeCursorA > 511.0)
 				{
-					Measurements.pntCoordCursor.TimeCursorA = 511.0;
+					pntCoordCursor.TimeCursorA = 511.0;
 				}
 			}
 			// The clamp is applied after the time readout is computed, so only the buffer index is
 			// limited to 1..511, not the displayed time.
-			double num = (double)tmpBuf_A[(int)(Measurements.pntCoordCursor.TimeCursorA / (double)Measurements.ScalingAX)];
-			double num2 = (double)tmpBuf_B[(int)(Measurements.pntCoordCursor.TimeCursorA / (double)Measurements.ScalingBX)];
+			double tmpPntY_A = (double)tmpBuf_A[(int)(pntCoordCursor.TimeCursorA / (double)ScalingAX)];
+			double tmpPntY_B = (double)tmpBuf_B[(int)(pntCoordCursor.TimeCursorA / (double)ScalingBX)];
 			// A raw reading of exactly 127 is treated as 128 before scaling.
-			if (num == 127.0)
+			if (tmpPntY_A == 127.0)
 			{
-				num += 1.0;
+				tmpPntY_A += 1.0;
 			}
-			if (num2 == 127.0)
+			if (tmpPntY_B == 127.0)
 			{
-				num2 += 1.0;
+				tmpPntY_B += 1.0;
 			}
 			// Raw counts to microvolts. For example, 64 counts at 1 V/div gives 64 * 1e6 / 255,
 			// about 250980 uV.
-			Measurements.coord_Cursor.VoltCursorA = num * (double)Measurements.Volt_A_DIV * 1000000.0 / 255.0;
-			Measurements.coord_Cursor.VoltCursorB = num2 * (double)Measurements.Volt_B_DIV * 1000000.0 / 255.0;
+			coord_Cursor.VoltCursorA = tmpPntY_A * (double)Volt_A_DIV * 1000000.0 / 255.0;
+			coord_Cursor.VoltCursorB = tmpPntY_B * (double)Volt_B_DIV * 1000000.0 / 255.0;
 			// This hardware setting doubles both cursor voltages.
 			if (Settings.Default.VersionScope == "Osc V2.0")
 			{
-				Measurements.coord_Cursor.VoltCursorA *= 2.0;
-				Measurements.coord_Cursor.VoltCursorB *= 2.0;
+				coord_Cursor.VoltCursorA *= 2.0;
+				coord_Cursor.VoltCursorB *= 2.0;
 			}
 		}
 		public static void CursorsValues()
 		{
 			// Deltas are made non-negative below, so the cursor order does not matter. Times are
 			// in ns and voltages in uV.
-			double num = Measurements.coord_Cursor2.TimeCursorA - Measurements.coord_Cursor1.TimeCursorA;
-			double num2 = Measurements.coord_Cursor2.TimeCursorB - Measurements.coord_Cursor1.TimeCursorB;
-			double num3 = Measurements.coord_Cursor2.VoltCursorA + -Measurements.coord_Cursor1.VoltCursorA;
-			double num4 = Measurements.coord_Cursor2.VoltCursorB + -Measurements.coord_Cursor1.VoltCursorB;
-			if (num < 0.0)
+			double A1 = coord_Cursor2.TimeCursorA - coord_Cursor1.TimeCursorA;
+			double B1 = coord_Cursor2.TimeCursorB - coord_Cursor1.TimeCursorB;
+			double Ca1 = coord_Cursor2.VoltCursorA + -coord_Cursor1.VoltCursorA;
+			double Ca2 = coord_Cursor2.VoltCursorB + -coord_Cursor1.VoltCursorB;
+			if (A1 < 0.0)
 			{
-				num = Math.Abs(num);
+				A1 = Math.Abs(A1);
 			}
-			if (num2 < 0.0)
+			if (B1 < 0.0)
 			{
-				num2 = Math.Abs(num2);
+				B1 = Math.Abs(B1);
 			}
-			if (num3 < 0.0)
+			if (Ca1 < 0.0)
 			{
-				num3 = Math.Abs(num3);
+				Ca1 = Math.Abs(Ca1);
 			}
-			if (num4 < 0.0)
+			if (Ca2 < 0.0)
 			{
-				num4 = Math.Abs(num4);
+				Ca2 = Math.Abs(Ca2);
 			}
 			// Each unit band pairs a period with a frequency in the matching unit. For example,
 			// 2500 ns shows "2.5 us" and 1e6 / 2500 = 400 kHz. Under 1000 ns the value 1000/ns is
 			// in MHz.
-			if (num > 1000000.0)
+			if (A1 > 1000000.0)
 			{
-				Measurements.AX = Decimal.Round(Convert.ToDecimal(num / 1000000.0), 2).ToString() + " ms";
-				Measurements.frencuery_A = Decimal.Round(Convert.ToDecimal(1.0E+09 / num), 2).ToString();
+				AX = Decimal.Round(Convert.ToDecimal(A1 / 1000000.0), 2).ToString() + " ms";
+				frencuery_A = Decimal.Round(Convert.ToDecimal(1.0E+09 / A1), 2).ToString();
 			}
 			else
 			{
-				if (num > 1000.0)
+				if (A1 > 1000.0)
 				{
-					Measurements.AX = Decimal.Round(Convert.ToDecimal(num / 1000.0), 2).ToString() + " us";
-					Measurements.frencuery_A = Decimal.Round(Convert.ToDecimal(1000000.0 / num), 2).ToString();
+					AX = Decimal.Round(Convert.ToDecimal(A1 / 1000.0), 2).ToString() + " us";
+					frencuery_A = Decimal.Round(Convert.ToDecimal(1000000.0 / A1), 2).ToString();
 				}
 				else
 				{
-					Measurements.AX = Decimal.Round(Convert.ToDecimal(num), 2).ToString() + " ns";
-					if (num == 0.0)
+					AX = Decimal.Round(Convert.ToDecimal(A1), 2).ToString() + " ns";
+					if (A1 == 0.0)
 					{
-						Measurements.frencuery_A = " ";
+						frencuery_A = " ";
 					}
 					else
 					{
-						Measurements.frencuery_A = Decimal.Round(Convert.ToDecimal(1000.0 / (num + 0.001)), 2).ToString();
+						frencuery_A = Decimal.Round(Convert.ToDecimal(1000.0 / (A1 + 0.001)), 2).ToString();
 					}
 				}
 			}
-			if (num2 > 1000000.0)
+			if (B1 > 1000000.0)
 			{
-				Measurements.BX = Decimal.Round(Convert.ToDecimal(num2 / 1000000.0), 2).ToString() + " ms";
-				Measurements.frencuery_B = Decimal.Round(Convert.ToDecimal(1.0E+09 / num2), 2).ToString();
+				BX = Decimal.Round(Convert.ToDecimal(B1 / 1000000.0), 2).ToString() + " ms";
+				frencuery_B = Decimal.Round(Convert.ToDecimal(1.0E+09 / B1), 2).ToString();
 			}
 			else
 			{
-				if (num2 > 1000.0)
+				if (B1 > 1000.0)
 				{
-					Measurements.BX = Decimal.Round(Convert.ToDecimal(num2 / 1000.0), 2).ToString() + " us";
-					Measurements.frencuery_B = Decimal.Round(Convert.ToDecimal(1000000.0 / num2), 2).ToString();
+					BX = Decimal.Round(Convert.ToDecimal(B1 / 1000.0), 2).ToString() + " us";
+					frencuery_B = Decimal.Round(Convert.ToDecimal(1000000.0 / B1), 2).ToString();
 				}
 				else
 				{
-					Measurements.BX = Decimal.Round(Convert.ToDecimal(num2), 2).ToString() + " ns";
-					if (num2 == 0.0)
+					BX = Decimal.Round(Convert.ToDecimal(B1), 2).ToString() + " ns";
+					if (B1 == 0.0)
 					{
-						Measurements.frencuery_B = " ";
+						frencuery_B = " ";
 					}
 					else
 					{
-						Measurements.frencuery_B = Decimal.Round(Convert.ToDecimal(1000.0 / (num2 + 0.001)), 2).ToString();
+						frencuery_B = Decimal.Round(Convert.ToDecimal(1000.0 / (B1 + 0.001)), 2).ToString();
 					}
 				}
 			}
 			// Unit labels are blanked for both channels if either delta is zero.
-			if (num == 0.0 || num2 == 0.0)
+			if (A1 == 0.0 || B1 == 0.0)
 			{
-				Measurements.frencuery_time_A = " ";
-				Measurements.frencuery_time_B = " ";
+				frencuery_time_A = " ";
+				frencuery_time_B = " ";
 			}
 			else
 			{
-				// 1000/num > 1 means a period under 1000 ns, which is the MHz band used for the
+				// 1000/A1 > 1 means a period under 1000 ns, which is the MHz band used for the
 				// value above.
-				if (1000.0 / num > 1.0)
+				if (1000.0 / A1 > 1.0)
 				{
-					Measurements.frencuery_time_A = " MHz";
+					frencuery_time_A = " MHz";
 				}
 				else
 				{
-					if (1000000.0 / num > 1.0)
+					if (1000000.0 / A1 > 1.0)
 					{
-						Measurements.frencuery_time_A = " kHz";
+						frencuery_time_A = " kHz";
 					}
 					else
 					{
-						Measurements.frencuery_time_A = " Hz";
+						frencuery_time_A = " Hz";
 					}
 				}
-				if (1000.0 / num2 > 1.0)
+				if (1000.0 / B1 > 1.0)
 				{
-					Measurements.frencuery_time_B = " MHz";
+					frencuery_time_B = " MHz";
 				}
 				else
 				{
-					if (1000000.0 / num2 > 1.0)
+					if (1000000.0 / B1 > 1.0)
 					{
-						Measurements.frencuery_time_B = " kHz";
+						frencuery_time_B = " kHz";
 					}
 					else
 					{
-						Measurements.frencuery_time_B = " Hz";
+						frencuery_time_B = " Hz";
 					}
 				}
 			}
-			if (Measurements.coord_Cursor.TimeCursorA > 1000000.0)
+			if (coord_Cursor.TimeCursorA > 1000000.0)
 			{
-				Measurements.coord_Cursor.LabelXA = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorA / 1000000.0), 1).ToString() + " ms";
+				coord_Cursor.LabelXA = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA / 1000000.0), 1).ToString() + " ms";
 			}
 			else
 			{
-				if (Measurements.coord_Cursor.TimeCursorA > 1000.0)
+				if (coord_Cursor.TimeCursorA > 1000.0)
 				{
-					Measurements.coord_Cursor.LabelXA = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorA / 1000.0), 1).ToString() + " us";
+					coord_Cursor.LabelXA = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA / 1000.0), 1).ToString() + " us";
 				}
 				else
 				{
-					Measurements.coord_Cursor.LabelXA = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorA), 1).ToString() + " ns";
+					coord_Cursor.LabelXA = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA), 1).ToString() + " ns";
 				}
 			}
-			if (Measurements.coord_Cursor.TimeCursorB > 1000000.0)
+			if (coord_Cursor.TimeCursorB > 1000000.0)
 			{
-				Measurements.coord_Cursor.LabelXB = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorB / 1000000.0), 1).ToString() + " ms";
+				coord_Cursor.LabelXB = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB / 1000000.0), 1).ToString() + " ms";
 			}
 			else
 			{
-				if (Measurements.coord_Cursor.TimeCursorB > 1000.0)
+				if (coord_Cursor.TimeCursorB > 1000.0)
 				{
-					Measurements.coord_Cursor.LabelXB = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorB / 1000.0), 1).ToString() + " us";
+					coord_Cursor.LabelXB = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB / 1000.0), 1).ToString() + " us";
 				}
 				else
 				{
-					Measurements.coord_Cursor.LabelXB = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorB), 1).ToString() + " ns";
+					coord_Cursor.LabelXB = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB), 1).ToString() + " ns";
 				}
 			}
 			// Labels use signed thresholds so that negative voltages also switch to mV or V.
-			if (Measurements.coord_Cursor.VoltCursorA >= 1000000.0 || Measurements.coord_Cursor.VoltCursorA <= -1000000.0)
+			if (coord_Cursor.VoltCursorA >= 1000000.0 || coord_Cursor.VoltCursorA <= -1000000.0)
 			{
-				Measurements.coord_Cursor.LabelYA = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.VoltCursorA / 1000000.0), 2).ToString() + "V";
+				coord_Cursor.LabelYA = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorA / 1000000.0), 2).ToString() + "V";
 			}
 			else
 			{
-				if (Measurements.coord_Cursor.VoltCursorA >= 1000.0 || Measurements.coord_Cursor.VoltCursorA <= -1000.0)
+				if (coord_Cursor.VoltCursorA >= 1000.0 || coord_Cursor.VoltCursorA <= -1000.0)
 				{
-					Measurements.coord_Cursor.LabelYA = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.VoltCursorA / 1000.0), 2).ToString() + "mV";
+					coord_Cursor.LabelYA = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorA / 1000.0), 2).ToString() + "mV";
 				}
 				else
 				{
-					Measurements.coord_Cursor.LabelYA = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.VoltCursorA), 2).ToString() + "uV";
+					coord_Cursor.LabelYA = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorA), 2).ToString() + "uV";
 				}
 			}
-			if (Measurements.coord_Cursor.VoltCursorB >= 1000000.0 || Measurements.coord_Cursor.VoltCursorB <= -1000000.0)
+			if (coord_Cursor.VoltCursorB >= 1000000.0 || coord_Cursor.VoltCursorB <= -1000000.0)
 			{
-				Measurements.coord_Cursor.LabelYB = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.VoltCursorB / 1000000.0), 2).ToString() + "V";
+				coord_Cursor.LabelYB = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorB / 1000000.0), 2).ToString() + "V";
 			}
 			else
 			{
-				if (Measurements.coord_Cursor.VoltCursorB >= 1000.0 || Measurements.coord_Cursor.VoltCursorB <= -1000.0)
+				if (coord_Cursor.VoltCursorB >= 1000.0 || coord_Cursor.VoltCursorB <= -1000.0)
 				{
-					Measurements.coord_Cursor.LabelYB = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.VoltCursorB / 1000.0), 2).ToString() + "mV";
+					coord_Cursor.LabelYB = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorB / 1000.0), 2).ToString() + "mV";
 				}
 				else
 				{
-					Measurements.coord_Cursor.LabelYB = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.VoltCursorB), 2).ToString() + "uV";
+					coord_Cursor.LabelYB = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorB), 2).ToString() + "uV";
 				}
 			}
-			if (num3 > 1000000.0)
+			if (Ca1 > 1000000.0)
 			{
-				Measurements.A_Y2_Y1 = Decimal.Round(Convert.ToDecimal(num3 / 1000000.0), 3).ToString() + " V";
+				A_Y2_Y1 = Decimal.Round(Convert.ToDecimal(Ca1 / 1000000.0), 3).ToString() + " V";
 			}
 			else
 			{
-				if (num3 > 1000.0)
+				if (Ca1 > 1000.0)
 				{
-					Measurements.A_Y2_Y1 = Decimal.Round(Convert.ToDecimal(num3 / 1000.0), 2).ToString() + " mV";
+					A_Y2_Y1 = Decimal.Round(Convert.ToDecimal(Ca1 / 1000.0), 2).ToString() + " mV";
 				}
 				else
 				{
-					Measurements.A_Y2_Y1 = Decimal.Round(Convert.ToDecimal(num3), 2).ToString() + " uV";
+					A_Y2_Y1 = Decimal.Round(Convert.ToDecimal(Ca1), 2).ToString() + " uV";
 				}
 			}
-			if (num4 > 1000000.0)
+			if (Ca2 > 1000000.0)
 			{
-				Measurements.B_Y2_Y1 = Decimal.Round(Convert.ToDecimal(num4 / 1000000.0), 3).ToString() + " V";
+				B_Y2_Y1 = Decimal.Round(Convert.ToDecimal(Ca2 / 1000000.0), 3).ToString() + " V";
 				return;
 			}
-			if (num4 > 1000.0)
+			if (Ca2 > 1000.0)
 			{
-				Measurements.B_Y2_Y1 = Decimal.Round(Convert.ToDecimal(num4 / 1000.0), 2).ToString() + " mV";
+				B_Y2_Y1 = Decimal.Round(Convert.ToDecimal(Ca2 / 1000.0), 2).ToString() + " mV";
 				return;
 			}
-			Measurements.B_Y2_Y1 = Decimal.Round(Convert.ToDecimal(num4), 2).ToString() + " uV";
+			B_Y2_Y1 = Decimal.Round(Convert.ToDecimal(Ca2), 2).ToString() + " uV";
 		}
 		public static void CursorsValues_FFT()
 		{
 			// Called before Cursors advances the state, so Cursor 2 (first click) sets channel A
 			// and Cursor 1 (second click) sets channel B.
-			if (Measurements.Cursor == 0 || Measurements.Cursor == 2)
+			if (Cursor == 0 || Cursor == 2)
 			{
-				if (Measurements.coord_Cursor.TimeCursorA > 1000000.0)
+				if (coord_Cursor.TimeCursorA > 1000000.0)
 				{
-					Measurements.frencuery_A = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorA / 1000000.0), 2).ToString();
-					Measurements.frencuery_time_A = "MHz";
+					frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA / 1000000.0), 2).ToString();
+					frencuery_time_A = "MHz";
 					return;
 				}
-				if (Measurements.coord_Cursor.TimeCursorA > 1000.0)
+				if (coord_Cursor.TimeCursorA > 1000.0)
 				{
-					Measurements.frencuery_A = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorA / 1000.0), 2).ToString();
-					Measurements.frencuery_time_A = "kHz";
+					frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA / 1000.0), 2).ToString();
+					frencuery_time_A = "kHz";
 					return;
 				}
-				Measurements.frencuery_A = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorA), 2).ToString();
-				Measurements.frencuery_time_A = "Hz";
+				frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA), 2).ToString();
+				frencuery_time_A = "Hz";
 				return;
 			}
 			else
 			{
-				if (Measurements.coord_Cursor.TimeCursorB > 1000000.0)
+				if (coord_Cursor.TimeCursorB > 1000000.0)
 				{
-					Measurements.frencuery_B = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorB / 1000000.0), 2).ToString();
-					Measurements.frencuery_time_B = "MHz";
+					frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB / 1000000.0), 2).ToString();
+					frencuery_time_B = "MHz";
 					return;
 				}
-				if (Measurements.coord_Cursor.TimeCursorB > 1000.0)
+				if (coord_Cursor.TimeCursorB > 1000.0)
 				{
-					Measurements.frencuery_B = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorB / 1000.0), 2).ToString();
-					Measurements.frencuery_time_B = "kHz";
+					frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB / 1000.0), 2).ToString();
+					frencuery_time_B = "kHz";
 					return;
 				}
-				Measurements.frencuery_B = Decimal.Round(Convert.ToDecimal(Measurements.coord_Cursor.TimeCursorB), 2).ToString();
-				Measurements.frencuery_time_B = "Hz";
+				frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB), 2).ToString();
+				frencuery_time_B = "Hz";
 				return;
 			}
 		}
@@ -419,42 +419,42 @@ namespace ElteMex
 		}
 		public static void FFT(ref short[] Buf, int N, int FFT_DIV, ref short[] Out_Buf, ref Harmonic[] Harm)
 		{
-			AP.Complex[] array = new AP.Complex[N / 2];
-			double[] array2 = new double[N / 2];
-			double num = 0.0;
-			double num2 = 0.0;
-			double[] array3 = new double[N];
+			AP.Complex[] F = new AP.Complex[N / 2];
+			double[] Sp = new double[N / 2];
+			double Max = 0.0;
+			double Max_X = 0.0;
+			double[] Buf_FFT = new double[N];
 			for (int i = 0; i < N; i++)
 			{
-				array3[i] = (double)Buf[i];
+				Buf_FFT[i] = (double)Buf[i];
 			}
 			// RealForward replaces the array with a new one of length N, so indexing up to N/2 is
 			// within bounds.
-			FourierTransform.RealForward(ref array3, N, ref array);
-			// Bin 0 (DC) is skipped. array2[k] holds the magnitude of bin k+1.
+			FourierTransform.RealForward(ref Buf_FFT, N, ref F);
+			// Bin 0 (DC) is skipped. Sp[k] holds the magnitude of bin k+1.
 			for (int i = 1; i <= N / 2; i++)
 			{
-				array2[i - 1] = Math.Sqrt(Math.Pow(array[i].x, 2.0) + Math.Pow(array[i].y, 2.0));
+				Sp[i - 1] = Math.Sqrt(Math.Pow(F[i].x, 2.0) + Math.Pow(F[i].y, 2.0));
 			}
 			for (int i = 0; i < N / 2; i++)
 			{
-				// Strict > keeps the first of equal peaks. An all-zero spectrum leaves num2 = 0
+				// Strict > keeps the first of equal peaks. An all-zero spectrum leaves Max_X = 0
 				// and a fundamental of 0 Hz.
-				if (array2[i] > num)
+				if (Sp[i] > Max)
 				{
-					num = array2[i];
-					num2 = (double)(i + 1);
+					Max = Sp[i];
+					Max_X = (double)(i + 1);
 				}
 			}
 			// Bin number to Hz, fixed to 256 points. For example, bin 4 with FFT_DIV 1 gives 4 *
 			// 2.5e7 / 256 = 390625 Hz.
-			Harm[0].frencury = num2 * 2.5E+07 / (double)FFT_DIV / 256.0;
-			Harm[0].value = num / 34500.0 * 2000000.0;
+			Harm[0].frencury = Max_X * 2.5E+07 / (double)FFT_DIV / 256.0;
+			Harm[0].value = Max / 34500.0 * 2000000.0;
 			for (int i = 1; i < 9; i++)
 			{
-				int j = (int)num2 * (i + 1);
+				int j = (int)Max_X * (i + 1);
 				// Harmonics beyond the last usable bin are reported as zero frequency and zero
-				// value. Bin j sits at array2[j - 1].
+				// value. Bin j sits at Sp[j - 1].
 				if (j > N / 2)
 				{
 					j = 0;
@@ -462,7 +462,7 @@ namespace ElteMex
 				Harm[i].frencury = Harm[0].frencury * (double)(i + 1);
 				if (j != 0)
 				{
-					Harm[i].value = array2[j - 1] / 34500.0 * 2000000.0;
+					Harm[i].value = Sp[j - 1] / 34500.0 * 2000000.0;
 				}
 				if (j == 0)
 				{
@@ -475,7 +475,7 @@ namespace ElteMex
 			{
 				// Magnitudes are scaled by about 1/64 and truncated to short. Out_Buf must hold at
 				// least N-1 elements, and entries from N/2 on are cleared.
-				Out_Buf[i + 1] = (short)(array2[i] * 0.015625238422217136);
+				Out_Buf[i + 1] = (short)(Sp[i] * 0.015625238422217136);
 			}
 			for (int i = N / 2; i < N - 1; i++)
 			{
@@ -556,38 +556,38 @@ namespace ElteMex
 		}
 		public static float Duty_Cycle(int channel, int N, ref short[] IOBuf)
 		{
-			double num = 0.0;
-			float result = 0f;
-			float[] array = new float[3];
-			int[] array2 = new int[10];
-			Measurements.Null_Max_Min(channel, N, 3, ref IOBuf, ref array2, ref array, 0, N - 1);
+			double temp = 0.0;
+			float Coeff_of_fill = 0f;
+			float[] Max_Min_Half = new float[3];
+			int[] Nulls = new int[10];
+			Null_Max_Min(channel, N, 3, ref IOBuf, ref Nulls, ref Max_Min_Half, 0, N - 1);
 			// Percent from three near-zero indices: 100 * (n1 - n0) / (n2 - n0). For example,
 			// crossings at 20, 70 and 120 give 50%.
-			num = (double)(array2[2] - array2[0]);
-			num /= (double)(array2[1] - array2[0]);
-			num = 100.0 / num;
-			result = (float)num;
-			return result;
+			temp = (double)(Nulls[2] - Nulls[0]);
+			temp /= (double)(Nulls[1] - Nulls[0]);
+			temp = 100.0 / temp;
+			Coeff_of_fill = (float)temp;
+			return Coeff_of_fill;
 		}
 		public static void vavg(int channel, int N, ref short[] IOBuf, ref string vavg_razm)
 		{
-			float[] array = new float[3];
-			int[] array2 = new int[10];
+			float[] Max_Min_Half = new float[3];
+			int[] Nulls = new int[10];
 			// Only the average, Max_Min_Half[2], is used from this scan.
-			Measurements.Null_Max_Min(channel, N, 4, ref IOBuf, ref array2, ref array, 0, N - 1);
-			float input = array[2];
-			vavg_razm = Measurements.razm_string_result(input, channel);
+			Null_Max_Min(channel, N, 4, ref IOBuf, ref Nulls, ref Max_Min_Half, 0, N - 1);
+			float temp = Max_Min_Half[2];
+			vavg_razm = razm_string_result(temp, channel);
 		}
 		public static void Null_Max_Min(int channel, int N, int scan_step, ref short[] IOBuf, ref int[] Nulls, ref float[] Max_Min_Half, int half_x1, int half_x2)
 		{
-			float num;
+			float Vdiv;
 			if (channel == 0)
 			{
-				num = Measurements.Volt_A_DIV;
+				Vdiv = Volt_A_DIV;
 			}
 			else
 			{
-				num = Measurements.Volt_B_DIV;
+				Vdiv = Volt_B_DIV;
 			}
 			// Max and min both start from the first sample scanned. The first and last 10 samples
 			// are ignored.
@@ -609,20 +609,20 @@ namespace ElteMex
 			}
 			for (int j = half_x1; j <= half_x2; j++)
 			{
-				// Each sample is shifted by 128/num, and the shift is removed after averaging.
-				Max_Min_Half[2] = Max_Min_Half[2] + ((float)IOBuf[j] + 128f / num);
+				// Each sample is shifted by 128/Vdiv, and the shift is removed after averaging.
+				Max_Min_Half[2] = Max_Min_Half[2] + ((float)IOBuf[j] + 128f / Vdiv);
 			}
 			// The divisor is the number of samples summed, half_x1..half_x2 inclusive.
-			Max_Min_Half[2] = Max_Min_Half[2] / (float)(half_x2 - half_x1 + 1) - 128f / num;
+			Max_Min_Half[2] = Max_Min_Half[2] / (float)(half_x2 - half_x1 + 1) - 128f / Vdiv;
 			if (scan_step != 0)
 			{
 				for (int k = 0; k < scan_step; k++)
 				{
 					for (int i = 10; i < N; i++)
 					{
-						// With num > 0 this tests |sample| < 4 counts. Indices from 10 on go into
+						// With Vdiv > 0 this tests |sample| < 4 counts. Indices from 10 on go into
 						// Nulls, which must hold at least scan_step entries.
-						if ((float)IOBuf[i] * num < 0f + 4f * num && (float)IOBuf[i] * num > 0f - 4f * num)
+						if ((float)IOBuf[i] * Vdiv < 0f + 4f * Vdiv && (float)IOBuf[i] * Vdiv > 0f - 4f * Vdiv)
 						{
 							Nulls[k] = i;
 							if (k >= scan_step - 1)
@@ -637,35 +637,35 @@ namespace ElteMex
 		}
 		public static string razm_string_result(float input, int channel)
 		{
-			float num;
+			float Vdiv;
 			if (channel == 0)
 			{
-				num = Measurements.Volt_A_DIV;
+				Vdiv = Volt_A_DIV;
 			}
 			else
 			{
-				num = Measurements.Volt_B_DIV;
+				Vdiv = Volt_B_DIV;
 			}
 			// Counts to microvolts with a divisor of 128. For example, 64 counts at 1 V/div gives
 			// 500000 uV, shown as "500mV".
-			input = input * num * 1000000f / 128f;
-			string result;
+			input = input * Vdiv * 1000000f / 128f;
+			string Output;
 			if (input >= 1000000f || input <= -1000000f)
 			{
-				result = Decimal.Round(Convert.ToDecimal(input / 1000000f), 2).ToString() + "V";
+				Output = Decimal.Round(Convert.ToDecimal(input / 1000000f), 2).ToString() + "V";
 			}
 			else
 			{
 				if (input >= 1000f || input <= -1000f)
 				{
-					result = Decimal.Round(Convert.ToDecimal(input / 1000f), 2).ToString() + "mV";
+					Output = Decimal.Round(Convert.ToDecimal(input / 1000f), 2).ToString() + "mV";
 				}
 				else
 				{
-					result = Decimal.Round(Convert.ToDecimal(input), 2).ToString() + "uV";
+					Output = Decimal.Round(Convert.ToDecimal(input), 2).ToString() + "uV";
 				}
 			}
-			return result;
+			return Output;
 		}
 		internal static void MATH(ref short[] IOBuf_A, ref short[] IOBuf_B, int N, int Math_Operation, ref short[] IOBuf_AplusB)
 		{
