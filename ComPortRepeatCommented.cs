@@ -16,13 +16,12 @@ namespace ElteMex
         //Шаблон для открытия COM-порта 
         public void CommPort(string PortNum, int BaudRate, byte ByteSize, Parity parity, StopBits stopBits)
         {
-            // Sets the port parameters, then opens the port. The casts convert to the same enum
-            // types the parameters already have.
+            // Sets the port parameters, then opens the port.
             Serial_Port.PortName = PortNum;                                            //Номер порта 
             Serial_Port.BaudRate = BaudRate;                                           //Скорость COM-порта 
-            Serial_Port.Parity = (System.IO.Ports.Parity)parity;                       //Защита от ошибок 
+            Serial_Port.Parity = parity;                                               //Защита от ошибок 
             Serial_Port.DataBits = ByteSize;                                           //Разрядность COM-порта 
-            Serial_Port.StopBits = (System.IO.Ports.StopBits)stopBits;                 //Стоп-биты 
+            Serial_Port.StopBits = stopBits;                                           //Стоп-биты 
             // DTR and RTS are cleared before RTS/CTS hardware flow control is selected:
             // SerialPort refuses to set RtsEnable while that handshake is in force.
             Serial_Port.DtrEnable = false;                                             //Сброс 
