@@ -22,9 +22,9 @@ namespace ElteMex
         {
             Serial_Port.PortName = PortNum;
             Serial_Port.BaudRate = BaudRate;
-            Serial_Port.Parity = (System.IO.Ports.Parity)parity;
+            Serial_Port.Parity = parity;
             Serial_Port.DataBits = ByteSize;
-            Serial_Port.StopBits = (System.IO.Ports.StopBits)stopBits;
+            Serial_Port.StopBits = stopBits;
             // RTS is set before the handshake: SerialPort refuses RtsEnable under RTS handshaking.
             Serial_Port.RtsEnable = false;
             Serial_Port.Handshake = System.IO.Ports.Handshake.RequestToSend;
@@ -37,15 +37,15 @@ namespace ElteMex
         /// </summary>
         public byte[] Read(int NumBytes)        
         {
-            byte[] Read1 = new byte[NumBytes];
+            byte[] buf = new byte[NumBytes];
             // Throws when nothing is buffered yet. SerialPort.Read can return fewer than NumBytes,
             // so the array is cut to the count actually read.
             if (Serial_Port.BytesToRead > 0)
             {
-                Array.Resize(ref Read1, Serial_Port.Read(Read1, 0,NumBytes));
+                Array.Resize(ref buf, Serial_Port.Read(buf, 0,NumBytes));
             }
             else throw new ApplicationException("Нет данных для чтения");
-            return Read1;
+            return buf;
         }
         /// <summary>
         /// Записывает в порт буфер данных WriteBytes

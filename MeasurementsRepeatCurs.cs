@@ -439,57 +439,57 @@ namespace ElteMex
 static public void FFT(ref short[] Buf, int N, int FFT_DIV, ref short[] Out_Buf, ref Harmonic[] Harm)
             {
             // Buf needs at least N entries, Out_Buf at least N/2 and Harm at least 9. For even N
-            // above 2, fftr1d replaces ApA with a new array of N values, so this size is not the
+            // above 2, fftr1d replaces F with a new array of N values, so this size is not the
             // one indexed below.
-            AP.Complex[] ApA = new AP.Complex[N / 2];
+            AP.Complex[] F = new AP.Complex[N / 2];
             
-            double[] real1 = new double[N / 2];
+            double[] Sp = new double[N / 2];
             
-            double[] data1ex = new double[N];
+            double[] Buf_FFT = new double[N];
 
-            double FFT_Value = 0;
+            double Max = 0;
 
-            double Value_Harm = 0;
+            double Max_X = 0;
 
 
             for (int i = 0; i < N; i++)
                 {
-                data1ex[i] = Buf[i];
+                Buf_FFT[i] = Buf[i];
                 }
 
-            fft.fftr1d(ref data1ex, N, ref ApA); // Быстрое Фурье преобразование
+            fft.fftr1d(ref Buf_FFT, N, ref F); // Быстрое Фурье преобразование
 
-            // real1[j] holds the magnitude of bin j+1, so bin 0 is left out. Index N/2 is valid
-            // because ApA has N entries after the transform.
+            // Sp[j] holds the magnitude of bin j+1, so bin 0 is left out. Index N/2 is valid
+            // because F has N entries after the transform.
             for (uint i = 1; i <= N / 2; i++)
                 {
-                real1[i - 1] = Math.Sqrt(Math.Pow(ApA[i].x, 2) + Math.Pow(ApA[i].y, 2)); // Модуль спектральной составляющей
+                Sp[i - 1] = Math.Sqrt(Math.Pow(F[i].x, 2) + Math.Pow(F[i].y, 2)); // Модуль спектральной составляющей
                 }
 
             // Strict > keeps the earliest bin on ties. An all-zero spectrum leaves index 0 and
             // value 0.
             for (int i = 0; i < N / 2; i++) //Отыскиваем первую гармонику
                 {
-                if (real1[i] > FFT_Value)
+                if (Sp[i] > Max)
                     {
-                    FFT_Value = real1[i];
-                    Value_Harm = i;
+                    Max = Sp[i];
+                    Max_X = i;
                     }
                 }
 
             // Index × 25000000 / FFT_DIV / 256, the same as index × nsFFTPoint / FFT_DIV: index 4
             // with FFT_DIV 1 gives 390625 Hz.
-            Harm[0].frencury = (Value_Harm * 25000000 / FFT_DIV) / 256;
-            Harm[0].value = (FFT_Value / 65535) * 1000000;
+            Harm[0].frencury = (Max_X * 25000000 / FFT_DIV) / 256;
+            Harm[0].value = (Max / 65535) * 1000000;
 
             // Fills harmonics 2 to 9. An index past the spectrum, or a peak at index 0, maps to k
             // = 0 and writes a zero entry.
             for (int i = 1; i < 9; i++) //Вычисляем остаьные гарнмоники
                 {
-                int k = (int)Value_Harm * (i + 1);
+                int k = (int)Max_X * (i + 1);
                 if (k >= N / 2) k = 0;
                 Harm[i].frencury = Harm[0].frencury * (i + 1);
-                Harm[i].value = (real1[k] / 65535) * 1000000;
+                Harm[i].value = (Sp[k] / 65535) * 1000000;
                 if (k == 0)
                     {
                     Harm[i].frencury = 0;
@@ -497,11 +497,11 @@ static public void FFT(ref short[] Buf, int N, int FFT_DIV, ref short[] Out_Buf,
                     }
                 }
 
-            // Out_Buf follows the same one-bin shift as real1, and the cast to short drops the
+            // Out_Buf follows the same one-bin shift as Sp, and the cast to short drops the
             // fraction.
             for (int i = 0; i < N / 2; i++)
                 {
-               Out_Buf[i] = (short)(real1[i] * 0.007812619211108568);
+               Out_Buf[i] = (short)(Sp[i] * 0.007812619211108568);
                 }
             
             }

@@ -214,42 +214,42 @@ namespace ElteMex
                     // Scale from cursor distance to the displayed figure. BufLength 512 gives 8192
                     // / 4229.12, about 1.937, so 100 pixels show as 193.7. Cursor 0 writes the A
                     // strings, Cursor 2 the B strings, and Cursor 1 neither.
-                    double o = 512 * 16 / (BufLength * 8.26);
+                    double scale = 512 * 16 / (BufLength * 8.26);
                     if (Cursor == 0)
                     {
                         // Ranges step by 1000 and keep one decimal, so 2500 shows as 2.5 with the
                         // second unit.
-                        if (o * Math.Abs(Cursor2.X - Cursor1.X) < 1000)
+                        if (scale * Math.Abs(Cursor2.X - Cursor1.X) < 1000)
                         {
-                            frencuery_A = decimal.Round(Convert.ToDecimal(o * Math.Abs(Cursor2.X - Cursor1.X)), 1).ToString();
+                            frencuery_A = decimal.Round(Convert.ToDecimal(scale * Math.Abs(Cursor2.X - Cursor1.X)), 1).ToString();
                             frencuery_time_A = " ns";
                         }
-                        else if (o * Math.Abs(Cursor2.X - Cursor1.X) >= 1000 && o * Math.Abs(Cursor2.X - Cursor1.X) < 1000000)
+                        else if (scale * Math.Abs(Cursor2.X - Cursor1.X) >= 1000 && scale * Math.Abs(Cursor2.X - Cursor1.X) < 1000000)
                         {
-                            frencuery_A = decimal.Round(Convert.ToDecimal((o * Math.Abs(Cursor2.X - Cursor1.X)) / 1000d), 1).ToString();
+                            frencuery_A = decimal.Round(Convert.ToDecimal((scale * Math.Abs(Cursor2.X - Cursor1.X)) / 1000d), 1).ToString();
                             frencuery_time_A = " us";
                         }
-                        else if (o * Math.Abs(Cursor2.X - Cursor1.X) >= 1000000)
+                        else if (scale * Math.Abs(Cursor2.X - Cursor1.X) >= 1000000)
                         {
-                            frencuery_A = decimal.Round(Convert.ToDecimal((o * Math.Abs(Cursor2.X - Cursor1.X)) / 1000000d), 1).ToString();
+                            frencuery_A = decimal.Round(Convert.ToDecimal((scale * Math.Abs(Cursor2.X - Cursor1.X)) / 1000000d), 1).ToString();
                             frencuery_time_A = " ms";
                         }
                     }
                     else if (Cursor == 2)
                     {
-                        if (o * Math.Abs(Cursor2.X - Cursor1.X) < 1000)
+                        if (scale * Math.Abs(Cursor2.X - Cursor1.X) < 1000)
                         {
-                            frencuery_B = decimal.Round(Convert.ToDecimal(o * Math.Abs(Cursor2.X - Cursor1.X)), 1).ToString();
+                            frencuery_B = decimal.Round(Convert.ToDecimal(scale * Math.Abs(Cursor2.X - Cursor1.X)), 1).ToString();
                             frencuery_time_B = " ns";
                         }
-                        else if (o * Math.Abs(Cursor2.X - Cursor1.X) >= 1000 && o * Math.Abs(Cursor2.X - Cursor1.X) < 1000000)
+                        else if (scale * Math.Abs(Cursor2.X - Cursor1.X) >= 1000 && scale * Math.Abs(Cursor2.X - Cursor1.X) < 1000000)
                         {
-                            frencuery_B = decimal.Round(Convert.ToDecimal((o * Math.Abs(Cursor2.X - Cursor1.X)) / 1000d), 1).ToString();
+                            frencuery_B = decimal.Round(Convert.ToDecimal((scale * Math.Abs(Cursor2.X - Cursor1.X)) / 1000d), 1).ToString();
                             frencuery_time_B = " us";
                         }
-                        else if (o * Math.Abs(Cursor2.X - Cursor1.X) >= 1000000)
+                        else if (scale * Math.Abs(Cursor2.X - Cursor1.X) >= 1000000)
                         {
-                            frencuery_B = decimal.Round(Convert.ToDecimal((o * Math.Abs(Cursor2.X - Cursor1.X)) / 1000000d), 1).ToString();
+                            frencuery_B = decimal.Round(Convert.ToDecimal((scale * Math.Abs(Cursor2.X - Cursor1.X)) / 1000000d), 1).ToString();
                             frencuery_time_B = " ms";
                         }
                     }
