@@ -18,7 +18,7 @@ namespace ElteMex
 			Grid_Draw();
 			Tao.OpenGl.Gl.glPopMatrix();
 			Tao.OpenGl.Gl.glFlush();
-			ScopeCanvas.Invalidate();
+			AnT.Invalidate();
 		}
 
 		private void Read_USB_Timer_Tick_1(object sender, EventArgs e)

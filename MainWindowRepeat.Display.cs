@@ -186,7 +186,7 @@ namespace ElteMex
                 Info_Paint_FS();
             Gl.glPopMatrix();
             Gl.glFlush();                                                     //информация о кадре передается в буфер для прорисовки
-            ScopeCanvas.Invalidate();
+            AnT.Invalidate();
         }
         void Grid_Draw()
         {
@@ -341,7 +341,7 @@ namespace ElteMex
             }
             else
             {
-                PrintText2D(8, 40, "dXA:");        PrintText2D(30, 40, Measurements.AX);
+                PrintText2D(8, 40, "dXA:");        PrintText2D(30, 40, Measurements.TimeDeltaA);
                 PrintText2D(8, 30, "dYA:");        PrintText2D(30, 30, Measurements.A_Y2_Y1);
                 PrintText2D(8, 20, "FRQ:");        PrintText2D(30, 20, Measurements.frencuery_A + Measurements.frencuery_time_A);
             }
@@ -357,7 +357,7 @@ namespace ElteMex
             }
             else
             {
-                PrintText2D(358, 40, "dXB:");        PrintText2D(380, 40, Measurements.BX);
+                PrintText2D(358, 40, "dXB:");        PrintText2D(380, 40, Measurements.TimeDeltaB);
                 PrintText2D(358, 30, "dYB:");        PrintText2D(380, 30, Measurements.B_Y2_Y1);
                 PrintText2D(358, 20, "FRQ:");        PrintText2D(380, 20, Measurements.frencuery_B + Measurements.frencuery_time_B);
             }
@@ -402,7 +402,7 @@ namespace ElteMex
                 e.Graphics.DrawString("CURSOR 2:", MyFont, mySolidBrush_CHA, new PointF(8.0F, 35.0F));
                 e.Graphics.DrawString(Measurements.coord_Cursor2.Xa + "   " + Measurements.coord_Cursor2.Ya, MyFont, myBrush, new PointF(80.0F, 35.0F));
                 e.Graphics.DrawString("dXA:", MyFont, new SolidBrush(Color.LightBlue), new PointF(188.0F, 22.0F));
-                e.Graphics.DrawString(Measurements.AX, MyFont, myBrush, new PointF(220.0F, 22.0F));
+                e.Graphics.DrawString(Measurements.TimeDeltaA, MyFont, myBrush, new PointF(220.0F, 22.0F));
                 e.Graphics.DrawString("dYA:", MyFont, mySolidBrush_CHA, new PointF(188.0F, 35.0F));
                 e.Graphics.DrawString(Measurements.A_Y2_Y1, MyFont, myBrush, new PointF(220.0F, 35.0F));
                 e.Graphics.DrawString("FRQ:", MyFont, new SolidBrush(Color.LemonChiffon), new PointF(8.0F, 48.0F));
@@ -415,7 +415,7 @@ namespace ElteMex
                 e.Graphics.DrawString("CURSOR 2:", MyFont, mySolidBrush_CHA, new PointF(328.0F, 35.0F));
                 e.Graphics.DrawString(Measurements.coord_Cursor2.Xb + "   " + Measurements.coord_Cursor2.Yb, MyFont, myBrush, new PointF(400.0F, 35.0F));
                 e.Graphics.DrawString("dXB:", MyFont, new SolidBrush(Color.LightBlue), new PointF(508.0F, 22.0F));
-                e.Graphics.DrawString(Measurements.BX, MyFont, myBrush, new PointF(540.0F, 22.0F));
+                e.Graphics.DrawString(Measurements.TimeDeltaB, MyFont, myBrush, new PointF(540.0F, 22.0F));
                 e.Graphics.DrawString("dYB:", MyFont, mySolidBrush_CHA, new PointF(508.0F, 35.0F));
                 e.Graphics.DrawString(Measurements.B_Y2_Y1, MyFont, myBrush, new PointF(540.0F, 35.0F));
                 e.Graphics.DrawString("FRQ:", MyFont, new SolidBrush(Color.LemonChiffon), new PointF(328.0F, 48.0F));
@@ -591,16 +591,16 @@ namespace ElteMex
                 // The border is removed before maximizing, so the maximized form has no frame.
                 FormBorderStyle = FormBorderStyle.None;
                 WindowState = FormWindowState.Maximized;
-                ScopeCanvas.Height = this.Height - toolStrip1.Height;
-                ScopeCanvas.Dock = DockStyle.Bottom;
+                AnT.Height = this.Height - toolStrip1.Height;
+                AnT.Dock = DockStyle.Bottom;
 
             }
             else
             {
                 // Undocking first lets the fixed canvas size take effect.
-                ScopeCanvas.Dock = DockStyle.None;
-                ScopeCanvas.Width = 600;
-                ScopeCanvas.Height = 364;
+                AnT.Dock = DockStyle.None;
+                AnT.Width = 600;
+                AnT.Height = 364;
                 TriggerInfoPictureBox.Visible = true;
                 InfoPictureBox.Visible = true;
                 groupBox2.Visible = true;

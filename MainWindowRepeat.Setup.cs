@@ -77,7 +77,7 @@ private void Glut_Init()
      Gl.glShadeModel(Gl.GL_SMOOTH);
      Gl.glClearColor(0f, 0f, 0f,1f);
 
-     Gl.glViewport(0, 0, ScopeCanvas.Width, ScopeCanvas.Height);
+     Gl.glViewport(0, 0, AnT.Width, AnT.Height);
      Gl.glMatrixMode(Gl.GL_PROJECTION);
      Gl.glLoadIdentity();
 
@@ -89,8 +89,8 @@ private void Glut_Init()
      Glu.gluOrtho2D(0, Measurements.ScreenW, 0, Measurements.ScreenH);
      // Pixel-to-world factors, e.g. ScreenW 447 over a canvas 894 pixels wide gives devX = 0.5
      // world units per pixel.
-     Measurements.devX = Measurements.ScreenW / ScopeCanvas.Width;
-     Measurements.devY = Measurements.ScreenH / ScopeCanvas.Height;
+     Measurements.devX = Measurements.ScreenW / AnT.Width;
+     Measurements.devY = Measurements.ScreenH / AnT.Height;
      Gl.glMatrixMode(Gl.GL_MODELVIEW);
      Gl.glClear(Gl.GL_COLOR_BUFFER_BIT | Gl.GL_DEPTH_BUFFER_BIT);
      Gl.glLoadIdentity();
@@ -99,17 +99,17 @@ private void Glut_Init()
 private void ResizeGlScene() 
 { 
 		// A zero height would make devY infinite, so the canvas is kept at least one pixel tall.
-		if ( ScopeCanvas.Height == 0 ) {
-			ScopeCanvas.Height = 1;
+		if ( AnT.Height == 0 ) {
+			AnT.Height = 1;
 		}
-		Gl.glViewport(0, 0, ScopeCanvas.Width, ScopeCanvas.Height );
+		Gl.glViewport(0, 0, AnT.Width, AnT.Height );
 		Gl.glMatrixMode( Gl.GL_PROJECTION );
         Gl.glLoadIdentity();
          // This relies on ScreenW and ScreenH already set by Glut_Init, so Glut_Init must run
          // before any resize.
          Glu.gluOrtho2D(0, Measurements.ScreenW, 0, Measurements.ScreenH);
-		Measurements.devX = Measurements.ScreenW / ScopeCanvas.Width;
-		Measurements.devY = Measurements.ScreenH / ScopeCanvas.Height;
+		Measurements.devX = Measurements.ScreenW / AnT.Width;
+		Measurements.devY = Measurements.ScreenH / AnT.Height;
 		Gl.glMatrixMode( Gl.GL_MODELVIEW );
         Gl.glLoadIdentity();
 }

@@ -203,7 +203,7 @@ namespace ElteMex
         private ToolStripDropDownButton toolStripDropDownButton3;
         private ToolStripDropDownButton toolStripDropDownButton4;
         private HScrollBar hScrollBar1;
-        private Tao.Platform.Windows.SimpleOpenGlControl ScopeCanvas;
+        private Tao.Platform.Windows.SimpleOpenGlControl AnT;
         private GroupBox groupBox3;
         private ToolStripMenuItem toolStripChanelA;
         private ToolStripMenuItem toolStripChanelB;
@@ -337,7 +337,7 @@ namespace ElteMex
         private ToolStripStatusLabel sbMemoryStripLabel;
 
         /// <summary>
-        /// InitializeContexts creates the OpenGL context for ScopeCanvas. It comes after
+        /// InitializeContexts creates the OpenGL context for AnT. It comes after
         /// InitializeComponent because the control must exist first.
         /// </summary>
         public MainWindow()
@@ -346,7 +346,7 @@ namespace ElteMex
             InitializeComponent();
 
             #region pen_initialisation
-            ScopeCanvas.InitializeContexts();
+            AnT.InitializeContexts();
             #endregion
 
             #endregion
@@ -467,15 +467,15 @@ namespace ElteMex
 
                 if (Measurements.ScreenH / 2d - pointerY >= (Trigger_Level - 4) && Measurements.ScreenH / 2d - pointerY <= (Trigger_Level + 10))
                 {
-                    ScopeCanvas.Cursor = System.Windows.Forms.Cursors.SizeNS;
+                    AnT.Cursor = System.Windows.Forms.Cursors.SizeNS;
                 }
 
                 else if (Cursors)
                 {
-                    ScopeCanvas.Cursor = System.Windows.Forms.Cursors.IBeam;
+                    AnT.Cursor = System.Windows.Forms.Cursors.IBeam;
                 }
 
-                else ScopeCanvas.Cursor = System.Windows.Forms.Cursors.Default;
+                else AnT.Cursor = System.Windows.Forms.Cursors.Default;
             }
 
             else if (Measurements.devX * e.X >= 430)
@@ -483,18 +483,18 @@ namespace ElteMex
                 // If the A and B offset markers overlap, A is checked first and wins.
                 if (Measurements.ScreenH / 2d - pointerY >= (Displase_A - 4) && Measurements.ScreenH / 2d - pointerY <= (Displase_A + 10))
                 {
-                    ScopeCanvas.Cursor = System.Windows.Forms.Cursors.SizeNS;
+                    AnT.Cursor = System.Windows.Forms.Cursors.SizeNS;
                 }
 
                 else if (Measurements.ScreenH / 2d - pointerY >= (Displase_B - 4) && Measurements.ScreenH / 2d - pointerY <= (Displase_B + 10))
                 {
-                    ScopeCanvas.Cursor = System.Windows.Forms.Cursors.SizeNS;
+                    AnT.Cursor = System.Windows.Forms.Cursors.SizeNS;
                 }
 
 
 
-                else if (Cursors == true) ScopeCanvas.Cursor = System.Windows.Forms.Cursors.IBeam;
-                else ScopeCanvas.Cursor = System.Windows.Forms.Cursors.Default;
+                else if (Cursors == true) AnT.Cursor = System.Windows.Forms.Cursors.IBeam;
+                else AnT.Cursor = System.Windows.Forms.Cursors.Default;
             }
 
             else
@@ -506,18 +506,18 @@ namespace ElteMex
                     if (Measurements.devX * e.X >= (Measurements.pntCoordCursor1.xA - 10) && Measurements.devX * e.X <= (Measurements.pntCoordCursor1.xA + 10))
                     {
                         if (CursorDown == true)
-                            ScopeCanvas.Cursor = System.Windows.Forms.Cursors.SizeWE;
+                            AnT.Cursor = System.Windows.Forms.Cursors.SizeWE;
                     }
                     else if (Measurements.devX * e.X >= (Measurements.pntCoordCursor2.xA - 10) && Measurements.devX * e.X <= (Measurements.pntCoordCursor2.xA + 10))
                     {
                         if (CursorDown == true)
-                            ScopeCanvas.Cursor = System.Windows.Forms.Cursors.SizeWE;
+                            AnT.Cursor = System.Windows.Forms.Cursors.SizeWE;
                     }
 
-                    else ScopeCanvas.Cursor = System.Windows.Forms.Cursors.IBeam;
+                    else AnT.Cursor = System.Windows.Forms.Cursors.IBeam;
                 }
 
-                else ScopeCanvas.Cursor = System.Windows.Forms.Cursors.Default;
+                else AnT.Cursor = System.Windows.Forms.Cursors.Default;
             }
 
             // While Read_USB_Timer runs, this handler does not redraw. When the timer is stopped,

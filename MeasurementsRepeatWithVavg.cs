@@ -4,12 +4,12 @@ namespace ElteMex
 {
 	internal class Measurements
 	{
-		private static CursorSet coord_Cursor = default(CursorSet);
-		public static CursorSet pntCoordCursor = default(CursorSet);
-		public static CursorSet coord_Cursor1 = default(CursorSet);
-		public static CursorSet pntCoordCursor1 = default(CursorSet);
-		public static CursorSet coord_Cursor2 = default(CursorSet);
-		public static CursorSet pntCoordCursor2 = default(CursorSet);
+		private static CursorCoords coord_Cursor = default(CursorCoords);
+		public static CursorCoords pntCoordCursor = default(CursorCoords);
+		public static CursorCoords coord_Cursor1 = default(CursorCoords);
+		public static CursorCoords pntCoordCursor1 = default(CursorCoords);
+		public static CursorCoords coord_Cursor2 = default(CursorCoords);
+		public static CursorCoords pntCoordCursor2 = default(CursorCoords);
 		private static double[] FFT_Int_Buf = new double[FFTlength];
 		public static double[] FFT_Buf = new double[FFTlength];
 		public static float[] Harmonic_Value = new float[20];
@@ -36,10 +36,10 @@ namespace ElteMex
 		public static byte Cursor = 2;
 		public static string Mode;
 		public static string Sourse_Measurments = "NONE";
-		public static string AX;
-		public static string BX;
-		public static string AY;
-		public static string BY;
+		public static string TimeDeltaA;
+		public static string TimeDeltaB;
+		public static string VoltDeltaA;
+		public static string VoltDeltaB;
 		public static string time1A = " ns";
 		public static string time2A = " ns";
 		public static string time1B = " ns";
@@ -107,8 +107,8 @@ namespace ElteMex
 		{
 			// Sample period in ns: 1e9 / 50,000,000 = 20 ns per sample.
 			nsPoint = 1.0 / (double)MaxSampleRate * Math.Pow(10.0, 9.0);
-			pntCoordCursor.TimeCursorA = devX * (double)X_Y.X;
-			pntCoordCursor.VoltCursorA = ScreenH - devY * (double)X_Y.Y;
+			pntCoordCursor.xA = devX * (double)X_Y.X;
+			pntCoordCursor.yA = ScreenH - devY * (double)X_Y.Y;
 			if ((double)ScalingAX <= 0.0)
 			{
 				ScalingAX = 1f;
@@ -120,32 +120,32 @@ namespace ElteMex
 			if (Mode == "FFT")
 			{
 				// In FFT mode, nsFFTPoint equals 2.5e7 / 256, the Hz-per-bin step used in FFT(),
-				// so TimeCursorA/B hold a frequency in Hz here.
-				coord_Cursor.TimeCursorA = pntCoordCursor.TimeCursorA * ((double)(nsFFTPoint / FFT_Scaling) / (double)Sweep_divisor / (double)ScalingAX);
-				coord_Cursor.TimeCursorB = pntCoordCursor.TimeCursorA * ((double)(nsFFTPoint / FFT_Scaling) / (double)Sweep_divisor / (double)ScalingBX);
+				// so xA/B hold a frequency in Hz here.
+				coord_Cursor.xA = pntCoordCursor.xA * ((double)(nsFFTPoint / FFT_Scaling) / (double)Sweep_divisor / (double)ScalingAX);
+				coord_Cursor.xB = pntCoordCursor.xA * ((double)(nsFFTPoint / FFT_Scaling) / (double)Sweep_divisor / (double)ScalingBX);
 			}
 			else
 			{
 				// Screen sample position times ns per sample. For example, position 100 with
 				// divisor 1, scaling 1 and coefficient 1 gives 100 * 20 = 2000 ns.
-				coord_Cursor.TimeCursorA = pntCoordCursor.TimeCursorA * ((double)((float)Sweep_divisor / (ScalingAX * Interlive_on_cooficient)) * nsPoint);
-				coord_Cursor.TimeCursorB = pntCoordCursor.TimeCursorA * ((double)((float)Sweep_divisor / (ScalingBX * Interlive_on_cooficient)) * nsPoint);
+				coord_Cursor.xA = pntCoordCursor.xA * ((double)((float)Sweep_divisor / (ScalingAX * Interlive_on_cooficient)) * nsPoint);
+				coord_Cursor.xB = pntCoordCursor.xA * ((double)((float)Sweep_divisor / (ScalingBX * Interlive_on_cooficient)) * nsPoint);
 			}
-			if (pntCoordCursor.TimeCursorA < 1.0)
+			if (pntCoordCursor.xA < 1.0)
 			{
-				pntCoordCursor.TimeCursorA = 1.0;
+				pntCoordCursor.xA = 1.0;
 			}
 			else
 			{
-				if (pntCoordCursor.TimeCursorA > 511.0)
+				if (pntCoordCursor.xA > 511.0)
 				{
-					pntCoordCursor.TimeCursorA = 511.0;
+					pntCoordCursor.xA = 511.0;
 				}
 			}
 			// The clamp is applied after the time readout is computed, so only the buffer index is
 			// limited to 1..511, not the displayed time.
-			double tmpPntY_A = (double)tmpBuf_A[(int)(pntCoordCursor.TimeCursorA / (double)ScalingAX)];
-			double tmpPntY_B = (double)tmpBuf_B[(int)(pntCoordCursor.TimeCursorA / (double)ScalingBX)];
+			double tmpPntY_A = (double)tmpBuf_A[(int)(pntCoordCursor.xA / (double)ScalingAX)];
+			double tmpPntY_B = (double)tmpBuf_B[(int)(pntCoordCursor.xA / (double)ScalingBX)];
 			// A raw reading of exactly 127 is treated as 128 before scaling.
 			if (tmpPntY_A == 127.0)
 			{
@@ -157,23 +157,23 @@ namespace ElteMex
 			}
 			// Raw counts to microvolts. For example, 64 counts at 1 V/div gives 64 * 1e6 / 255,
 			// about 250980 uV.
-			coord_Cursor.VoltCursorA = tmpPntY_A * (double)Volt_A_DIV * 1000000.0 / 255.0;
-			coord_Cursor.VoltCursorB = tmpPntY_B * (double)Volt_B_DIV * 1000000.0 / 255.0;
+			coord_Cursor.yA = tmpPntY_A * (double)Volt_A_DIV * 1000000.0 / 255.0;
+			coord_Cursor.yB = tmpPntY_B * (double)Volt_B_DIV * 1000000.0 / 255.0;
 			// This hardware setting doubles both cursor voltages.
 			if (Settings.Default.VersionScope == "Osc V2.0")
 			{
-				coord_Cursor.VoltCursorA *= 2.0;
-				coord_Cursor.VoltCursorB *= 2.0;
+				coord_Cursor.yA *= 2.0;
+				coord_Cursor.yB *= 2.0;
 			}
 		}
 		public static void CursorsValues()
 		{
 			// Deltas are made non-negative below, so the cursor order does not matter. Times are
 			// in ns and voltages in uV.
-			double A1 = coord_Cursor2.TimeCursorA - coord_Cursor1.TimeCursorA;
-			double B1 = coord_Cursor2.TimeCursorB - coord_Cursor1.TimeCursorB;
-			double Ca1 = coord_Cursor2.VoltCursorA + -coord_Cursor1.VoltCursorA;
-			double Ca2 = coord_Cursor2.VoltCursorB + -coord_Cursor1.VoltCursorB;
+			double A1 = coord_Cursor2.xA - coord_Cursor1.xA;
+			double B1 = coord_Cursor2.xB - coord_Cursor1.xB;
+			double Ca1 = coord_Cursor2.yA + -coord_Cursor1.yA;
+			double Ca2 = coord_Cursor2.yB + -coord_Cursor1.yB;
 			if (A1 < 0.0)
 			{
 				A1 = Math.Abs(A1);
@@ -195,19 +195,19 @@ namespace ElteMex
 			// in MHz.
 			if (A1 > 1000000.0)
 			{
-				AX = Decimal.Round(Convert.ToDecimal(A1 / 1000000.0), 2).ToString() + " ms";
+				TimeDeltaA = Decimal.Round(Convert.ToDecimal(A1 / 1000000.0), 2).ToString() + " ms";
 				frencuery_A = Decimal.Round(Convert.ToDecimal(1.0E+09 / A1), 2).ToString();
 			}
 			else
 			{
 				if (A1 > 1000.0)
 				{
-					AX = Decimal.Round(Convert.ToDecimal(A1 / 1000.0), 2).ToString() + " us";
+					TimeDeltaA = Decimal.Round(Convert.ToDecimal(A1 / 1000.0), 2).ToString() + " us";
 					frencuery_A = Decimal.Round(Convert.ToDecimal(1000000.0 / A1), 2).ToString();
 				}
 				else
 				{
-					AX = Decimal.Round(Convert.ToDecimal(A1), 2).ToString() + " ns";
+					TimeDeltaA = Decimal.Round(Convert.ToDecimal(A1), 2).ToString() + " ns";
 					if (A1 == 0.0)
 					{
 						frencuery_A = " ";
@@ -220,19 +220,19 @@ namespace ElteMex
 			}
 			if (B1 > 1000000.0)
 			{
-				BX = Decimal.Round(Convert.ToDecimal(B1 / 1000000.0), 2).ToString() + " ms";
+				TimeDeltaB = Decimal.Round(Convert.ToDecimal(B1 / 1000000.0), 2).ToString() + " ms";
 				frencuery_B = Decimal.Round(Convert.ToDecimal(1.0E+09 / B1), 2).ToString();
 			}
 			else
 			{
 				if (B1 > 1000.0)
 				{
-					BX = Decimal.Round(Convert.ToDecimal(B1 / 1000.0), 2).ToString() + " us";
+					TimeDeltaB = Decimal.Round(Convert.ToDecimal(B1 / 1000.0), 2).ToString() + " us";
 					frencuery_B = Decimal.Round(Convert.ToDecimal(1000000.0 / B1), 2).ToString();
 				}
 				else
 				{
-					BX = Decimal.Round(Convert.ToDecimal(B1), 2).ToString() + " ns";
+					TimeDeltaB = Decimal.Round(Convert.ToDecimal(B1), 2).ToString() + " ns";
 					if (B1 == 0.0)
 					{
 						frencuery_B = " ";
@@ -284,65 +284,65 @@ namespace ElteMex
 					}
 				}
 			}
-			if (coord_Cursor.TimeCursorA > 1000000.0)
+			if (coord_Cursor.xA > 1000000.0)
 			{
-				coord_Cursor.LabelXA = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA / 1000000.0), 1).ToString() + " ms";
+				coord_Cursor.Xa = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA / 1000000.0), 1).ToString() + " ms";
 			}
 			else
 			{
-				if (coord_Cursor.TimeCursorA > 1000.0)
+				if (coord_Cursor.xA > 1000.0)
 				{
-					coord_Cursor.LabelXA = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA / 1000.0), 1).ToString() + " us";
+					coord_Cursor.Xa = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA / 1000.0), 1).ToString() + " us";
 				}
 				else
 				{
-					coord_Cursor.LabelXA = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA), 1).ToString() + " ns";
+					coord_Cursor.Xa = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA), 1).ToString() + " ns";
 				}
 			}
-			if (coord_Cursor.TimeCursorB > 1000000.0)
+			if (coord_Cursor.xB > 1000000.0)
 			{
-				coord_Cursor.LabelXB = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB / 1000000.0), 1).ToString() + " ms";
+				coord_Cursor.Xb = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB / 1000000.0), 1).ToString() + " ms";
 			}
 			else
 			{
-				if (coord_Cursor.TimeCursorB > 1000.0)
+				if (coord_Cursor.xB > 1000.0)
 				{
-					coord_Cursor.LabelXB = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB / 1000.0), 1).ToString() + " us";
+					coord_Cursor.Xb = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB / 1000.0), 1).ToString() + " us";
 				}
 				else
 				{
-					coord_Cursor.LabelXB = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB), 1).ToString() + " ns";
+					coord_Cursor.Xb = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB), 1).ToString() + " ns";
 				}
 			}
 			// Labels use signed thresholds so that negative voltages also switch to mV or V.
-			if (coord_Cursor.VoltCursorA >= 1000000.0 || coord_Cursor.VoltCursorA <= -1000000.0)
+			if (coord_Cursor.yA >= 1000000.0 || coord_Cursor.yA <= -1000000.0)
 			{
-				coord_Cursor.LabelYA = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorA / 1000000.0), 2).ToString() + "V";
+				coord_Cursor.Ya = Decimal.Round(Convert.ToDecimal(coord_Cursor.yA / 1000000.0), 2).ToString() + "V";
 			}
 			else
 			{
-				if (coord_Cursor.VoltCursorA >= 1000.0 || coord_Cursor.VoltCursorA <= -1000.0)
+				if (coord_Cursor.yA >= 1000.0 || coord_Cursor.yA <= -1000.0)
 				{
-					coord_Cursor.LabelYA = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorA / 1000.0), 2).ToString() + "mV";
+					coord_Cursor.Ya = Decimal.Round(Convert.ToDecimal(coord_Cursor.yA / 1000.0), 2).ToString() + "mV";
 				}
 				else
 				{
-					coord_Cursor.LabelYA = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorA), 2).ToString() + "uV";
+					coord_Cursor.Ya = Decimal.Round(Convert.ToDecimal(coord_Cursor.yA), 2).ToString() + "uV";
 				}
 			}
-			if (coord_Cursor.VoltCursorB >= 1000000.0 || coord_Cursor.VoltCursorB <= -1000000.0)
+			if (coord_Cursor.yB >= 1000000.0 || coord_Cursor.yB <= -1000000.0)
 			{
-				coord_Cursor.LabelYB = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorB / 1000000.0), 2).ToString() + "V";
+				coord_Cursor.Yb = Decimal.Round(Convert.ToDecimal(coord_Cursor.yB / 1000000.0), 2).ToString() + "V";
 			}
 			else
 			{
-				if (coord_Cursor.VoltCursorB >= 1000.0 || coord_Cursor.VoltCursorB <= -1000.0)
+				if (coord_Cursor.yB >= 1000.0 || coord_Cursor.yB <= -1000.0)
 				{
-					coord_Cursor.LabelYB = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorB / 1000.0), 2).ToString() + "mV";
+					coord_Cursor.Yb = Decimal.Round(Convert.ToDecimal(coord_Cursor.yB / 1000.0), 2).ToString() + "mV";
 				}
 				else
 				{
-					coord_Cursor.LabelYB = Decimal.Round(Convert.ToDecimal(coord_Cursor.VoltCursorB), 2).ToString() + "uV";
+					coord_Cursor.Yb = Decimal.Round(Convert.ToDecimal(coord_Cursor.yB), 2).ToString() + "uV";
 				}
 			}
 			if (Ca1 > 1000000.0)
@@ -378,37 +378,37 @@ namespace ElteMex
 			// and Cursor 1 (second click) sets channel B.
 			if (Cursor == 0 || Cursor == 2)
 			{
-				if (coord_Cursor.TimeCursorA > 1000000.0)
+				if (coord_Cursor.xA > 1000000.0)
 				{
-					frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA / 1000000.0), 2).ToString();
+					frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA / 1000000.0), 2).ToString();
 					frencuery_time_A = "MHz";
 					return;
 				}
-				if (coord_Cursor.TimeCursorA > 1000.0)
+				if (coord_Cursor.xA > 1000.0)
 				{
-					frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA / 1000.0), 2).ToString();
+					frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA / 1000.0), 2).ToString();
 					frencuery_time_A = "kHz";
 					return;
 				}
-				frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorA), 2).ToString();
+				frencuery_A = Decimal.Round(Convert.ToDecimal(coord_Cursor.xA), 2).ToString();
 				frencuery_time_A = "Hz";
 				return;
 			}
 			else
 			{
-				if (coord_Cursor.TimeCursorB > 1000000.0)
+				if (coord_Cursor.xB > 1000000.0)
 				{
-					frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB / 1000000.0), 2).ToString();
+					frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB / 1000000.0), 2).ToString();
 					frencuery_time_B = "MHz";
 					return;
 				}
-				if (coord_Cursor.TimeCursorB > 1000.0)
+				if (coord_Cursor.xB > 1000.0)
 				{
-					frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB / 1000.0), 2).ToString();
+					frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB / 1000.0), 2).ToString();
 					frencuery_time_B = "kHz";
 					return;
 				}
-				frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.TimeCursorB), 2).ToString();
+				frencuery_B = Decimal.Round(Convert.ToDecimal(coord_Cursor.xB), 2).ToString();
 				frencuery_time_B = "Hz";
 				return;
 			}
