@@ -79,7 +79,7 @@ namespace ElteMex
         public static string time1A = " ns", time2A = " ns";
         public static string time1B = " ns", time2B = " ns";
         public static string frencuery_time_A = "0", frencuery_time_B = "0",
-            frencuery_A = " kHz", frencuery_B = " kHz", AX = null, BX = null, AY = null, BY = null,
+            frencuery_A = " kHz", frencuery_B = " kHz", TimeDeltaA = null, TimeDeltaB = null, VoltDeltaA = null, VoltDeltaB = null,
         timeA = null, timeB = null, Volts_A = null, Volts_B = null,
 
             A_Y2_Y1 = " V", B_Y2_Y1 = " V";
@@ -207,17 +207,17 @@ namespace ElteMex
             {
                 // dA is in ns. 2e6 ns gives "2 ms" and 1e9 / 2e6 = 500 (Hz). 5000 ns gives "5 us"
                 // and 1e6 / 5000 = 200 (kHz).
-                AX = Decimal.Round(Convert.ToDecimal((dA) / (1E6)), 2) + " ms";
+                TimeDeltaA = Decimal.Round(Convert.ToDecimal((dA) / (1E6)), 2) + " ms";
                 frencuery_A = Decimal.Round(Convert.ToDecimal((1E9) / (dA)), 2).ToString();
             }
             else if (dA > 1000)
             {
-                AX = Decimal.Round(Convert.ToDecimal((dA) / (1E3)), 2) + " us";
+                TimeDeltaA = Decimal.Round(Convert.ToDecimal((dA) / (1E3)), 2) + " us";
                 frencuery_A = Decimal.Round(Convert.ToDecimal((1E6) / (dA)), 2).ToString();
             }
             else
             {
-                AX = Decimal.Round(Convert.ToDecimal((dA)), 2) + " ns";
+                TimeDeltaA = Decimal.Round(Convert.ToDecimal((dA)), 2) + " ns";
                 // The 0.001 keeps the divisor nonzero when both cursors share an X. Otherwise the
                 // infinite result would make Convert.ToDecimal throw.
                 frencuery_A = Decimal.Round(Convert.ToDecimal((1000) / (dA + 0.001)), 2).ToString();
@@ -225,17 +225,17 @@ namespace ElteMex
 
             if (dB > 1e6)
             {
-                BX = Decimal.Round(Convert.ToDecimal((dB) / (1E6)), 2) + " ms";
+                TimeDeltaB = Decimal.Round(Convert.ToDecimal((dB) / (1E6)), 2) + " ms";
                 frencuery_B = Decimal.Round(Convert.ToDecimal((1E9) / (dB)), 2).ToString();
             }
             else if (dB > 1000)
             {
-                BX = Decimal.Round(Convert.ToDecimal((dB) / (1E3)), 2) + " us";
+                TimeDeltaB = Decimal.Round(Convert.ToDecimal((dB) / (1E3)), 2) + " us";
                 frencuery_B = Decimal.Round(Convert.ToDecimal((1E6) / (dB)), 2).ToString();
             }
             else
             {
-                BX = Decimal.Round(Convert.ToDecimal((dB)), 2) + " ns";
+                TimeDeltaB = Decimal.Round(Convert.ToDecimal((dB)), 2) + " ns";
                 frencuery_B = Decimal.Round(Convert.ToDecimal((1000) / (dB + 0.001)), 2).ToString();
             }
 
