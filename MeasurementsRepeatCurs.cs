@@ -142,10 +142,10 @@ namespace ElteMex
 
 
         static public string Mode;
-        static public string AX;
-        static public string BX;
-        static public string AY;
-        static public string BY;
+        static public string TimeDeltaA;
+        static public string TimeDeltaB;
+        static public string VoltDeltaA;
+        static public string VoltDeltaB;
         static public string timeA; //Изменение частоты на канале А
         static public string timeB; //Изменение частоты на канале В
 
@@ -297,17 +297,17 @@ namespace ElteMex
                 // X1A is in ns, and the branch sets both the time unit and the scale of the
                 // frequency value: 2000 ns gives "2 us" and 1000000 / 2000 = 500, with kHz chosen
                 // below.
-                AX = (decimal.Round(Convert.ToDecimal(X1A / 1000000), 2)).ToString() + " ms";
+                TimeDeltaA = (decimal.Round(Convert.ToDecimal(X1A / 1000000), 2)).ToString() + " ms";
                 frencuery_A = (decimal.Round(Convert.ToDecimal(1000000000 / X1A), 2)).ToString();
             }
             else if (X1A > 1000)
             {
-                AX = (decimal.Round(Convert.ToDecimal(X1A / 1000), 2)).ToString() + " us";
+                TimeDeltaA = (decimal.Round(Convert.ToDecimal(X1A / 1000), 2)).ToString() + " us";
                 frencuery_A = (decimal.Round(Convert.ToDecimal(1000000 / X1A), 2)).ToString();
             }
             else
             {
-                AX = (decimal.Round(Convert.ToDecimal(X1A), 2)).ToString() + " ns";
+                TimeDeltaA = (decimal.Round(Convert.ToDecimal(X1A), 2)).ToString() + " ns";
                 // Adding 0.001 keeps the quotient finite when both cursors coincide, since
                 // Convert.ToDecimal throws on infinity. At 0 ns it gives 1000000 (MHz).
                 frencuery_A = (decimal.Round(Convert.ToDecimal(1000 / (X1A + 0.001)), 2)).ToString(); //Изменение частоты на канале А
@@ -316,17 +316,17 @@ namespace ElteMex
             //Для Канала B
             if (X1B > 1000000)
             {
-                BX = (decimal.Round(Convert.ToDecimal(X1B / 1000000), 2)).ToString() + " ms";
+                TimeDeltaB = (decimal.Round(Convert.ToDecimal(X1B / 1000000), 2)).ToString() + " ms";
                 frencuery_B = (decimal.Round(Convert.ToDecimal(1000000000 / X1B), 2)).ToString();
             }
             else if (X1B > 1000)
             {
-                BX = (decimal.Round(Convert.ToDecimal(X1B / 1000), 2)).ToString() + " us";
+                TimeDeltaB = (decimal.Round(Convert.ToDecimal(X1B / 1000), 2)).ToString() + " us";
                 frencuery_B = (decimal.Round(Convert.ToDecimal(1000000 / X1B), 2)).ToString();
             }
             else
             {
-                BX = (decimal.Round(Convert.ToDecimal(X1B), 2)).ToString() + " ns";
+                TimeDeltaB = (decimal.Round(Convert.ToDecimal(X1B), 2)).ToString() + " ns";
                 frencuery_B = (decimal.Round(Convert.ToDecimal(1000 / (X1B + 0.001)), 2)).ToString(); //Изменение частоты на канале В
             }
 
