@@ -7,9 +7,10 @@ using Xunit;
 
 namespace ElteMex.Tests
 {
-    // Jobs 1-13 of the main window, driven through its controls and handlers. Every test starts
-    // and ends with the window neutral: channels and timer off, trigger OFF with slope +, FFT,
-    // interleave and invert off, MATH NONE, cursors off, all scales 1.
+    // The main window's channels, time and V/div, scales, invert, interleave, FFT, MATH, trigger
+    // and cursors, driven through its controls and handlers. Every test starts and ends with the
+    // window neutral: channels and timer off, trigger OFF with slope +, FFT, interleave and
+    // invert off, MATH NONE, cursors off, all scales 1.
     [Collection("MainWindow")]
     public class MainWindowTests : IDisposable
     {
@@ -47,7 +48,7 @@ namespace ElteMex.Tests
         void Scroll(string bar, int value) { w.Do(() => C<TrackBar>(bar).Value = value); w.Call("ScallingChange", null, EventArgs.Empty); }
         static short[] Samples(int n, Func<int, int> f) { return Enumerable.Range(0, n).Select(k => (short)f(k)).ToArray(); }
 
-        // Job 1: the fixture started the window as Program does.
+        // The fixture started the window as Program does.
         [Fact]
         public void Start_fills_the_lists_and_demo_mode_keeps_the_window_working()
         {
@@ -62,7 +63,7 @@ namespace ElteMex.Tests
             Assert.True(Reading());
         }
 
-        // Job 2 (the A button: last test)
+        // The A button: see the last test
         [Fact]
         public void Channel_B_button_and_the_Channels_menu_switch_acquisition()
         {
@@ -80,7 +81,7 @@ namespace ElteMex.Tests
             Assert.Equal(0, w.Get<byte>("pressed_A"));
         }
 
-        // Job 3: divisor, dial needle (X, Y) and time readout for each kind of label and dial side
+        // Time/div: divisor, dial needle (X, Y) and time readout for each kind of label and dial side
         [Theory]
         [InlineData("500 ns/div", 1, 61.09, 60, 500f, " ns")]
         [InlineData("12.5 us/div", 25, 65.86, 38, 12.5f, " us")]
@@ -109,7 +110,6 @@ namespace ElteMex.Tests
             Assert.Equal(110, Measurements.Sweep_divisor);
         }
 
-        // Job 4
         [Fact]
         public void VDiv_list_sets_the_volts_per_division_of_its_channel()
         {
@@ -130,7 +130,6 @@ namespace ElteMex.Tests
             Assert.Equal(volt, (float)w.Call("V_DIV_comboBox_Changed", text));
         }
 
-        // Job 5
         [Fact]
         public void Hardware_version_OK_rebuilds_the_VDiv_lists()
         {
@@ -147,7 +146,6 @@ namespace ElteMex.Tests
             if (was != Settings.Default.VersionAnalog) choose(was);
         }
 
-        // Job 6
         [Fact]
         public void Scaling_bars_fill_the_boxes_enable_panning_and_right_click_resets_Y()
         {
@@ -200,7 +198,6 @@ namespace ElteMex.Tests
             Assert.Equal(((double)C<short[]>("IOBuf_A")[511] * Measurements.Volt_A_DIV) * 2000000 / 256, Measurements.coord_Cursor1.yA, 3);
         }
 
-        // Job 7
         [Fact]
         public void Invert_boxes_mirror_both_traces_about_their_zero_line_on_the_next_tick()
         {
@@ -211,7 +208,6 @@ namespace ElteMex.Tests
             Assert.Equal(Samples(446, k => 128 - B(k)), C<short[]>("IOBuf_B").Take(446));
         }
 
-        // Job 8
         [Fact]
         public void Interleave_with_both_channels_draws_A_and_B_samples_alternately()
         {
@@ -267,7 +263,6 @@ namespace ElteMex.Tests
             Assert.Equal(Samples(447, j => sine(j + 31) - 128), C<short[]>("IOBuf_AplusB").Take(447));
         }
 
-        // Job 9
         [Fact]
         public void FFT_mode_draws_the_spectrum_and_a_cursor_on_its_peak_reads_the_signal_frequency()
         {
@@ -286,7 +281,6 @@ namespace ElteMex.Tests
             Assert.InRange(double.Parse(Measurements.frencuery_A), signal - 3, signal + 3);
         }
 
-        // Job 10
         [Theory]
         [InlineData("A + B")]
         [InlineData("A - B")]
@@ -304,7 +298,7 @@ namespace ElteMex.Tests
             Assert.False(w.Get<bool>("MATH_Enable"));
         }
 
-        // Job 11: A is the fixture sine, B the same sine upside down. The level is relative to the
+        // Trigger: A is the fixture sine, B the same sine upside down. The level is relative to the
         // source channel's offset and drawn at the sample times the Y scale; shift is the first
         // raw sample shown, -1 for no new trace.
         [Theory]
@@ -353,7 +347,6 @@ namespace ElteMex.Tests
             Assert.Equal(w.Get<float>("Displase_A"), w.Get<float>("Trigger_Level"));
         }
 
-        // Job 12
         [Fact]
         public void Cursors_placed_by_two_clicks_read_their_time_difference_and_frequency()
         {
@@ -376,7 +369,6 @@ namespace ElteMex.Tests
             Assert.False(w.Get<bool>("CursorDown"));
         }
 
-        // Job 13
         [Fact]
         public void Cursor_text_size_and_line_height_menus()
         {

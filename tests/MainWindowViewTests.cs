@@ -13,7 +13,7 @@ using Xunit;
 
 namespace ElteMex.Tests
 {
-    // Jobs 14-26 through the program's own window (MainWindowFixture): view menus, full screen,
+    // The program's own window (MainWindowFixture): view menus, full screen,
     // measurements, zero offset and correction, DS1085, buffers, print, GIF, preferences, About,
     // Exit and resize. Each test starts from window mode with both channels off.
     [Collection("MainWindow")]
@@ -99,7 +99,7 @@ namespace ElteMex.Tests
             w.Call("Colors");
         }
 
-        [Fact] // job 14: colours, grid, trace width and style
+        [Fact] // colours, grid, trace width and style
         public void Colour_dialogs_and_grid_menus_change_what_the_scope_paints()
         {
             w.Click("oFFToolStripMenuItem");
@@ -141,7 +141,7 @@ namespace ElteMex.Tests
             RestoreDefaults();
         }
 
-        [Fact] // job 15: full screen and back
+        [Fact] // full screen and back
         public void Full_screen_and_back_by_Escape_or_the_strip_button_restore_window_mode()
         {
             Action windowMode = () =>
@@ -172,7 +172,7 @@ namespace ElteMex.Tests
             Assert.False(w.Get<bool>("exit"));
         }
 
-        [Fact] // job 16: automatic measurements
+        [Fact] // automatic measurements
         public void Measurement_source_and_items_draw_between_the_two_markers()
         {
             ChannelAOn();
@@ -242,7 +242,7 @@ namespace ElteMex.Tests
             w.Do(() => w.Get<TextBox>("scalingAXtextBox").Text = "1");
         }
 
-        [Fact] // job 17: zero offset boxes
+        [Fact] // zero offset boxes
         public void PWM_boxes_shift_each_channel_by_their_value()
         {
             ChannelAOn();
@@ -258,7 +258,7 @@ namespace ElteMex.Tests
             Pwm(0, 0);
         }
 
-        [Fact] // job 18: zero correction dialog
+        [Fact] // zero correction dialog
         public void Zero_correction_dialog_shows_the_mean_sends_the_slider_duty_and_saves_it()
         {
             // channel A's label: the mean of samples 192..319 read as the main window reads them,
@@ -292,7 +292,7 @@ namespace ElteMex.Tests
             RestoreDefaults();
         }
 
-        [Fact] // job 19: DS1085 frequency correction
+        [Fact] // DS1085 frequency correction
         public void DS1085_dialog_saves_the_offset_and_so_stops_the_start_up_reminder()
         {
             Func<int> reminders = () => w.Dialogs.Count(d => d == "MessageBoxForm");
@@ -315,7 +315,7 @@ namespace ElteMex.Tests
             Assert.Equal(before + 1, reminders());
         }
 
-        [Fact] // job 20: clear buffers
+        [Fact] // clear buffers
         public void Clear_buffers_zeroes_the_traces_and_leaves_no_capture_behind()
         {
             ChannelAOn();
@@ -328,7 +328,7 @@ namespace ElteMex.Tests
             Trace("IOBuf_B", MainWindowFixture.B);
         }
 
-        [Fact] // job 21: print
+        [Fact] // print
         public void Print_stops_acquisition_and_the_page_gets_the_scope_picture()
         {
             ChannelAOn();
@@ -346,7 +346,7 @@ namespace ElteMex.Tests
             Assert.Equal(Color.White.ToArgb(), page.GetPixel(400, 330).ToArgb());
         }
 
-        [Fact] // job 22: GIF export
+        [Fact] // GIF export
         public void Gif_export_saves_the_scope_picture_more_than_once()
         {
             ChannelAOn();
@@ -365,7 +365,7 @@ namespace ElteMex.Tests
             }
         }
 
-        [Fact] // job 23: save preferences, reset to defaults
+        [Fact] // save preferences, reset to defaults
         public void Save_preference_stores_the_view_and_reset_asks_first()
         {
             Answer("ColorA", Color.Red, "OK");
@@ -383,7 +383,7 @@ namespace ElteMex.Tests
             RestoreDefaults();
         }
 
-        [Fact] // job 24: About
+        [Fact] // About
         public void About_shows_the_name_and_version()
         {
             string text = null;
@@ -400,7 +400,7 @@ namespace ElteMex.Tests
             Assert.True(whole, "a label runs past the dialog's edge");
         }
 
-        [Fact] // job 25: Exit
+        [Fact] // Exit
         public void Exit_sends_the_closing_frames_saves_the_PWM_offsets_and_closes_the_program_once()
         {
             // The window must outlive this test: a FormClosing handler put before the program's own
@@ -438,7 +438,7 @@ namespace ElteMex.Tests
             }
         }
 
-        [Fact] // job 26: window resize
+        [Fact] // window resize
         public void Resize_makes_the_GL_view_and_the_coordinate_factors_follow_the_scope()
         {
             Action follows = () =>
