@@ -106,14 +106,14 @@ namespace ElteMex
 		public static void CursorCoordinate(Point2D X_Y, ref short[] tmpBuf_A, ref short[] tmpBuf_B, string Mode)
 		{
 			// Sample period in ns: 1e9 / 50,000,000 = 20 ns per sample.
-			nsPoint = 1.0 / (double)MaxSampleRate * Math.Pow(10.0, 9.0);
-			pntCoordCursor.xA = devX * (double)X_Y.X;
-			pntCoordCursor.yA = ScreenH - devY * (double)X_Y.Y;
-			if ((double)ScalingAX <= 0.0)
+			nsPoint = 1.0 / MaxSampleRate * Math.Pow(10.0, 9.0);
+			pntCoordCursor.xA = devX * X_Y.X;
+			pntCoordCursor.yA = ScreenH - devY * X_Y.Y;
+			if (ScalingAX <= 0.0)
 			{
 				ScalingAX = 1f;
 			}
-			if ((double)ScalingBX <= 0.0)
+			if (ScalingBX <= 0.0)
 			{
 				ScalingBX = 1f;
 			}
@@ -121,15 +121,15 @@ namespace ElteMex
 			{
 				// In FFT mode, nsFFTPoint equals 2.5e7 / 256, the Hz-per-bin step used in FFT(),
 				// so xA/B hold a frequency in Hz here.
-				coord_Cursor.xA = pntCoordCursor.xA * ((double)(nsFFTPoint / FFT_Scaling) / (double)Sweep_divisor / (double)ScalingAX);
-				coord_Cursor.xB = pntCoordCursor.xA * ((double)(nsFFTPoint / FFT_Scaling) / (double)Sweep_divisor / (double)ScalingBX);
+				coord_Cursor.xA = pntCoordCursor.xA * (nsFFTPoint / FFT_Scaling / Sweep_divisor / ScalingAX);
+				coord_Cursor.xB = pntCoordCursor.xA * (nsFFTPoint / FFT_Scaling / Sweep_divisor / ScalingBX);
 			}
 			else
 			{
 				// Screen sample position times ns per sample. For example, position 100 with
 				// divisor 1, scaling 1 and coefficient 1 gives 100 * 20 = 2000 ns.
-				coord_Cursor.xA = pntCoordCursor.xA * ((double)((float)Sweep_divisor / (ScalingAX * Interlive_on_cooficient)) * nsPoint);
-				coord_Cursor.xB = pntCoordCursor.xA * ((double)((float)Sweep_divisor / (ScalingBX * Interlive_on_cooficient)) * nsPoint);
+				coord_Cursor.xA = pntCoordCursor.xA * (Sweep_divisor / (ScalingAX * Interlive_on_cooficient) * nsPoint);
+				coord_Cursor.xB = pntCoordCursor.xA * (Sweep_divisor / (ScalingBX * Interlive_on_cooficient) * nsPoint);
 			}
 			if (pntCoordCursor.xA < 1.0)
 			{
@@ -144,8 +144,8 @@ namespace ElteMex
 			}
 			// The clamp is applied after the time readout is computed, so only the buffer index is
 			// limited to 1..511, not the displayed time.
-			double tmpPntY_A = (double)tmpBuf_A[(int)(pntCoordCursor.xA / (double)ScalingAX)];
-			double tmpPntY_B = (double)tmpBuf_B[(int)(pntCoordCursor.xA / (double)ScalingBX)];
+			double tmpPntY_A = tmpBuf_A[(int)(pntCoordCursor.xA / ScalingAX)];
+			double tmpPntY_B = tmpBuf_B[(int)(pntCoordCursor.xA / ScalingBX)];
 			// A raw reading of exactly 127 is treated as 128 before scaling.
 			if (tmpPntY_A == 127.0)
 			{
@@ -157,8 +157,8 @@ namespace ElteMex
 			}
 			// Raw counts to microvolts. For example, 64 counts at 1 V/div gives 64 * 1e6 / 255,
 			// about 250980 uV.
-			coord_Cursor.yA = tmpPntY_A * (double)Volt_A_DIV * 1000000.0 / 255.0;
-			coord_Cursor.yB = tmpPntY_B * (double)Volt_B_DIV * 1000000.0 / 255.0;
+			coord_Cursor.yA = tmpPntY_A * Volt_A_DIV * 1000000.0 / 255.0;
+			coord_Cursor.yB = tmpPntY_B * Volt_B_DIV * 1000000.0 / 255.0;
 			// This hardware setting doubles both cursor voltages.
 			if (Settings.Default.VersionScope == "Osc V2.0")
 			{
@@ -426,7 +426,7 @@ namespace ElteMex
 			double[] Buf_FFT = new double[N];
 			for (int i = 0; i < N; i++)
 			{
-				Buf_FFT[i] = (double)Buf[i];
+				Buf_FFT[i] = Buf[i];
 			}
 			// RealForward replaces the array with a new one of length N, so indexing up to N/2 is
 			// within bounds.
@@ -443,12 +443,12 @@ namespace ElteMex
 				if (Sp[i] > Max)
 				{
 					Max = Sp[i];
-					Max_X = (double)(i + 1);
+					Max_X = i + 1;
 				}
 			}
 			// Bin number to Hz, fixed to 256 points. For example, bin 4 with FFT_DIV 1 gives 4 *
 			// 2.5e7 / 256 = 390625 Hz.
-			Harm[0].frencury = Max_X * 2.5E+07 / (double)FFT_DIV / 256.0;
+			Harm[0].frencury = Max_X * 2.5E+07 / FFT_DIV / 256.0;
 			Harm[0].value = Max / 34500.0 * 2000000.0;
 			for (int i = 1; i < 9; i++)
 			{
@@ -459,7 +459,7 @@ namespace ElteMex
 				{
 					j = 0;
 				}
-				Harm[i].frencury = Harm[0].frencury * (double)(i + 1);
+				Harm[i].frencury = Harm[0].frencury * (i + 1);
 				if (j != 0)
 				{
 					Harm[i].value = Sp[j - 1] / 34500.0 * 2000000.0;
@@ -563,8 +563,8 @@ namespace ElteMex
 			Null_Max_Min(channel, N, 3, ref IOBuf, ref Nulls, ref Max_Min_Half, 0, N - 1);
 			// Percent from three near-zero indices: 100 * (n1 - n0) / (n2 - n0). For example,
 			// crossings at 20, 70 and 120 give 50%.
-			temp = (double)(Nulls[2] - Nulls[0]);
-			temp /= (double)(Nulls[1] - Nulls[0]);
+			temp = Nulls[2] - Nulls[0];
+			temp /= Nulls[1] - Nulls[0];
 			temp = 100.0 / temp;
 			Coeff_of_fill = (float)temp;
 			return Coeff_of_fill;
@@ -591,29 +591,29 @@ namespace ElteMex
 			}
 			// Max and min both start from the first sample scanned. The first and last 10 samples
 			// are ignored.
-			Max_Min_Half[0] = (float)IOBuf[10];
-			Max_Min_Half[1] = (float)IOBuf[10];
+			Max_Min_Half[0] = IOBuf[10];
+			Max_Min_Half[1] = IOBuf[10];
 			for (int i = 10; i < N - 10; i++)
 			{
-				if ((float)IOBuf[i] > Max_Min_Half[0])
+				if (IOBuf[i] > Max_Min_Half[0])
 				{
-					Max_Min_Half[0] = (float)IOBuf[i];
+					Max_Min_Half[0] = IOBuf[i];
 				}
 			}
 			for (int i = 10; i < N - 10; i++)
 			{
-				if ((float)IOBuf[i] < Max_Min_Half[1])
+				if (IOBuf[i] < Max_Min_Half[1])
 				{
-					Max_Min_Half[1] = (float)IOBuf[i];
+					Max_Min_Half[1] = IOBuf[i];
 				}
 			}
 			for (int j = half_x1; j <= half_x2; j++)
 			{
 				// Each sample is shifted by 128/Vdiv, and the shift is removed after averaging.
-				Max_Min_Half[2] = Max_Min_Half[2] + ((float)IOBuf[j] + 128f / Vdiv);
+				Max_Min_Half[2] = Max_Min_Half[2] + (IOBuf[j] + 128f / Vdiv);
 			}
 			// The divisor is the number of samples summed, half_x1..half_x2 inclusive.
-			Max_Min_Half[2] = Max_Min_Half[2] / (float)(half_x2 - half_x1 + 1) - 128f / Vdiv;
+			Max_Min_Half[2] = Max_Min_Half[2] / (half_x2 - half_x1 + 1) - 128f / Vdiv;
 			if (scan_step != 0)
 			{
 				for (int k = 0; k < scan_step; k++)
@@ -622,7 +622,7 @@ namespace ElteMex
 					{
 						// With Vdiv > 0 this tests |sample| < 4 counts. Indices from 10 on go into
 						// Nulls, which must hold at least scan_step entries.
-						if ((float)IOBuf[i] * Vdiv < 0f + 4f * Vdiv && (float)IOBuf[i] * Vdiv > 0f - 4f * Vdiv)
+						if (IOBuf[i] * Vdiv < 0f + 4f * Vdiv && IOBuf[i] * Vdiv > 0f - 4f * Vdiv)
 						{
 							Nulls[k] = i;
 							if (k >= scan_step - 1)
@@ -676,25 +676,25 @@ namespace ElteMex
 			case 1:
 				for (int i = 0; i < 447; i++)
 				{
-					IOBuf_AplusB[i] = (short)((float)IOBuf_A[i] + (float)IOBuf_B[i]);
+					IOBuf_AplusB[i] = (short)((float)IOBuf_A[i] + IOBuf_B[i]);
 				}
 				break;
 			case 2:
 				for (int i = 0; i < 447; i++)
 				{
-					IOBuf_AplusB[i] = (short)((float)IOBuf_A[i] - (float)IOBuf_B[i]);
+					IOBuf_AplusB[i] = (short)((float)IOBuf_A[i] - IOBuf_B[i]);
 				}
 				break;
 			case 3:
 				for (int i = 0; i < 447; i++)
 				{
-					IOBuf_AplusB[i] = (short)((float)IOBuf_A[i] * (float)IOBuf_B[i]);
+					IOBuf_AplusB[i] = (short)((float)IOBuf_A[i] * IOBuf_B[i]);
 				}
 				break;
 			case 4:
 				for (int i = 0; i < 447; i++)
 				{
-					IOBuf_AplusB[i] = (short)((float)IOBuf_A[i] / (float)IOBuf_B[i]);
+					IOBuf_AplusB[i] = (short)((float)IOBuf_A[i] / IOBuf_B[i]);
 				}
 				break;
 			}
