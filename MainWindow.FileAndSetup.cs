@@ -74,15 +74,15 @@ namespace ElteMex
         public void Clear_Bufer()
         {
             int bytes_read = 0;
-            Byte[] temp = new Byte[(512)];
+            Byte[] temp = new Byte[512];
 
             SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_SetTimeouts(50, 50);
 
             do
             {
-                SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Read(SLUSBXpressDLL.hUSBDevice, ref temp[0], (512), ref bytes_read, 0);
+                SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Read(SLUSBXpressDLL.hUSBDevice, ref temp[0], 512, ref bytes_read, 0);
 
-            } while (bytes_read == (512));
+            } while (bytes_read == 512);
 
             SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_SetTimeouts(100, 100);
         }
