@@ -25,7 +25,7 @@ namespace ElteMex
         }
         void DrawDiagram()
         {
-            HorizontalIndex = hScrollBar1.Value;
+            HorizontalScrollOffset = hScrollBar1.Value;
 
             //Block of diagram draving.--------------------------------------------------
             Gl.glTranslated(0, 0, 0);
@@ -82,13 +82,13 @@ namespace ElteMex
         void Draw_Diagram_Points(ref short [] Draw_Buffer, float Displ, float Scall_x, float Scall_y)
         {
             Gl.glBegin(Gl.GL_POINTS);
-            // This draws 446 - HorizontalIndex samples starting at HorizontalIndex, so the last
-            // index read is always 445 and the buffer needs at least 446 entries at any scroll
-            // position. With HorizontalIndex 100 it plots indices 100..445 at x from 0 to 345 *
-            // Scall_x * FFT_Scaling. SpareInt is a field, so this loop counter is shared with
+            // This draws 446 - HorizontalScrollOffset samples starting at HorizontalScrollOffset,
+            // so the last index read is always 445 and the buffer needs at least 446 entries at any
+            // scroll position. With HorizontalScrollOffset 100 it plots indices 100..445 at x from
+            // 0 to 345 * Scall_x * FFT_Scaling. SpareInt is a field, so this loop counter is shared with
             // anything else that uses it.
-            for (SpareInt = 0; SpareInt < 446 - HorizontalIndex; SpareInt++)
-                Gl.glVertex2d(SpareInt * Scall_x*Measurements.FFT_Scaling, (Draw_Buffer[SpareInt+HorizontalIndex] * Scall_y + Displ));
+            for (SpareInt = 0; SpareInt < 446 - HorizontalScrollOffset; SpareInt++)
+                Gl.glVertex2d(SpareInt * Scall_x*Measurements.FFT_Scaling, (Draw_Buffer[SpareInt+HorizontalScrollOffset] * Scall_y + Displ));
             Gl.glEnd();
         }
         void Draw_Diagram_Lines(ref short[] Draw_Buffer, float Displ, float Scall_x, float Scall_y)
@@ -96,8 +96,8 @@ namespace ElteMex
             Gl.glBegin(Gl.GL_LINE_STRIP);
             // This uses the same sample range and x mapping as Draw_Diagram_Points, but joins the
             // samples into one line strip.
-            for (SpareInt = 0; SpareInt < 446 - HorizontalIndex; SpareInt++)
-                Gl.glVertex2d(SpareInt * Scall_x * Measurements.FFT_Scaling, (Draw_Buffer[SpareInt + HorizontalIndex] * Scall_y + Displ));
+            for (SpareInt = 0; SpareInt < 446 - HorizontalScrollOffset; SpareInt++)
+                Gl.glVertex2d(SpareInt * Scall_x * Measurements.FFT_Scaling, (Draw_Buffer[SpareInt + HorizontalScrollOffset] * Scall_y + Displ));
             Gl.glEnd();
         }
 
@@ -132,32 +132,32 @@ namespace ElteMex
                 Gl.glBegin(Gl.GL_QUADS);
                 // The channel marker is an 8 by 12 box at x 438..446, centred on the channel
                 // offset, with a triangle pointing to x 433.
-                Gl.glVertex2d(438, Displase_A + 6+VerticalIndex);
-                Gl.glVertex2d(446, Displase_A + 6+VerticalIndex);
-                Gl.glVertex2d(446, Displase_A - 6+VerticalIndex);
-                Gl.glVertex2d(438, Displase_A - 6+VerticalIndex);
+                Gl.glVertex2d(438, Displase_A + 6+VerticalScrollOffset);
+                Gl.glVertex2d(446, Displase_A + 6+VerticalScrollOffset);
+                Gl.glVertex2d(446, Displase_A - 6+VerticalScrollOffset);
+                Gl.glVertex2d(438, Displase_A - 6+VerticalScrollOffset);
                 Gl.glEnd();
 
                 Gl.glBegin(Gl.GL_TRIANGLES);
-                Gl.glVertex2d(438, Displase_A + 6 + VerticalIndex);
-                Gl.glVertex2d(433, Displase_A+VerticalIndex);
-                Gl.glVertex2d(438, Displase_A - 6 + VerticalIndex);
+                Gl.glVertex2d(438, Displase_A + 6 + VerticalScrollOffset);
+                Gl.glVertex2d(433, Displase_A+VerticalScrollOffset);
+                Gl.glVertex2d(438, Displase_A - 6 + VerticalScrollOffset);
                 Gl.glEnd();
             }
             if (pressed_B == 1 && !Interlive_ON)
             {
                 Gl.glColor3d(B_COLOR_R, B_COLOR_G, B_COLOR_B);
                 Gl.glBegin(Gl.GL_QUADS);
-                Gl.glVertex2d(438, Displase_B + 6 + VerticalIndex);
-                Gl.glVertex2d(446, Displase_B + 6 + VerticalIndex);
-                Gl.glVertex2d(446, Displase_B - 6 + VerticalIndex);
-                Gl.glVertex2d(438, Displase_B - 6 + VerticalIndex);
+                Gl.glVertex2d(438, Displase_B + 6 + VerticalScrollOffset);
+                Gl.glVertex2d(446, Displase_B + 6 + VerticalScrollOffset);
+                Gl.glVertex2d(446, Displase_B - 6 + VerticalScrollOffset);
+                Gl.glVertex2d(438, Displase_B - 6 + VerticalScrollOffset);
                 Gl.glEnd();
                 Gl.glBegin(Gl.GL_TRIANGLES);
                 Gl.glColor3d(B_COLOR_R, B_COLOR_G, B_COLOR_B);
-                Gl.glVertex2d(438, Displase_B + 6 + VerticalIndex);
-                Gl.glVertex2d(433, Displase_B + VerticalIndex);
-                Gl.glVertex2d(438, Displase_B - 6 + VerticalIndex);
+                Gl.glVertex2d(438, Displase_B + 6 + VerticalScrollOffset);
+                Gl.glVertex2d(433, Displase_B + VerticalScrollOffset);
+                Gl.glVertex2d(438, Displase_B - 6 + VerticalScrollOffset);
                 Gl.glEnd();
             }
 
@@ -166,9 +166,9 @@ namespace ElteMex
             {
                 Gl.glColor3d(1, 0.2, 0.2);
                 Gl.glBegin(Gl.GL_TRIANGLES);
-                Gl.glVertex2d(15, Trigger_Level + 5 + VerticalIndex);
-                Gl.glVertex2d(1, Trigger_Level + VerticalIndex);
-                Gl.glVertex2d(15, Trigger_Level - 5 + VerticalIndex);
+                Gl.glVertex2d(15, Trigger_Level + 5 + VerticalScrollOffset);
+                Gl.glVertex2d(1, Trigger_Level + VerticalScrollOffset);
+                Gl.glVertex2d(15, Trigger_Level - 5 + VerticalScrollOffset);
                 Gl.glEnd();
             }
             // This undoes the scroll shift, so measurements, cursors and full-screen text do not

@@ -75,7 +75,7 @@ namespace ElteMex
         int Vis_Val = 0;
         int Math_Operation = 0; //0 - +, 1 - -, 2 - *
 
-        int HorizontalIndex = 0, VerticalIndex = 0;
+        int HorizontalScrollOffset = 0, VerticalScrollOffset = 0;
         int FFT_DIV = 0;
         int SpareInt = 0;
 
