@@ -174,12 +174,6 @@ namespace ElteMex
                 Read_USB_Timer.Enabled = false;
             }
 
-            Color tmp1 = myPen_A.Color;
-            Color tmp2 = myPen_B.Color;
-
-            myPen_A.Color = tmp1;
-            myPen_B.Color = tmp2;
-
             PrintDialog pd = new PrintDialog();
             pd.Document = printDocument1;
             if (pd.ShowDialog() == DialogResult.OK)
@@ -504,15 +498,12 @@ namespace ElteMex
 
         {
             int count_write = 16;
-            int count_wrote = 0;
             byte[] write_temp = new byte[16];
             write_temp[0] = 3; write_temp[1] = 0; write_temp[2] = 0; write_temp[8] = PWM_A;
             write_temp[15] = 0x0D;
-            count_wrote = 0;
             DriverInterface.Status = DriverInterface.Write(ref write_temp, count_write);
             write_temp[0] = 2; write_temp[1] = 0; write_temp[2] = 0; write_temp[8] = PWM_B;
             write_temp[15] = 0x0D;
-            count_wrote = 0;
             DriverInterface.Status = DriverInterface.Write(ref write_temp, count_write);
 
         }
