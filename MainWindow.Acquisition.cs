@@ -70,15 +70,12 @@ namespace ElteMex
                 // Interleaving puts A in the even slots and B in the odd slots: A0, B0, A1, B1 and
                 // so on. 511 pairs fill indices 0 to 1021; 1022 and 1023 stay zero.
                 short[] IOBuf_InterA = new short[1024];
-                count = 0;
                 for (int j = 0; j < 1022; j += 2)
                     IOBuf_InterA[j] = IOBuf_A[j / 2];
-                count = 0;
                 for (int j = 0; j < 1022; j += 2)
                     IOBuf_InterA[j + 1] = IOBuf_B[j / 2];
                 if (FFT_ON == false)
                 {
-                    count = 0;
                     // The whole interleaved capture is handed to the time-domain trace, so the
                     // trigger search can shift it by up to 62 samples.
                     for (int j = 0; j < 1024; j++)
