@@ -61,8 +61,8 @@ namespace ElteMex
             byte[] InBuffer = new byte[16];
             // Duty is clamped to 1..254 before sending, so slider values 0 and 255 reach the
             // device as 1 and 254.
-            if (Convert.ToInt32(Correction_PWM_DUTY) >= 254) Correction_PWM_DUTY = 254;
-            else if (Convert.ToInt32(Correction_PWM_DUTY) <= 1) Correction_PWM_DUTY = 1;
+            if (Correction_PWM_DUTY >= 254) Correction_PWM_DUTY = 254;
+            else if (Correction_PWM_DUTY <= 1) Correction_PWM_DUTY = 1;
             InBuffer[0] = Chanel_PWM;
             InBuffer[1] = 0;
             InBuffer[2] = 0;
@@ -273,13 +273,13 @@ namespace ElteMex
             Read_timer.Enabled = false;
             // Slider A drives PWM channel 3 and slider B channel 2; Load_Preference uses the same
             // mapping.
-            Change_PWM_DUTY(3, (byte)Approximately_A);
+            Change_PWM_DUTY((byte)PWM.PWM_A, (byte)Approximately_A);
             Read_timer.Enabled = true;
         }
         private void Approximately_B_trackBar_MouseUp(object sender, MouseEventArgs e)
         {
             Read_timer.Enabled = false;
-            Change_PWM_DUTY(2, (byte)Approximately_B);
+            Change_PWM_DUTY((byte)PWM.PWM_B, (byte)Approximately_B);
             Read_timer.Enabled = true;
         }
         //--------------------------------------------------
@@ -359,8 +359,8 @@ namespace ElteMex
             SAVE_DATA_B = Approximately_B = Approximately_B_trackBar.Value;
 
             // The sliders span 0..255, so the byte cast keeps every value they can hold.
-            ElteMex.Properties.Settings.Default.PWM_A = (byte)(SAVE_DATA_A);
-            ElteMex.Properties.Settings.Default.PWM_B = (byte)(SAVE_DATA_B);
+            ElteMex.Properties.Settings.Default.PWM_A = (byte)SAVE_DATA_A;
+            ElteMex.Properties.Settings.Default.PWM_B = (byte)SAVE_DATA_B;
             ElteMex.Properties.Settings.Default.Save();
         }
         //------------------------------------------------
@@ -373,8 +373,8 @@ namespace ElteMex
             Approximately_A_trackBar.Value = Approximately_A = SAVE_DATA_A;
             Approximately_B_trackBar.Value = Approximately_B = SAVE_DATA_B;
 
-            Change_PWM_DUTY(3, (byte)(SAVE_DATA_A));
-            Change_PWM_DUTY(2, (byte)(SAVE_DATA_B));
+            Change_PWM_DUTY((byte)PWM.PWM_A, (byte)SAVE_DATA_A);
+            Change_PWM_DUTY((byte)PWM.PWM_B, (byte)SAVE_DATA_B);
             
             
         }
