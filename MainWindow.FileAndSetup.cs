@@ -499,10 +499,10 @@ namespace ElteMex
         {
             int count_write = 16;
             byte[] write_temp = new byte[16];
-            write_temp[0] = 3; write_temp[1] = 0; write_temp[2] = 0; write_temp[8] = PWM_A;
+            write_temp[0] = (byte)Input_Correction_Zero.PWM.PWM_A; write_temp[1] = 0; write_temp[2] = 0; write_temp[8] = PWM_A;
             write_temp[15] = 0x0D;
             DriverInterface.Status = DriverInterface.Write(ref write_temp, count_write);
-            write_temp[0] = 2; write_temp[1] = 0; write_temp[2] = 0; write_temp[8] = PWM_B;
+            write_temp[0] = (byte)Input_Correction_Zero.PWM.PWM_B; write_temp[1] = 0; write_temp[2] = 0; write_temp[8] = PWM_B;
             write_temp[15] = 0x0D;
             DriverInterface.Status = DriverInterface.Write(ref write_temp, count_write);
 
